@@ -1,0 +1,52 @@
+using TALMEVEL.Worker.Main;
+using log4net;
+
+namespace TALMEVEL.GUI.AppConfig
+{
+    public interface IclsMain
+    {
+        FrmConfig GetForm();
+        void ShowDialogFrmAppConfig(int tabIndex = 0);
+    }
+
+    public class clsMain : IclsMain
+    {
+        public clsMain(TALMEVEL.Worker.Main.IclsMain foxWorkerMain)
+        {
+            _foxWorkerMain = foxWorkerMain;
+        }
+
+        private TALMEVEL.Worker.Main.IclsMain _foxWorkerMain;
+        private FrmConfig frmConfig;
+        private readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
+
+        public FrmConfig GetForm()
+        {
+            // The form is created lazily on tab 0 and cached, so this method and
+            // ShowDialogFrmAppConfig share one window.
+            return frmConfig ?? (frmConfig = new FrmConfig(_foxWorkerMain, 0));
+        }
+
+        public void ShowDialogFrmAppConfig(int tabIndex = 1)
+        {
+
+            // Only the first call builds and shows the form, and ShowDialog blocks until it
+            // closes. Later calls reuse the same instance.
+            if (frmConfig == null)
+            {
+                frmConfig = new FrmConfig(_foxWorkerMain, tabIndex);
+                frmConfig.ShowDialog();
+            }
+            else
+            {
+                // An existing form is not shown again; only the tab control's TabIndex property is
+                // set.
+                frmConfig.tabControlAppConfig.TabIndex = tabIndex;
+            }
+
+            frmConfig.BringToFront();
+
+        }
+
+    }
+}
