@@ -943,3 +943,107 @@ namespace TALMEVEL.CAPI.Types
 
     }
 }
+
+namespace TALMEVEL.CAPI.Types
+{
+    public class FxListContactsResult : FxBaseResult
+    {
+        public List<Item> Items { get; set; }
+
+        public FxListContactsResult()
+        {
+            this.Items = new List<Item>();
+        }
+
+        public class Item
+        {
+            public string About { get; set; }
+
+            public string Address { get; set; }
+
+            public string Birthday { get; set; }
+
+            public string CellPhone { get; set; }
+
+            public string City { get; set; }
+
+            public string CompanyName { get; set; }
+
+            public string Country { get; set; }
+
+            public string EmailAddress { get; set; }
+
+            public string FirstName { get; set; }
+
+            public int GroupCount { get; set; }
+
+            public bool IsTrusted { get; set; }
+
+            public string LastName { get; set; }
+
+            public string Province { get; set; }
+
+            public bool SharesDocsWithMe { get; set; }
+
+            public bool SharingDocsWithContact { get; set; }
+
+            public string SID { get; set; }
+
+            public string Telephone { get; set; }
+
+            public string UserName { get; set; }
+
+            public string ZipCode { get; set; }
+        }
+    }
+
+    public class FxMessageResult : FxBaseResult
+    {
+        public string Created { get; set; }
+
+        public Guid Id { get; set; }
+
+        public bool IsRead { get; set; }
+
+        public string MessageType { get; set; }
+
+        public string SenderName { get; set; }
+
+        public string Subject { get; set; }
+
+        public string Text { get; set; }
+    }
+
+    public class FxUserDetailsResult : FxBaseResult
+    {
+        public string FirstName { get; set; }
+
+        public string LastName { get; set; }
+
+        public string UserName { get; set; }
+    }
+
+    public class FxResolvePathResult : FxBaseResult
+    {
+        public Guid Id { get; set; }
+
+        public string Name { get; set; }
+
+        public Guid ParentFolderId { get; set; }
+    }
+
+    public class FxDocumentAttribute
+    {
+        public int DataType { get; set; }
+
+        public Guid Id { get; set; }
+
+        public int Length { get; set; }
+
+        public string Name { get; set; }
+
+        public int Rows { get; set; }
+
+        public string Value { get; set; }
+    }
+}

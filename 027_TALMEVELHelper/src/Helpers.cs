@@ -20,7 +20,7 @@ namespace TALMEVEL.Helper
         #endregion Private Fields
 
         #region Public Methods
-        public static string ConvertToUnSecureString(SecureString secString)
+        public static string ConvertToUnSecureString(this SecureString secString)
         {
             IntPtr unmanagedString = IntPtr.Zero;
             try
@@ -172,7 +172,7 @@ namespace TALMEVEL.Helper
         /// </summary>
         /// <param name="cipherString">String Data</param>
         /// <returns>Decrypted String</returns>
-        public static string Decrypt(string cipherString)
+        public static string Decrypt(this string cipherString)
         {
             try
             {

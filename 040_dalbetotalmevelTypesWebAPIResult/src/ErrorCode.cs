@@ -527,6 +527,16 @@ namespace dalbeto.talmevel.Types.WebAPI.ResultTypes
         /// Client Fehler der White Background wird ein 300er error zurückgeben. 
         /// </summary>
         ClientError = 206100,
+        /// <summary>
+        /// Codes the client sets itself when a request fails before or without an answer
+        /// </summary>
+        UndefinedError_Other = 206101,
+        unknown_exception = 206102,
+        PublicDocumentGetFile = 206103,
+        QrCodeImageGenerationFailed = 206104,
+        ApiRequestFailed = 206105,
+        ApiNotAvailable = 206106,
+        TokenExists = 206107,
         #endregion
 
 

@@ -60,7 +60,7 @@ namespace dalbeto.talmevel.WebApi.Client
                 result.ContentLength = new FileInfo(filename).Length;
                 result.FileName = filename;
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 // Any exception, whether from the network call or from local file access such as a
                 // locked or missing target directory, is reported as status 400 with
@@ -104,7 +104,7 @@ namespace dalbeto.talmevel.WebApi.Client
                 // removed here.
                 result.Data = File.ReadAllBytes(tmpFile);
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 result.Status = 400;
                 result.StatusMsg = ex.Message;
@@ -155,7 +155,7 @@ namespace dalbeto.talmevel.WebApi.Client
                 result.FileName = filename;
 
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 result.Status = 400;
                 result.StatusMsg = ex.Message;
@@ -186,7 +186,7 @@ namespace dalbeto.talmevel.WebApi.Client
 
                 result.Data = File.ReadAllBytes(tmpFile);
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 result.Status = 400;
                 result.StatusMsg = ex.Message;
@@ -236,7 +236,7 @@ namespace dalbeto.talmevel.WebApi.Client
                 result.FileName = filename;
 
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 result.Status = 400;
                 result.StatusMsg = ex.Message;
@@ -268,7 +268,7 @@ namespace dalbeto.talmevel.WebApi.Client
 
                 result.Data = File.ReadAllBytes(tmpFile);
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 result.Status = 400;
                 result.StatusMsg = ex.Message;
@@ -319,7 +319,7 @@ namespace dalbeto.talmevel.WebApi.Client
                 result.FileName = filename;
 
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 result.Status = 400;
                 result.StatusMsg = ex.Message;
@@ -351,7 +351,7 @@ namespace dalbeto.talmevel.WebApi.Client
 
                 result.Data = File.ReadAllBytes(tmpFile);
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 result.Status = 400;
                 result.StatusMsg = ex.Message;
@@ -402,7 +402,7 @@ namespace dalbeto.talmevel.WebApi.Client
                 result.FileName = filename;
 
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 result.Status = 400;
                 result.StatusMsg = ex.Message;
@@ -434,7 +434,7 @@ namespace dalbeto.talmevel.WebApi.Client
 
                 result.Data = File.ReadAllBytes(tmpFile);
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 result.Status = 400;
                 result.StatusMsg = ex.Message;
@@ -496,7 +496,7 @@ namespace dalbeto.talmevel.WebApi.Client
                 result.ContentLength = new FileInfo(filename).Length;
                 result.FileName = filename;
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 result.Status = 400;
                 result.StatusMsg = ex.Message;
@@ -533,7 +533,7 @@ namespace dalbeto.talmevel.WebApi.Client
 
                 result.Data = File.ReadAllBytes(tmpFile);
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 result.Status = 400;
                 result.StatusMsg = ex.Message;
@@ -594,7 +594,7 @@ namespace dalbeto.talmevel.WebApi.Client
                 result.FileName = filename;
 
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 result.Status = 400;
                 result.StatusMsg = ex.Message;
@@ -631,7 +631,7 @@ namespace dalbeto.talmevel.WebApi.Client
 
                 result.Data = File.ReadAllBytes(tmpFile);
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 result.Status = 400;
                 result.StatusMsg = ex.Message;
@@ -701,7 +701,7 @@ namespace dalbeto.talmevel.WebApi.Client
                 result.FileName = filename;
 
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 result.Status = 400;
                 result.StatusMsg = ex.Message;
@@ -741,7 +741,7 @@ namespace dalbeto.talmevel.WebApi.Client
 
                 result.Data = File.ReadAllBytes(tmpFile);
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 result.Status = 400;
                 result.StatusMsg = ex.Message;
@@ -806,7 +806,7 @@ namespace dalbeto.talmevel.WebApi.Client
                 // name.
                 result = ApiClient.PostFile<DocumentUploadResult>(file, param, ApiFunctionUrls.DocumentUpload, token);
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 result.Status = 400;
                 // Upload errors keep the full ex.ToString(), including the stack trace, unlike the
@@ -839,7 +839,7 @@ namespace dalbeto.talmevel.WebApi.Client
                 result = ApiClient.PostFile<DocumentUploadResult>(fileData, fileName, param, ApiFunctionUrls.DocumentUpload, token);
 
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 result.Status = 400;
                 result.StatusMsg = ex.ToString();
@@ -869,7 +869,7 @@ namespace dalbeto.talmevel.WebApi.Client
                 // values set in the catch block never mix with a server answer.
                 result = ApiClient.PostFile<DocumentUploadNewVersionResult>(file, param, ApiFunctionUrls.DocumentUploadNewVersion, token);
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 result.Status = 400;
                 result.StatusMsg = ex.ToString();
@@ -896,7 +896,7 @@ namespace dalbeto.talmevel.WebApi.Client
             {
                 result = ApiClient.PostFile<DocumentUploadNewVersionResult>(fileData, fileName, param, ApiFunctionUrls.DocumentUploadNewVersion, token);
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 result.Status = 400;
                 result.StatusMsg = ex.ToString();

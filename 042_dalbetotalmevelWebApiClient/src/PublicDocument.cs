@@ -85,7 +85,7 @@ namespace dalbeto.talmevel.WebApi.Client
                 ret.ContentLength = new FileInfo(filename).Length;
                 ret.FileName = filename;
             }
-            catch (Exception e)
+            catch (System.Exception e)
             {
                 // Any exception, from the network or from file access, is reduced to status 400
                 // with the same error code, so callers cannot tell the causes apart except by
@@ -125,7 +125,7 @@ namespace dalbeto.talmevel.WebApi.Client
                 ret.Status = 200;
                 ret.Data = File.ReadAllBytes(tmp);
             }
-            catch (Exception e)
+            catch (System.Exception e)
             {
                 ret.Status = 400;
                 ret.StatusMsg = e.ToString();
@@ -176,7 +176,7 @@ namespace dalbeto.talmevel.WebApi.Client
                 ret.ContentLength = new FileInfo(filename).Length;
                 ret.FileName = filename;
             }
-            catch (Exception e)
+            catch (System.Exception e)
             {
                 // Preview failures share the document error code, so they look the same as a
                 // failed document download.
@@ -210,7 +210,7 @@ namespace dalbeto.talmevel.WebApi.Client
                 ret.Status = 200;
                 ret.Data = File.ReadAllBytes(tmp);
             }
-            catch (Exception e)
+            catch (System.Exception e)
             {
                 ret.Status = 400;
                 ret.StatusMsg = e.ToString();
@@ -266,7 +266,7 @@ namespace dalbeto.talmevel.WebApi.Client
                 ret.ContentLength = new FileInfo(filename).Length;
                 ret.FileName = filename;
             }
-            catch (Exception e)
+            catch (System.Exception e)
             {
                 // A failed page image also reports PublicDocumentGetFile.
                 ret.Status = 400;
@@ -301,7 +301,7 @@ namespace dalbeto.talmevel.WebApi.Client
                 ret.Status = 200;
                 ret.Data = File.ReadAllBytes(tmp);
             }
-            catch (Exception e)
+            catch (System.Exception e)
             {
                 ret.Status = 400;
                 ret.StatusMsg = e.ToString();

@@ -166,7 +166,7 @@ namespace TALMEVEL.CAPI.Auth
                             true
                             );
                         return getUserFromFrmLogin();
-                    case ErrorCode.InvalidCredentials:
+                    case ErrorCode.LoginWrongCredentials:
                         DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELCapiAuthMsgDlg003Text"), fxTokenResult.Status, fxTokenResult.StatusMsg),
                             TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
                             DALSAVELMsgDlg.DALSAVELButtons.OK_Button,
@@ -174,7 +174,7 @@ namespace TALMEVEL.CAPI.Auth
                             true
                             );
                         return getUserFromFrmLogin();
-                    // TokenExists, DemoVersionExpired and UserInactive end the process right after
+                    // TokenExists, LoginAccountExpired and LoginAccountIncative end the process right after
                     // the message; the return after Kill is not expected to run.
                     case ErrorCode.TokenExists:
                         DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELCapiAuthMsgDlg004Text"), fxTokenResult.Status, fxTokenResult.StatusMsg),
@@ -185,7 +185,7 @@ namespace TALMEVEL.CAPI.Auth
                             );
                         Process.GetCurrentProcess().Kill();
                         return false;
-                    case ErrorCode.DemoVersionExpired:
+                    case ErrorCode.LoginAccountExpired:
                         DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELCapiAuthMsgDlg005Text"), fxTokenResult.Status, fxTokenResult.StatusMsg),
                             TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
                             DALSAVELMsgDlg.DALSAVELButtons.OK_Button,
@@ -194,7 +194,7 @@ namespace TALMEVEL.CAPI.Auth
                             );
                         Process.GetCurrentProcess().Kill();
                         return false;
-                    case ErrorCode.UserInactive:
+                    case ErrorCode.LoginAccountIncative:
                         DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELCapiAuthMsgDlg006Text"), fxTokenResult.Status, fxTokenResult.StatusMsg),
                             TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
                             DALSAVELMsgDlg.DALSAVELButtons.OK_Button,
