@@ -362,7 +362,7 @@ namespace TALMEVEL.GUI.ACL
                     if (!_foxApi.RemoveShareDocument(_fxDocument.Id))
                     {
                         Cursor = Cursors.Default;
-                        DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiACLFrmAclMsgDlg002"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.btnOK, DALSAVELMsgDlg.DALSAVELIcon.Error, true);
+                        DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiACLFrmAclMsgDlg002"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Error, true);
                     }
                     // The list is reloaded from the server even after a failed removal, so the
                     // grid shows what is actually stored.
@@ -373,7 +373,7 @@ namespace TALMEVEL.GUI.ACL
                     if (!_foxApi.RemoveShareFolder(_fxFolder.Id))
                     {
                         Cursor = Cursors.Default;
-                        DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiACLFrmAclMsgDlg003"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.btnOK, DALSAVELMsgDlg.DALSAVELIcon.Error, true);
+                        DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiACLFrmAclMsgDlg003"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Error, true);
                     }
 
                     makeGridViewAcl(true);
@@ -438,7 +438,7 @@ namespace TALMEVEL.GUI.ACL
                     if (!_foxApi.AllowBulk(_fxDocument.Id, fxDocumentAcl, txtMessage.Text))
                     {
                         Cursor = Cursors.Default;
-                        DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiACLFrmAclMsgDlg001"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.btnOK, DALSAVELMsgDlg.DALSAVELIcon.Error, true);
+                        DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiACLFrmAclMsgDlg001"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Error, true);
                         return;
                     }
                 }
@@ -491,7 +491,7 @@ namespace TALMEVEL.GUI.ACL
                     if (!_foxApi.AllowBulkFolder(_fxFolder.Id, fxFolderAcl, allowBulkMode))
                     {
                         Cursor = Cursors.Default;
-                        DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiACLFrmAclMsgDlg004"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.btnOK, DALSAVELMsgDlg.DALSAVELIcon.Error, true);
+                        DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiACLFrmAclMsgDlg004"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Error, true);
                         return;
                     }
                 }

@@ -371,7 +371,7 @@ namespace TALMEVEL.GUI.ContactManager
                 string sContactSID = dGVContacts.SelectedRows[0].Cells["colContactSID"].Value.ToString();
                 if (!string.IsNullOrEmpty(sContactSID))
                 {
-                    if (DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiContactManagerFrmContactManagerMsgDlg002"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.YesNo, DALSAVELMsgDlg.DALSAVELIcon.QMark, true, true, false) == DialogResult.Yes)
+                    if (DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiContactManagerFrmContactManagerMsgDlg002"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.YesNo, DALSAVELMsgDlg.DALSAVELIcon.Question, true, true, false) == DialogResult.Yes)
                     {
                         if (_contactManger.FoxWorkerMain.FoxApi.Contact.RemoveSID(sContactSID))
                         {
@@ -451,7 +451,7 @@ namespace TALMEVEL.GUI.ContactManager
                     FxListContactGroupsResult.Item sgroup = (FxListContactGroupsResult.Item)cmbGroupList.SelectedItem;
                     if (sgroup.Id != Guid.Empty)
                     {
-                        if (DALSAVELMsgDlg.ShowDALSAVELDlg(String.Format(DALSAVELLanguage.getString("DALSAVELGuiContactManagerFrmContactManagerMsgDlg003"), sgroup.Name), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.YesNo, DALSAVELMsgDlg.DALSAVELIcon.QMark, true, true, false) == DialogResult.Yes)
+                        if (DALSAVELMsgDlg.ShowDALSAVELDlg(String.Format(DALSAVELLanguage.getString("DALSAVELGuiContactManagerFrmContactManagerMsgDlg003"), sgroup.Name), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.YesNo, DALSAVELMsgDlg.DALSAVELIcon.Question, true, true, false) == DialogResult.Yes)
                         {
                             // The wait cursor is dropped while the error dialog can appear and
                             // restored after it.
@@ -617,7 +617,7 @@ namespace TALMEVEL.GUI.ContactManager
                     string contactName = dGVGroups.SelectedRows[0].Cells["colGroupUserName"].Value.ToString();
                     if (!string.IsNullOrEmpty(contactSID))
                     {
-                        if (DALSAVELMsgDlg.ShowDALSAVELDlg(String.Format(DALSAVELLanguage.getString("DALSAVELGuiContactManagerFrmContactManagerMsgDlg007"), contactName), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.YesNo, DALSAVELMsgDlg.DALSAVELIcon.QMark, true, true, false) == DialogResult.Yes)
+                        if (DALSAVELMsgDlg.ShowDALSAVELDlg(String.Format(DALSAVELLanguage.getString("DALSAVELGuiContactManagerFrmContactManagerMsgDlg007"), contactName), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.YesNo, DALSAVELMsgDlg.DALSAVELIcon.Question, true, true, false) == DialogResult.Yes)
                         {
                             if (!_contactManger.FoxWorkerMain.FoxApi.Contact.RemoveSIDFromGroup(sgroup.Id, contactSID))
                             {

@@ -55,7 +55,7 @@ namespace TALMEVEL.GUI.DocSearch
                     // defaults to "false", and any other value suppresses it.
                     if (_secSync.GetSettingValue("TurnOffSyncOfflineMsg", "false").ToLower() == "false")
                     {
-                        MsgDlg.DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("FDXGUIDocSearchMsgDlg001Text"), Partners.Templates.TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MsgDlg.DALSAVELMsgDlg.DALSAVELButtons.OK, MsgDlg.DALSAVELMsgDlg.DALSAVELIcon.INFO, true, true, true);
+                        MsgDlg.DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("FDXGUIDocSearchMsgDlg001Text"), Partners.Templates.TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MsgDlg.DALSAVELMsgDlg.DALSAVELButtons.OK, MsgDlg.DALSAVELMsgDlg.DALSAVELIcon.Information, true, true, true);
                         // Stores the checkbox choice from the notice just closed, so the notice
                         // stops once the user ticks it.
                         _secSync.SetSettingValue("TurnOffSyncOfflineMsg", MsgDlg.DALSAVELMsgDlg.StopShowOfflineMsgNotification.ToString());

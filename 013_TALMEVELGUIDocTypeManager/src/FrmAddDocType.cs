@@ -98,7 +98,7 @@ namespace TALMEVEL.GUI.DocTypeManager {
             if (string.IsNullOrEmpty(txtDocTypeName.Text)) {
                 DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("FDXGUIDocTypeManagerFrmAddDocTypeMsgDlg001Text"),
                                      TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                                     DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Exclamation, true, true, false);
+                                     DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Warning, true, true, false);
                 txtDocTypeName.Focus();
                 return;
             }
@@ -118,14 +118,14 @@ namespace TALMEVEL.GUI.DocTypeManager {
                             Cursor = Cursors.Default;
                             DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("FDXGUIDocTypeManagerFrmAddDocTypeMsgDlg002Text"), docTypeAttribute.Name),
                                                  TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                                                 DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Exclamation, true, true, false);
+                                                 DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Warning, true, true, false);
                             break;
                         }
                     }
                     Cursor = Cursors.Default;
                     DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("FDXGUIDocTypeManagerFrmAddDocTypeMsgDlg006Text"), resAddDocType.Name),
                                          TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                                         DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Exclamation, true, true, false);
+                                         DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Warning, true, true, false);
                     DialogResult = DialogResult.OK;
                     Close();
                 }
@@ -141,7 +141,7 @@ namespace TALMEVEL.GUI.DocTypeManager {
             if (string.IsNullOrEmpty(txtAttributeName.Text)) {
                 DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("FDXGUIDocTypeManagerFrmAddDocTypeMsgDlg003Text"),
                                      TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                                     DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Exclamation, true, true, false);
+                                     DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Warning, true, true, false);
                 txtAttributeName.Focus();
                 return;
             }
@@ -167,7 +167,7 @@ namespace TALMEVEL.GUI.DocTypeManager {
             if (!value.Any<FxDocTypeAttribute>()) {
                 DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("FDXGUIDocTypeManagerFrmAddDocTypeMsgDlg004Text"),
                                      TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                                     DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Exclamation, true, true, false);
+                                     DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Warning, true, true, false);
                 cmbBoxAttributeDataType.Focus();
                 return;
             }

@@ -197,7 +197,7 @@ namespace TALMEVEL.GUI.DocTypeManager
                                 string.Format(
                                     DALSAVELLanguage.getString("FDXGUIDocTypeManagerFrmDocTypeManagerMsgDlg002Text"),
                                     docType.Name), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                                DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Exclamation, true, true, false);
+                                DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Warning, true, true, false);
                             this.cmbDocTypes.DataSource =
                                 this._foxWorkerMain.FoxApi.DocType.ListAllDocsTypeIds().Items.ToArray();
                         }

@@ -123,7 +123,7 @@ namespace TALMEVEL.GUI.DocTypeManager
                     string.Format(DALSAVELLanguage.getString("FDXGUIDocTypeManagerFrmChangeDocTypeMsgDlg002Text"),
                         txtDocTypeNameOld.Text),
                     TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK,
-                    DALSAVELMsgDlg.DALSAVELIcon.Notification);
+                    DALSAVELMsgDlg.DALSAVELIcon.Information);
             }
 
             txtDocTypeNameNew.Focus();
@@ -167,7 +167,7 @@ namespace TALMEVEL.GUI.DocTypeManager
                         string.Format(
                             DALSAVELLanguage.getString("FDXGUIDocTypeManagerFrmChangeDocTypeMsgDlg004Text"),
                             txtAttributeNameOld.Text), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                        DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Notification);
+                        DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Information);
                 }
             }
             else
@@ -175,7 +175,7 @@ namespace TALMEVEL.GUI.DocTypeManager
                 DALSAVELMsgDlg.ShowDALSAVELDlg(
                     DALSAVELLanguage.getString("FDXGUIDocTypeManagerFrmChangeDocTypeMsgDlg005Text"),
                     TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK,
-                    DALSAVELMsgDlg.DALSAVELIcon.Notification);
+                    DALSAVELMsgDlg.DALSAVELIcon.Information);
             }
 
             txtAttributeNameNew.Focus();

@@ -193,7 +193,7 @@ namespace TALMEVEL.GUI.DocumentManager
                                     DALSAVELLanguage.getString("DALSAVELGuiDocumentManagerFrmDocumentDownloadTextMsgDlg001"),
                                     TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
                                     DALSAVELMsgDlg.DALSAVELButtons.OK,
-                                    DALSAVELMsgDlg.DALSAVELIcon.ERROR,
+                                    DALSAVELMsgDlg.DALSAVELIcon.Error,
                                     true,
                                     true,
                                     false);
@@ -225,8 +225,8 @@ namespace TALMEVEL.GUI.DocumentManager
                     openDownloadPath = DALSAVELMsgDlg.ShowDALSAVELDlg(
                                     DALSAVELLanguage.getString("DALSAVELGuiDocumentManagerFrmDocumentDownloadTextMsgDlg002"),
                                     TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                                    DALSAVELMsgDlg.DALSAVELButtons.YESNO,
-                                    DALSAVELMsgDlg.DALSAVELIcon.INFORMATION,
+                                    DALSAVELMsgDlg.DALSAVELButtons.YesNo,
+                                    DALSAVELMsgDlg.DALSAVELIcon.Information,
                                     true,
                                     true,
                                     false);
@@ -236,8 +236,8 @@ namespace TALMEVEL.GUI.DocumentManager
                     openDownloadPath = DALSAVELMsgDlg.ShowDALSAVELDlg(
                                 DALSAVELLanguage.getString("DALSAVELGuiDocumentManagerFrmDocumentDownloadTextMsgDlg003"),
                                 TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                                DALSAVELMsgDlg.DALSAVELButtons.YESNO,
-                                DALSAVELMsgDlg.DALSAVELIcon.INFORMATION,
+                                DALSAVELMsgDlg.DALSAVELButtons.YesNo,
+                                DALSAVELMsgDlg.DALSAVELIcon.Information,
                                 true,
                                 true,
                                 false);

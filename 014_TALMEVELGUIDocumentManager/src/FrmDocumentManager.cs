@@ -940,7 +940,7 @@ namespace TALMEVEL.GUI.DocumentManager
 
             if (listDownloadItems.Count <= 0)
             {
-                DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiDocumentManagerFrmDocumentManagerMsgDlg002"), (TalmevelTemplates.CurrentTemplate.FullAppTitle ?? ""), DALSAVELMsgDlg.DALSAVELButtons.Ok, DALSAVELMsgDlg.DALSAVELIcon.Information);
+                DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiDocumentManagerFrmDocumentManagerMsgDlg002"), (TalmevelTemplates.CurrentTemplate.FullAppTitle ?? ""), DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Information);
                 return;
             }
 

@@ -77,8 +77,8 @@ namespace TALMEVEL.GUI.DocumentManager
                     DALSAVELMsgDlg.ShowDALSAVELDlg(
                         DALSAVELLanguage.getString("DALSAVELGuiDocumentManagerMsgDlg001"),
                         TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                        DALSAVELMsgDlg.DALSAVELButtons.DALSAVELOk,
-                        DALSAVELMsgDlg.DALSAVELIcon.DALSAVELInformation,
+                        DALSAVELMsgDlg.DALSAVELButtons.OK,
+                        DALSAVELMsgDlg.DALSAVELIcon.Information,
                         true,
                         true,
                         false);

@@ -58,8 +58,8 @@ namespace TALMEVEL.GUI.JobLists
 
                         DALSAVELMsgDlg.ShowDALSAVELDlg(
                             string.Format(DALSAVELLanguage.getString("DALSAVELGuiJobListDocRepairMsgDlg001Text"), _docList[p].FullName),
-                            TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.DALSAVELOk,
-                            DALSAVELMsgDlg.DALSAVELIcon.DALSAVELError, true, true, false);
+                            TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK,
+                            DALSAVELMsgDlg.DALSAVELIcon.Error, true, true, false);
                         break;
                     }
                 }
@@ -68,8 +68,8 @@ namespace TALMEVEL.GUI.JobLists
                 if (!doRepeatAction && i == _docList.Count)
                 {
                     DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiJobListDocRepairMsgDlg002Text"),
-                        TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.DALSAVELOk,
-                        DALSAVELMsgDlg.DALSAVELIcon.DALSAVELInfo, true, true, false);
+                        TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK,
+                        DALSAVELMsgDlg.DALSAVELIcon.Information, true, true, false);
                 }
 
                 // This returns true whenever no exception was thrown, even after a failed
@@ -106,8 +106,8 @@ namespace TALMEVEL.GUI.JobLists
                         doRepeatAction = true;
                         DALSAVELMsgDlg.ShowDALSAVELDlg(
                          string.Format(DALSAVELLanguage.getString("DALSAVELGuiJobListDocRepairMsgDlg003Text"), _docList[p].FullName),
-                         TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.DALSAVELOk,
-                         DALSAVELMsgDlg.DALSAVELIcon.DALSAVELError, true, true, false);
+                         TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK,
+                         DALSAVELMsgDlg.DALSAVELIcon.Error, true, true, false);
                         break;
                     }
                 }
@@ -116,8 +116,8 @@ namespace TALMEVEL.GUI.JobLists
                 if (!doRepeatAction)
                 {
                     DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiJobListDocRepairMsgDlg004Text"),
-                        TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.DALSAVELOk,
-                        DALSAVELMsgDlg.DALSAVELIcon.DALSAVELInfo, true, true, false);
+                        TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK,
+                        DALSAVELMsgDlg.DALSAVELIcon.Information, true, true, false);
                 }
 
                 retVal = true;
@@ -152,8 +152,8 @@ namespace TALMEVEL.GUI.JobLists
 
                         DALSAVELMsgDlg.ShowDALSAVELDlg(
                          string.Format(DALSAVELLanguage.getString("DALSAVELGuiJobListDocRepairMsgDlg005Text"), _docList[p].FullName),
-                         TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.DALSAVELOk,
-                         DALSAVELMsgDlg.DALSAVELIcon.DALSAVELError, true, true, false);
+                         TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK,
+                         DALSAVELMsgDlg.DALSAVELIcon.Error, true, true, false);
                         break;
                     }
                 }
@@ -162,8 +162,8 @@ namespace TALMEVEL.GUI.JobLists
                 if (!doRepeatAction)
                 {
                     DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiJobListDocRepairMsgDlg006Text"), 
-                        TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.DALSAVELOk,
-                        DALSAVELMsgDlg.DALSAVELIcon.DALSAVELInfo, true, true, false);
+                        TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK,
+                        DALSAVELMsgDlg.DALSAVELIcon.Information, true, true, false);
                 }
                 retVal = true;
             }
@@ -255,8 +255,8 @@ namespace TALMEVEL.GUI.JobLists
                 if (frm.ProcessedCount == _docList.Count)
                 {
                     DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiJobListDocRepairMsgDlg006Text"),
-                        TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.DALSAVELOk,
-                        DALSAVELMsgDlg.DALSAVELIcon.DALSAVELInfo, true, true, false);
+                        TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK,
+                        DALSAVELMsgDlg.DALSAVELIcon.Information, true, true, false);
                     // This runs btnCancel_Click, which closes the form.
                     btnCancel.PerformClick();
                 }

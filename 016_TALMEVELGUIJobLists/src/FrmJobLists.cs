@@ -274,7 +274,7 @@ namespace TALMEVEL.GUI.JobLists
                 // passes silently.
                 if (_foxJobList.JobListExport(this.dGVDocuments))
                 {
-                    DALSAVELMsgDlg.ShowDALSAVELDlg(Localization.DALSAVELLanguage.getString("DALSAVELGuiJobListsMsgDlg012Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Info);
+                    DALSAVELMsgDlg.ShowDALSAVELDlg(Localization.DALSAVELLanguage.getString("DALSAVELGuiJobListsMsgDlg012Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Information);
                 }
             }
 
@@ -282,7 +282,7 @@ namespace TALMEVEL.GUI.JobLists
             {
                 if (_foxJobList.JobListExport(this.dGVFolder))
                 {
-                    DALSAVELMsgDlg.ShowDALSAVELDlg(Localization.DALSAVELLanguage.getString("DALSAVELGuiJobListsMsgDlg013Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Info);
+                    DALSAVELMsgDlg.ShowDALSAVELDlg(Localization.DALSAVELLanguage.getString("DALSAVELGuiJobListsMsgDlg013Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Information);
                 }
             }
         }
@@ -423,7 +423,7 @@ namespace TALMEVEL.GUI.JobLists
                             // appears only when every selected folder went through without one.
                             if (!result)
                             {
-                                DALSAVELMsgDlg.ShowDALSAVELDlg(Localization.DALSAVELLanguage.getString("DALSAVELGuiJobListsMsgDlg016Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Info);
+                                DALSAVELMsgDlg.ShowDALSAVELDlg(Localization.DALSAVELLanguage.getString("DALSAVELGuiJobListsMsgDlg016Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Information);
                             }
                             // Refresh
                             btnRefresh.PerformClick();
@@ -487,7 +487,7 @@ namespace TALMEVEL.GUI.JobLists
                                 Cursor = Cursors.Default;
                                 if (!result)
                                 {
-                                    DALSAVELMsgDlg.ShowDALSAVELDlg(Localization.DALSAVELLanguage.getString("DALSAVELGuiJobListsMsgDlg018Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Info);
+                                    DALSAVELMsgDlg.ShowDALSAVELDlg(Localization.DALSAVELLanguage.getString("DALSAVELGuiJobListsMsgDlg018Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Information);
                                 }
                                 // Refresh
                                 btnRefresh.PerformClick();
@@ -532,7 +532,7 @@ namespace TALMEVEL.GUI.JobLists
 
                                 if (!result)
                                 {
-                                    DALSAVELMsgDlg.ShowDALSAVELDlg(Localization.DALSAVELLanguage.getString("DALSAVELGuiJobListsMsgDlg020Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Info);
+                                    DALSAVELMsgDlg.ShowDALSAVELDlg(Localization.DALSAVELLanguage.getString("DALSAVELGuiJobListsMsgDlg020Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Information);
                                 }
 
                                 // Refresh

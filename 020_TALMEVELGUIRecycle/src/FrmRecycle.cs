@@ -206,7 +206,7 @@ namespace TALMEVEL.GUI.Recycle
 
                 if (DALSAVELMsgDlg.ShowDALSAVELDlg( DALSAVELLanguage.getString("DALSAVELGuiRecycleMsgDlg001Text"),
                                             TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", 
-                                            DALSAVELMsgDlg.DALSAVELButtons.YesNoQuestion, 
+                                            DALSAVELMsgDlg.DALSAVELButtons.YesNo, 
                                             DALSAVELMsgDlg.DALSAVELIcon.Question, true, true) 
                                         == DialogResult.Yes)
                 {
@@ -223,7 +223,7 @@ namespace TALMEVEL.GUI.Recycle
                             {
                                 if (DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiRecycleMsgDlg002Text"),
                                                      TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                                                     DALSAVELMsgDlg.DALSAVELButtons.YesNoQuestion,
+                                                     DALSAVELMsgDlg.DALSAVELButtons.YesNo,
                                                      DALSAVELMsgDlg.DALSAVELIcon.Question, true, true) != DialogResult.Yes)
                                 {
                                     // The finally block still resets the cursor. Nothing has been
@@ -265,7 +265,7 @@ namespace TALMEVEL.GUI.Recycle
                             {
                                 if (DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiRecycleMsgDlg003Text"),
                                                      TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                                                     DALSAVELMsgDlg.DALSAVELButtons.YesNoQuestion,
+                                                     DALSAVELMsgDlg.DALSAVELButtons.YesNo,
                                                      DALSAVELMsgDlg.DALSAVELIcon.Question, true, true) != DialogResult.Yes)
                                 {
                                     return;
@@ -325,7 +325,7 @@ namespace TALMEVEL.GUI.Recycle
 
                 if (DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiRecycleMsgDlg004Text"),
                                         TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                                        DALSAVELMsgDlg.DALSAVELButtons.YesNoQuestion,
+                                        DALSAVELMsgDlg.DALSAVELButtons.YesNo,
                                         DALSAVELMsgDlg.DALSAVELIcon.Question, true, true)
                                     == DialogResult.Yes)
                 {
@@ -371,7 +371,7 @@ namespace TALMEVEL.GUI.Recycle
         {
             if (DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiRecycleMsgDlg005Text"),
                         TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                        DALSAVELMsgDlg.DALSAVELButtons.YesNoQuestion,
+                        DALSAVELMsgDlg.DALSAVELButtons.YesNo,
                         DALSAVELMsgDlg.DALSAVELIcon.Question, true, true)
                     == DialogResult.Yes)
             {

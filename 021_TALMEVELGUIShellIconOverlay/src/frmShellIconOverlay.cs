@@ -62,21 +62,21 @@ namespace TALMEVEL.GUI.ShellIconOverlay
         /// </summary>
         private void btnRegister_Click(object sender, EventArgs e)
         {
-            DialogResult result = DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiShellIconOverlayMsgDlg001Text"), "TALMEVEL.sync", DALSAVELMsgDlg.DALSAVELButtons.YESNO, MsgDlg.DALSAVELMsgDlg.DALSAVELIcon.QUESTION, true, true);
+            DialogResult result = DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiShellIconOverlayMsgDlg001Text"), "TALMEVEL.sync", DALSAVELMsgDlg.DALSAVELButtons.YesNo, MsgDlg.DALSAVELMsgDlg.DALSAVELIcon.Question, true, true);
 
             if (result == System.Windows.Forms.DialogResult.Yes)
             {
                 if (this._clsMainShellIconOverlay.RegisterShellIconOverlays())
                 {
-                    DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiShellIconOverlayMsgDlg002Text"), "TALMEVEL.sync", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.INFORMATION, true, true);
+                    DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiShellIconOverlayMsgDlg002Text"), "TALMEVEL.sync", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Information, true, true);
                     if (!this._clsMainShellIconOverlay.RestartWinExplorer())
                     {
-                        DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiShellIconOverlayMsgDlg003Text"), "TALMEVEL.sync", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.WARNING, true, true);
+                        DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiShellIconOverlayMsgDlg003Text"), "TALMEVEL.sync", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Warning, true, true);
                     }
                 }
                 else
                 {
-                    DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiShellIconOverlayMsgDlg004Text"), "TALMEVEL.sync", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.WARNING, true, true);
+                    DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiShellIconOverlayMsgDlg004Text"), "TALMEVEL.sync", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Warning, true, true);
                 }
             }
         }
@@ -86,20 +86,20 @@ namespace TALMEVEL.GUI.ShellIconOverlay
         /// </summary>
         private void btnUnregister_Click(object sender, EventArgs e)
         {
-            DialogResult result = DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiShellIconOverlayMsgDlg005Text"), "TALMEVEL.sync", DALSAVELMsgDlg.DALSAVELButtons.YESNO, MsgDlg.DALSAVELMsgDlg.DALSAVELIcon.QUESTION, true, true);
+            DialogResult result = DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiShellIconOverlayMsgDlg005Text"), "TALMEVEL.sync", DALSAVELMsgDlg.DALSAVELButtons.YesNo, MsgDlg.DALSAVELMsgDlg.DALSAVELIcon.Question, true, true);
             if (result == System.Windows.Forms.DialogResult.Yes)
             {
                 if (this._clsMainShellIconOverlay.UnRegisterShellIconOverlays())
                 {
-                    DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiShellIconOverlayMsgDlg006Text"), "TALMEVEL.sync", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.INFORMATION, true, true);
+                    DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiShellIconOverlayMsgDlg006Text"), "TALMEVEL.sync", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Information, true, true);
                     if (!this._clsMainShellIconOverlay.RestartWinExplorer())
                     {
-                        DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiShellIconOverlayMsgDlg007Text"), "TALMEVEL.sync", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.WARNING, true, true);
+                        DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiShellIconOverlayMsgDlg007Text"), "TALMEVEL.sync", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Warning, true, true);
                     }
                 }
                 else
                 {
-                    DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiShellIconOverlayMsgDlg008Text"), "TALMEVEL.sync", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.WARNING, true, true);
+                    DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiShellIconOverlayMsgDlg008Text"), "TALMEVEL.sync", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Warning, true, true);
                 }
             }
         }

@@ -341,7 +341,7 @@ namespace TALMEVEL.GUI.Upload.Wizard
                 }
 
                 this.Cursor = Cursors.Default;
-                DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardCreateFolderMsgDlg006Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MsgDlg.DALSAVELMsgDlg.DALSAVELButtons.OK, MsgDlg.DALSAVELMsgDlg.DALSAVELIcon.Info, true, true);
+                DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardCreateFolderMsgDlg006Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MsgDlg.DALSAVELMsgDlg.DALSAVELButtons.OK, MsgDlg.DALSAVELMsgDlg.DALSAVELIcon.Information, true, true);
                 this.Close();
             }
             catch (Exception ex)

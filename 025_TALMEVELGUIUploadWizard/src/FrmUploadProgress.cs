@@ -167,7 +167,7 @@ namespace TALMEVEL.GUI.Upload.Wizard
             {
                 if (!uploadItem.fileInfo.Exists)
                 {
-                    MESSAGES.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardMsgDlg015Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.none, MESSAGES.DALSAVELIcon.WARNING, true, true, false);
+                    MESSAGES.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardMsgDlg015Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.None, MESSAGES.DALSAVELIcon.Warning, true, true, false);
                     return false;
                 }
                 if (!checkTALMEVELUploadsGuidlines(uploadItem.fileInfo))
@@ -230,7 +230,7 @@ namespace TALMEVEL.GUI.Upload.Wizard
                         // The cursor is reset while the dialog is open and restored as a wait
                         // cursor afterwards.
                         Cursor = Cursors.Default;
-                        MESSAGES.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardMsgDlg004Text"), publicTalmevelUrl), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.none, MESSAGES.DALSAVELIcon.INFORMATION, true, true, false);
+                        MESSAGES.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardMsgDlg004Text"), publicTalmevelUrl), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.None, MESSAGES.DALSAVELIcon.Information, true, true, false);
                         Cursor = Cursors.WaitCursor;
                     }
                     else
@@ -367,7 +367,7 @@ namespace TALMEVEL.GUI.Upload.Wizard
                 if (_foxApi.GetFileFormats().Forbidden.Any(xx => xx.Extension == fileInfo.Extension))
                 {
                     this.Cursor = Cursors.Default;
-                    MESSAGES.ShowDALSAVELDlg(string.Format(MESSAGES.DALSAVELMessageText(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardMsgDlg009Text")), fileInfo.FullName), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.none, MESSAGES.DALSAVELIcon.WARNING, false, true, false);
+                    MESSAGES.ShowDALSAVELDlg(string.Format(MESSAGES.DALSAVELMessageText(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardMsgDlg009Text")), fileInfo.FullName), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.None, MESSAGES.DALSAVELIcon.Warning, false, true, false);
                     return false;
                 }
                 if (_foxApi.User.GetFeatureInfo(false).Status == 200)
@@ -383,13 +383,13 @@ namespace TALMEVEL.GUI.Upload.Wizard
                 if (fileInfo.Length == 0)
                 {
                     this.Cursor = Cursors.Default;
-                    MESSAGES.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardMsgDlg010Text"), fileInfo.FullName), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.none, MESSAGES.DALSAVELIcon.WARNING, true, true, false);
+                    MESSAGES.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardMsgDlg010Text"), fileInfo.FullName), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.None, MESSAGES.DALSAVELIcon.Warning, true, true, false);
                     return false;
                 }
                 // The test uses >=, so a file exactly the size of the free space is rejected.
                 if (Convert.ToDecimal(fileInfo.Length) >= freeSpace)
                 {                    
-                    MESSAGES.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardMsgDlg011Text"), fileInfo.FullName), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.none, MESSAGES.DALSAVELIcon.WARNING, true, true, false);
+                    MESSAGES.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardMsgDlg011Text"), fileInfo.FullName), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.None, MESSAGES.DALSAVELIcon.Warning, true, true, false);
                     return false;
                 }
                 if (Convert.ToDecimal(fileInfo.Length) > maxFileSize)
@@ -397,7 +397,7 @@ namespace TALMEVEL.GUI.Upload.Wizard
                     // This uses whole-megabyte integer division. Example: 30,000,000 bytes shows
                     // as 28 MB.
                     string maxSize = ((int)maxFileSize / 1024 / 1024).ToString("D") + " MB";
-                    MESSAGES.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardMsgDlg012Text"), maxSize, fileInfo.FullName), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.none, MESSAGES.DALSAVELIcon.WARNING, true, true, false);
+                    MESSAGES.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardMsgDlg012Text"), maxSize, fileInfo.FullName), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.None, MESSAGES.DALSAVELIcon.Warning, true, true, false);
                     return false;
                 }
             }
@@ -458,7 +458,7 @@ namespace TALMEVEL.GUI.Upload.Wizard
                 {
                     returnValue = false;
                     this.Cursor = Cursors.Default;
-                    MESSAGES.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardMsgDlg001Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.none, MESSAGES.DALSAVELIcon.WARNING, true, true, false);
+                    MESSAGES.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardMsgDlg001Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.None, MESSAGES.DALSAVELIcon.Warning, true, true, false);
                     Cursor = Cursors.WaitCursor;
                 }
             }
@@ -513,7 +513,7 @@ namespace TALMEVEL.GUI.Upload.Wizard
                     {
                         returnValue = false;
                         Cursor = Cursors.Default;
-                        MESSAGES.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardrMsgDlg003Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.none, MESSAGES.DALSAVELIcon.WARNING, true, true, false);
+                        MESSAGES.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardrMsgDlg003Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.None, MESSAGES.DALSAVELIcon.Warning, true, true, false);
                         Cursor = Cursors.WaitCursor;
                     }
                 }

@@ -155,13 +155,13 @@ namespace TALMEVEL.GUI.Wizard
                 // UserName and Passwort input complete?
                 if (!TALMEVEL.Helper.Helpers.HasValue(txtUsername.Text))
                 {
-                    DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiWizardDlg001Text"), TalmevelTemplates.CurrentTemplate.AppTitle + " sync", DALSAVELMsgDlg.DALSAVELButtons.Ok, DALSAVELMsgDlg.DALSAVELIcon.Warning, true, true, false);
+                    DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiWizardDlg001Text"), TalmevelTemplates.CurrentTemplate.AppTitle + " sync", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Warning, true, true, false);
                     txtUsername.Focus();
                     return;
                 }
                 if (!TALMEVEL.Helper.Helpers.HasValue(txtPassword.Text))
                 {
-                    DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiWizardDlg002Text"), TalmevelTemplates.CurrentTemplate.AppTitle + " sync", DALSAVELMsgDlg.DALSAVELButtons.Ok, DALSAVELMsgDlg.DALSAVELIcon.Warning, true, true, false);
+                    DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiWizardDlg002Text"), TalmevelTemplates.CurrentTemplate.AppTitle + " sync", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Warning, true, true, false);
                     txtPassword.Focus();
                     return;
                 }
@@ -182,7 +182,7 @@ namespace TALMEVEL.GUI.Wizard
                 {
                     this.Cursor = Cursors.Default;
                     DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiWizardDlg008Text"), TalmevelTemplates.CurrentTemplate.AppTitle + " sync",
-                        DALSAVELMsgDlg.DALSAVELButtons.Ok, DALSAVELMsgDlg.DALSAVELIcon.Stop, true, true, false);
+                        DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Error, true, true, false);
                     this.btnProxy.Focus();
                     return;
                 }
@@ -191,7 +191,7 @@ namespace TALMEVEL.GUI.Wizard
                 {
                     this.Cursor = Cursors.Default;
                     DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiWizardDlg009Text"), TalmevelTemplates.CurrentTemplate.AppTitle + " sync",
-                        DALSAVELMsgDlg.DALSAVELButtons.Ok, DALSAVELMsgDlg.DALSAVELIcon.Stop, true, true, false);
+                        DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Error, true, true, false);
                     this.btnProxy.Focus();
                     return;
                 }
@@ -240,7 +240,7 @@ namespace TALMEVEL.GUI.Wizard
                     // so nothing after this runs.
                     if (!_foxWizard.FoxApi.CheckAccountDataComplete())
                     {
-                        DALSAVELMsgDlg.ShowDALSAVELDlgWithLink(DALSAVELLanguage.getString("DALSAVELGuiWizardDlg08Text"), TalmevelTemplates.CurrentTemplate.AppTitle + " sync", DALSAVELMsgDlg.DALSAVELButtons.Ok, DALSAVELMsgDlg.DALSAVELIcon.Stop,
+                        DALSAVELMsgDlg.ShowDALSAVELDlgWithLink(DALSAVELLanguage.getString("DALSAVELGuiWizardDlg08Text"), TalmevelTemplates.CurrentTemplate.AppTitle + " sync", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Error,
                             TalmevelTemplates.CurrentTemplate.DomainUrl, null, true, true);
                         Process.GetCurrentProcess().Kill();
                     }
@@ -254,7 +254,7 @@ namespace TALMEVEL.GUI.Wizard
                         if (clsmain.ShowTaCAccept() != DialogResult.OK)
                         {
                             DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiWizardFrmProxyMsgDlg010"), TalmevelTemplates.CurrentTemplate.AppTitle + " sync",
-                                        DALSAVELMsgDlg.DALSAVELButtons.Ok, DALSAVELMsgDlg.DALSAVELIcon.Stop, true, true, false);
+                                        DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Error, true, true, false);
                             btnLogin.Focus();
                             return;
                         }
@@ -268,7 +268,7 @@ namespace TALMEVEL.GUI.Wizard
                 {
                     this.Cursor = Cursors.Default;
 
-                    DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiWizardDlg004Text"), TalmevelTemplates.CurrentTemplate.AppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.Ok, DALSAVELMsgDlg.DALSAVELIcon.Stop, true, true, false);
+                    DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiWizardDlg004Text"), TalmevelTemplates.CurrentTemplate.AppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Error, true, true, false);
                     if (txtPassword.Enabled) txtPassword.Focus();
                 }
                 this.Cursor = Cursors.Default;
@@ -379,7 +379,7 @@ namespace TALMEVEL.GUI.Wizard
                 if (!_foxWizard.FoxSelSyncFol.GetDirectoryIsEmpty(_foxWizard.FoxSelSyncFol.rootFolder))
                 {
                     DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELGuiWizardDlg006Text"), _foxWizard.FoxSelSyncFol.rootFolder),
-                        TalmevelTemplates.CurrentTemplate.AppTitle + " sync", DALSAVELMsgDlg.DALSAVELButtons.Ok, DALSAVELMsgDlg.DALSAVELIcon.Stop, true, true, false);
+                        TalmevelTemplates.CurrentTemplate.AppTitle + " sync", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Error, true, true, false);
                     if (!_portable)
                     {
                         // Switching to the individual option lets a non-portable user pick another

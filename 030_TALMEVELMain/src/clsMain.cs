@@ -708,7 +708,7 @@ namespace TALMEVEL.Main
                             Cursor.Current = Cursors.Default;
 
                             DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELMainCancelSyncClickMsg002Text"),
-                                Templates.TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Info, true, true);
+                                Templates.TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Information, true, true);
                         }
                         catch (Exception ex)
                         {
@@ -898,7 +898,7 @@ namespace TALMEVEL.Main
                             Cursor.Current = Cursors.Default;
 
                             DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELMainStopSyncClickMsg002Text"),
-                            Templates.TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Info, true, true);
+                            Templates.TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Information, true, true);
                         }
                         catch (Exception ex)
                         {

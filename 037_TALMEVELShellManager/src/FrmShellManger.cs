@@ -127,7 +127,7 @@ namespace TALMEVEL.ShellManager
       {
         _ = DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("TALMEVELShellManagerMsgDlg001"),
              TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-             DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Info, true, true, false);
+             DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Information, true, true, false);
       }
       else
       {
@@ -146,7 +146,7 @@ namespace TALMEVEL.ShellManager
       {
         _ = DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("TALMEVELShellManagerMsgDlg003"),
              TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-             DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Info, true, true, false);
+             DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Information, true, true, false);
       }
       else
       {
@@ -231,7 +231,7 @@ namespace TALMEVEL.ShellManager
       {
         _ = DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("TALMEVELShellManagerMsgDlg001"),
              TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-             DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Info, true, true, false);
+             DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Information, true, true, false);
       }
       else
       {
@@ -293,7 +293,7 @@ namespace TALMEVEL.ShellManager
       {
         _ = DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("TALMEVELShellManagerMsgDlg003"),
              TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-             DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Info, true, true, false);
+             DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Information, true, true, false);
       }
       else
       {
@@ -312,7 +312,7 @@ namespace TALMEVEL.ShellManager
       {
         _ = DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("TALMEVELShellManagerMsgDlg001"),
              TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-             DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Info, true, true, false);
+             DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Information, true, true, false);
       }
       else
       {
@@ -332,7 +332,7 @@ namespace TALMEVEL.ShellManager
       {
         _ = DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("TALMEVELShellManagerMsgDlg003"),
              TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-             DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Info, true, true, false);
+             DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Information, true, true, false);
       }
       else
       {

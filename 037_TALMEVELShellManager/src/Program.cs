@@ -51,7 +51,7 @@ namespace TALMEVEL.ShellManager
             {
                 log.Debug("User is not Admin - Close Programm");
                 DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("TALMEVELShellManagerMsgDlg007"),
-                    $"{TalmevelTemplates.CurrentTemplate.FullAppTitle} - ShellManger", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.MsgError, true, true, false);
+                    $"{TalmevelTemplates.CurrentTemplate.FullAppTitle} - ShellManger", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Error, true, true, false);
                 return -1;
             }
 
@@ -67,7 +67,7 @@ namespace TALMEVEL.ShellManager
             {
                 log.Debug("Programm is running twice - Close Programm");
                 DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("TALMEVELShellManagerMsgDlg005"),
-                    $"{TalmevelTemplates.CurrentTemplate.FullAppTitle} - ShellManger", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.MsgError, true, true, false);
+                    $"{TalmevelTemplates.CurrentTemplate.FullAppTitle} - ShellManger", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Error, true, true, false);
                 return -1;
             }
 
@@ -94,7 +94,7 @@ namespace TALMEVEL.ShellManager
                         }
 
                         if (DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("TALMEVELShellManagerMsgDlg008"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                            DALSAVELMsgDlg.DALSAVELButtons.YesNo, DALSAVELMsgDlg.DALSAVELIcon.MsgError, true, true, false) == DialogResult.Yes)
+                            DALSAVELMsgDlg.DALSAVELButtons.YesNo, DALSAVELMsgDlg.DALSAVELIcon.Error, true, true, false) == DialogResult.Yes)
                         {
                             main.KillAllExplorerInstances();
                             ret = 0;

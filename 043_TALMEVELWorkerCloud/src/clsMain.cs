@@ -391,7 +391,7 @@ namespace TALMEVEL.Worker.Cloud
                     // A failed tree request also cancels the document sync that follows, because
                     // CancelSync is shared.
                     _foxWorkerGlobal.CancelSync = true;
-                    DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELWorkerCloudMsgDlg001Text"), Application.ProductName, DALSAVELMsgDlg.DALSAVELButtons.Ok, DALSAVELMsgDlg.DALSAVELIcon.Warning);
+                    DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELWorkerCloudMsgDlg001Text"), Application.ProductName, DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Warning);
                     return errorList;
                 }
 
@@ -468,7 +468,7 @@ namespace TALMEVEL.Worker.Cloud
                                         if (dbFolderList.Where(x => x.DoSync == true).ToList().Count != 0)
                                         {
                                             dbFolder.DoSync = false;
-                                            DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELWorkerCloudMsgDlg002Text"), dbFolder.Path), Application.ProductName, DALSAVELMsgDlg.DALSAVELButtons.Ok, DALSAVELMsgDlg.DALSAVELIcon.Information);
+                                            DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELWorkerCloudMsgDlg002Text"), dbFolder.Path), Application.ProductName, DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Information);
                                         }
                                         _foxWorkerGlobal.DB.Fol.AddFolder(dbFolder);
                                     }
@@ -500,7 +500,7 @@ namespace TALMEVEL.Worker.Cloud
                                                 if (syncFolder.DoSync == true)
                                                 {
                                                     //Die Sync-Meldung nur einmal ausgeben
-                                                    DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELWorkerCloudMsgDlg002Text"), dbFolder.FullName), Application.ProductName, DALSAVELMsgDlg.DALSAVELButtons.Ok, DALSAVELMsgDlg.DALSAVELIcon.Information);
+                                                    DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELWorkerCloudMsgDlg002Text"), dbFolder.FullName), Application.ProductName, DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Information);
                                                 }
                                                 syncFolder.DoSync = false;
                                             }

@@ -76,8 +76,8 @@ namespace TALMEVEL.Worker.Main
                     {
                         log.Error("Fails to find or create the sync directory " + rootToSyncFolder);
                         DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("TALMEVELCantFindOrCreateSyncDirectory"), rootToSyncFolder),
-                                                         TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.ButtonOkay,
-                                            DALSAVELMsgDlg.DALSAVELIcon.IconAlert, true, true, false);
+                                                         TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK,
+                                            DALSAVELMsgDlg.DALSAVELIcon.Warning, true, true, false);
                         log.Debug("Application.Exit ");
                         // Exit ends the process here, so a run never continues without a sync
                         // folder.

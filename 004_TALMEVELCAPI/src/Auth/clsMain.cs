@@ -65,7 +65,7 @@ namespace TALMEVEL.CAPI.Auth
                     // be switched off.
                     if (showMessages && _secSync.GetSettingValue("TurnOffSyncOfflineMsg", "false").ToLower() == "false")
                     {
-                        DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("FDXGUIDocSearchMsgDlg001Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK_Button, DALSAVELMsgDlg.DALSAVELIcon.Info, true, true, true);
+                        DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("FDXGUIDocSearchMsgDlg001Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Information, true, true, true);
                         _secSync.SetSettingValue("TurnOffSyncOfflineMsg", DALSAVELMsgDlg.StopShowOfflineMsgNotification.ToString());
                     }
                     return false;
@@ -81,8 +81,8 @@ namespace TALMEVEL.CAPI.Auth
                     {
                         DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELCapiAuthMsgDlg008Text"),
                             TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                            DALSAVELMsgDlg.DALSAVELButtons.OK_Button,
-                            DALSAVELMsgDlg.DALSAVELIcon.Info,
+                            DALSAVELMsgDlg.DALSAVELButtons.OK,
+                            DALSAVELMsgDlg.DALSAVELIcon.Information,
                             true
                             );
                     }
@@ -153,24 +153,24 @@ namespace TALMEVEL.CAPI.Auth
                     case ErrorCode.ApiRequestFailed:
                         DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELCapiAuthMsgDlg001Text"), fxTokenResult.Status, fxTokenResult.StatusMsg),
                             TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                            DALSAVELMsgDlg.DALSAVELButtons.OK_Button,
-                            DALSAVELMsgDlg.DALSAVELIcon.Info,
+                            DALSAVELMsgDlg.DALSAVELButtons.OK,
+                            DALSAVELMsgDlg.DALSAVELIcon.Information,
                             true
                             );
                         return getUserFromFrmLogin();
                     case ErrorCode.ApiNotAvailable:
                         DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELCapiAuthMsgDlg002Text"), fxTokenResult.Status, fxTokenResult.StatusMsg),
                             TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                            DALSAVELMsgDlg.DALSAVELButtons.OK_Button,
-                            DALSAVELMsgDlg.DALSAVELIcon.Info,
+                            DALSAVELMsgDlg.DALSAVELButtons.OK,
+                            DALSAVELMsgDlg.DALSAVELIcon.Information,
                             true
                             );
                         return getUserFromFrmLogin();
                     case ErrorCode.LoginWrongCredentials:
                         DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELCapiAuthMsgDlg003Text"), fxTokenResult.Status, fxTokenResult.StatusMsg),
                             TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                            DALSAVELMsgDlg.DALSAVELButtons.OK_Button,
-                            DALSAVELMsgDlg.DALSAVELIcon.Info,
+                            DALSAVELMsgDlg.DALSAVELButtons.OK,
+                            DALSAVELMsgDlg.DALSAVELIcon.Information,
                             true
                             );
                         return getUserFromFrmLogin();
@@ -179,8 +179,8 @@ namespace TALMEVEL.CAPI.Auth
                     case ErrorCode.TokenExists:
                         DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELCapiAuthMsgDlg004Text"), fxTokenResult.Status, fxTokenResult.StatusMsg),
                             TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                            DALSAVELMsgDlg.DALSAVELButtons.OK_Button,
-                            DALSAVELMsgDlg.DALSAVELIcon.Info,
+                            DALSAVELMsgDlg.DALSAVELButtons.OK,
+                            DALSAVELMsgDlg.DALSAVELIcon.Information,
                             true
                             );
                         Process.GetCurrentProcess().Kill();
@@ -188,8 +188,8 @@ namespace TALMEVEL.CAPI.Auth
                     case ErrorCode.LoginAccountExpired:
                         DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELCapiAuthMsgDlg005Text"), fxTokenResult.Status, fxTokenResult.StatusMsg),
                             TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                            DALSAVELMsgDlg.DALSAVELButtons.OK_Button,
-                            DALSAVELMsgDlg.DALSAVELIcon.Info,
+                            DALSAVELMsgDlg.DALSAVELButtons.OK,
+                            DALSAVELMsgDlg.DALSAVELIcon.Information,
                             true
                             );
                         Process.GetCurrentProcess().Kill();
@@ -197,8 +197,8 @@ namespace TALMEVEL.CAPI.Auth
                     case ErrorCode.LoginAccountIncative:
                         DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELCapiAuthMsgDlg006Text"), fxTokenResult.Status, fxTokenResult.StatusMsg),
                             TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                            DALSAVELMsgDlg.DALSAVELButtons.OK_Button,
-                            DALSAVELMsgDlg.DALSAVELIcon.Info,
+                            DALSAVELMsgDlg.DALSAVELButtons.OK,
+                            DALSAVELMsgDlg.DALSAVELIcon.Information,
                             true
                             );
                         Process.GetCurrentProcess().Kill();
@@ -275,7 +275,7 @@ namespace TALMEVEL.CAPI.Auth
                     }
                     if (DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELCapiAuthMsgDlg007Text"),
                         TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                        DALSAVELMsgDlg.DALSAVELButtons.Yes_No, DALSAVELMsgDlg.DALSAVELIcon.Exclamation,
+                        DALSAVELMsgDlg.DALSAVELButtons.YesNo, DALSAVELMsgDlg.DALSAVELIcon.Warning,
                         true
                         ) == DialogResult.Yes)
                     {

@@ -193,7 +193,7 @@ namespace TALMEVEL.CAPI.Document
                     // application title is set.
                     DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(TALMEVEL.Localization.DALSAVELLanguage.getString("DALSAVELCapiMsgDlg001Text"), result.Status.ToString(), result.StatusMsg),
                             TALMEVEL.GUI.Partners.Templates.TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                            DALSAVELMsgDlg.DALSAVELButtons.BT_OK, DALSAVELMsgDlg.DALSAVELIcon.MI_ERROR, true, true, false);
+                            DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Error, true, true, false);
                 }
             }
             catch (Exception ex)

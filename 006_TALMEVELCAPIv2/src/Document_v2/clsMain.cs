@@ -199,8 +199,8 @@ namespace TALMEVEL.CAPI_v2.Document_v2
                         DALSAVELMsgDlg.ShowDALSAVELDlg(
                             String.Format(DALSAVELLanguage.getString("DALSAVELCapi2UploadRightsMsgDlg001Text"), uploadDoc.FullName),
                             TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "",
-                            DALSAVELMsgDlg.DALSAVELButtons.btnOK,
-                            DALSAVELMsgDlg.DALSAVELIcon.icnError,
+                            DALSAVELMsgDlg.DALSAVELButtons.OK,
+                            DALSAVELMsgDlg.DALSAVELIcon.Error,
                             bCaptionResource: true,
                             bButtonTextResource: true);
 

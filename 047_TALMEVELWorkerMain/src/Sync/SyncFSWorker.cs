@@ -146,7 +146,7 @@ namespace TALMEVEL.Worker.Main.Sync
                         var ret = ta_c.ShowTaCAccept();
                         if (ret != System.Windows.Forms.DialogResult.OK)
                         {
-                            DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELLoginMsgDlg004Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.Ok, DALSAVELMsgDlg.DALSAVELIcon.Error);
+                            DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELLoginMsgDlg004Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Error);
                             // Declining the terms ends the whole process, not just this pass.
                             System.Diagnostics.Process.GetCurrentProcess().Kill();
                         } 
@@ -216,7 +216,7 @@ namespace TALMEVEL.Worker.Main.Sync
 						var sErr = Util.ErrorMessagesToText(syncErrors, 10);
 						if (sErr.Length > 0)
                         {
-                            DALSAVELMsgDlg.ShowDALSAVELDlg(sErr, TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.Ok, DALSAVELMsgDlg.DALSAVELIcon.Error);
+                            DALSAVELMsgDlg.ShowDALSAVELDlg(sErr, TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Error);
 						}
 					}
 
@@ -263,7 +263,7 @@ namespace TALMEVEL.Worker.Main.Sync
 					_foxWorkerMain.FoxWorkerSync.SyncState = SyncStates.error;
                     _foxWorkerMain.FoxSysTray.showSystrayIconError();
                     
-                    DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELWorkerMainMsgDlg001Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.Ok, DALSAVELMsgDlg.DALSAVELIcon.Error);
+                    DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELWorkerMainMsgDlg001Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Error);
 				}
 			}
 			catch (Exception e)

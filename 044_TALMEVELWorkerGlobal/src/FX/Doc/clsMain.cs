@@ -76,7 +76,7 @@ namespace TALMEVEL.Worker.Global.FX.Doc
         {
             if (errorHandlingType == ErrorHandlingType.Modal)
             {
-                DALSAVELMsgDlg.ShowDALSAVELDlg(errorMessage, TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.Close, iconEnum, true);
+                DALSAVELMsgDlg.ShowDALSAVELDlg(errorMessage, TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, iconEnum, true);
             }
             else if (errorHandlingType == ErrorHandlingType.ToolTip)
             {
@@ -549,7 +549,7 @@ namespace TALMEVEL.Worker.Global.FX.Doc
                             // does not set LastError. ErrorCode 1 is the only trace left on doc.
                             if (!fxDoc.CanReadWrite)
                             {
-                                DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("TALMEVELWorkerLocalCommunityReadOnlyFileUpload2"), (fxDoc.FolderPath + "\\" + fxDoc.Name)), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.Close, DALSAVELMsgDlg.DALSAVELIcon.Warning,true);
+                                DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("TALMEVELWorkerLocalCommunityReadOnlyFileUpload2"), (fxDoc.FolderPath + "\\" + fxDoc.Name)), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", DALSAVELMsgDlg.DALSAVELButtons.OK, DALSAVELMsgDlg.DALSAVELIcon.Warning,true);
                                 doc.ErrorCode = 1;
                                 return Guid.Empty;
                             }
