@@ -13,11 +13,10 @@ namespace Core.Tests
         public void GetString_AfterUpdateLanguage_FillsTheTemplateTitle()
         {
             DALSAVELLanguage.UpdateLanguage("en");
-            string text = DALSAVELLanguage.getString("DALSAVELGuiUserInfoBtnOk");
-            Assert.Equal("OK", text);
-            string titled = DALSAVELLanguage.getString("DALSAVELCapiAuthMsgDlg001Text");
+            Assert.Equal("Close", DALSAVELLanguage.getString("DALSAVELDropZoneBtnClose"));
+            string titled = DALSAVELLanguage.getString("DALSAVELLoggerEMailBody");
+            Assert.Contains(TalmevelTemplates.CurrentTemplate.FullAppTitle, titled);
             Assert.DoesNotContain("{FullAppTitle}", titled);
-            Assert.NotEqual("not defined", titled);
             Assert.Equal("not defined", DALSAVELLanguage.getString("NoSuchKey"));
             Assert.NotNull(TalmevelTemplates.CurrentTemplate.SystrayIcon);
         }
