@@ -13,8 +13,8 @@ namespace TALMEVEL.GUI.MsgDlg
     /// </summary>
     internal class FrmDALSAVELMsgDlg : Form
     {
-        private readonly FlowLayoutPanel pnlText = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Dock = DockStyle.Fill };
-        private readonly FlowLayoutPanel pnlButtons = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, AutoSize = true, Dock = DockStyle.Bottom };
+        private readonly FlowLayoutPanel pnlText = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoSize = true };
+        private readonly FlowLayoutPanel pnlButtons = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, AutoSize = true, Anchor = AnchorStyles.Right };
         private CheckBox chkStopShowMsg;
 
         public FrmDALSAVELMsgDlg(string text, string caption, DALSAVELButtons buttons, DALSAVELIcon icon, bool bCaptionResource, bool bButtonTextResource)
@@ -30,18 +30,20 @@ namespace TALMEVEL.GUI.MsgDlg
             try { this.Icon = TalmevelTemplates.CurrentTemplate.Icon; }
             catch (Exception) { this.ShowIcon = false; }
 
-            var picIcon = new PictureBox { Image = IconOf(icon).ToBitmap(), SizeMode = PictureBoxSizeMode.AutoSize, Dock = DockStyle.Left };
+            var tblLayout = new TableLayoutPanel { ColumnCount = 2, AutoSize = true };
+            tblLayout.Controls.Add(new PictureBox { Image = IconOf(icon).ToBitmap(), SizeMode = PictureBoxSizeMode.AutoSize }, 0, 0);
+            tblLayout.Controls.Add(pnlText, 1, 0);
+            tblLayout.Controls.Add(pnlButtons, 0, 1);
+            tblLayout.SetColumnSpan(pnlButtons, 2);
             pnlText.Controls.Add(new Label { Text = text, AutoSize = true, MaximumSize = new Size(460, 0), Margin = new Padding(10, 8, 3, 8) });
-            this.Controls.Add(pnlText);
-            this.Controls.Add(picIcon);
-            this.Controls.Add(pnlButtons);
+            this.Controls.Add(tblLayout);
 
             if (buttons == DALSAVELButtons.OK)
                 this.AcceptButton = this.CancelButton = AddButton(DialogResult.OK, bButtonTextResource ? DALSAVELLanguage.getString("FDXGUIMsgDlgBtnOK") : "OK");
             else if (buttons == DALSAVELButtons.YesNo)
             {
-                this.AcceptButton = AddButton(DialogResult.Yes, bButtonTextResource ? DALSAVELLanguage.getString("FDXGUIMsgDlgBtnYes") : "Yes");
                 this.CancelButton = AddButton(DialogResult.No, bButtonTextResource ? DALSAVELLanguage.getString("FDXGUIMsgDlgBtnNo") : "No");
+                this.AcceptButton = AddButton(DialogResult.Yes, bButtonTextResource ? DALSAVELLanguage.getString("FDXGUIMsgDlgBtnYes") : "Yes");
             }
         }
 
@@ -68,13 +70,14 @@ namespace TALMEVEL.GUI.MsgDlg
 
         public void AddStopCheckBox(bool isChecked)
         {
-            chkStopShowMsg = new CheckBox { Text = DALSAVELLanguage.getString("FDXGUIMsgDlgChkBoxStopShowMsg"), Checked = isChecked, AutoSize = true };
+            chkStopShowMsg = new CheckBox { Text = DALSAVELLanguage.getString("FDXGUIMsgDlgChkBoxStopShowMsg"), Checked = isChecked, AutoSize = true, Margin = new Padding(10, 0, 3, 8) };
             pnlText.Controls.Add(chkStopShowMsg);
         }
 
         public void AddLink(string url, string linkText)
         {
-            var lnk = new LinkLabel { Text = linkText, AutoSize = true };
+            var lnk = new LinkLabel { AutoSize = true, Margin = new Padding(10, 0, 3, 8) };
+            lnk.Text = linkText;
             lnk.LinkClicked += (s, e) => Process.Start(url);
             pnlText.Controls.Add(lnk);
         }
