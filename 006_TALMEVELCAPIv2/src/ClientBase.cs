@@ -93,6 +93,12 @@ namespace TALMEVEL.CAPI_v2
 			const string defaultPort = "443";
 			try
 			{
+				// A configured RpcUrl (appSetting) is used as it is; else the System switch below.
+				if (!string.IsNullOrEmpty(ConfigurationManager.AppSettings["RpcUrl"]))
+				{
+					_capiUrl = ConfigurationManager.AppSettings["RpcUrl"];
+					return;
+				}
 				bool useSecure = true;
 				string domain = defaultDomain;
 				string port = defaultPort;
@@ -288,7 +294,7 @@ namespace TALMEVEL.CAPI_v2
 		/// missing or cannot convert. A missing "response" array or index out of range throws
 		/// instead.
 		/// </summary>
-		public T GetResultFromResponse<T>(JObject response, int index)
+		public T GetResultFromResponse<T>(JObject response, int index = 0)
 		{
 			T value;
 			value = default(T);

@@ -32,12 +32,12 @@ namespace TALMEVEL.CAPI.DocType
         /// Supplies the authentication object, whose Token is read before every API call and
         /// renewed through RequestToken.
         /// </summary>
-        private IclsMain _fxCapi;
+        private TALMEVEL.CAPI.IclsMain _fxCapi;
 
         /// <summary>
         /// Konstruktor
         /// </summary>
-        public clsMain(IclsMain fxCapi)
+        public clsMain(TALMEVEL.CAPI.IclsMain fxCapi)
         {
             // The object passed in is kept and used for every later call, so its Auth must be set
             // before any method here is called.
@@ -140,9 +140,9 @@ namespace TALMEVEL.CAPI.DocType
                     var result = DocType.ChangeDocumentTypeName(id.ToString(), name, _fxCapi.Auth.Token);
 
                     // An expired access token is renewed at most once per call. The retry only
-                    // happens when the server answers 401 with the AccessTokenExpired error; any
+                    // happens when the server answers 401 with the TokenInvalid error; any
                     // other 401 goes straight to the error path.
-                    if (result.Status == 401 && result.Error == ApiResult.AccessTokenExpired)
+                    if (result.Status == 401 && result.Error == ErrorCode.TokenInvalid)
                     {
                         // If RequestToken fails, the original 401 result is kept and reported to
                         // the user like any other failure. The second call reads
@@ -204,7 +204,7 @@ namespace TALMEVEL.CAPI.DocType
                     // Aufruf der API
                     var result = DocType.RenameAttribute(fxDocTypeId.ToString(), fxAttributeId.ToString(), name, _fxCapi.Auth.Token);
 
-                    if (result.Status == 401 && result.Error == ApiResult.AccessTokenExpired) 
+                    if (result.Status == 401 && result.Error == ErrorCode.TokenInvalid) 
                     {
                         if (_fxCapi.Auth.RequestToken()) 
                              result = DocType.RenameAttribute(fxDocTypeId.ToString(), fxAttributeId.ToString(), name, _fxCapi.Auth.Token);
@@ -253,7 +253,7 @@ namespace TALMEVEL.CAPI.DocType
                     // Aufruf der API
                     var result = DocType.RemoveAttribute(fxDocTypeId.ToString(), fxAttributeId.ToString(), _fxCapi.Auth.Token);
 
-                    if (result.Status == 401 && result.Error == ApiResult.AccessTokenExpired)
+                    if (result.Status == 401 && result.Error == ErrorCode.TokenInvalid)
                     {
                         if (_fxCapi.Auth.RequestToken())
                             result = DocType.RemoveAttribute(fxDocTypeId.ToString(), fxAttributeId.ToString(), _fxCapi.Auth.Token);
@@ -304,7 +304,7 @@ namespace TALMEVEL.CAPI.DocType
                     // Aufruf der API
                     var result = DocType.AddAttribute(fxDocTypeId.ToString(), fxAttributeId.ToString(), name, _fxCapi.Auth.Token);
 
-                    if (result.Status == 401 && result.Error == ApiResult.AccessTokenExpired)
+                    if (result.Status == 401 && result.Error == ErrorCode.TokenInvalid)
                     {
                         if (_fxCapi.Auth.RequestToken())
                             result = DocType.AddAttribute(fxDocTypeId.ToString(), fxAttributeId.ToString(), name, _fxCapi.Auth.Token);
@@ -355,7 +355,7 @@ namespace TALMEVEL.CAPI.DocType
                     
                     CreateDocumentTypeResult result = DocType.AddDocumentType(name,_fxCapi.Auth.Token);
 
-                    if (result.Status == 401 && result.Error == ApiResult.AccessTokenExpired)
+                    if (result.Status == 401 && result.Error == ErrorCode.TokenInvalid)
                     {
                         if (_fxCapi.Auth.RequestToken())
                             result = DocType.AddDocumentType(name, _fxCapi.Auth.Token);
@@ -411,7 +411,7 @@ namespace TALMEVEL.CAPI.DocType
                     // Aufruf der API
                     var result = DocType.DeleteDocumentType(id.ToString(), _fxCapi.Auth.Token);
 
-                    if (result.Status == 401 && result.Error == ApiResult.AccessTokenExpired)
+                    if (result.Status == 401 && result.Error == ErrorCode.TokenInvalid)
                     {
                         if (_fxCapi.Auth.RequestToken())
                             result = DocType.DeleteDocumentType(id.ToString(), _fxCapi.Auth.Token);
@@ -454,7 +454,7 @@ namespace TALMEVEL.CAPI.DocType
                 // WebAPI Aufruf
                 var result = DocType.ListAttributes(_fxCapi.Auth.Token);
 
-                if (result.Status == 401 && result.Error == ApiResult.AccessTokenExpired)
+                if (result.Status == 401 && result.Error == ErrorCode.TokenInvalid)
                 {
                     if (_fxCapi.Auth.RequestToken())
                          result = DocType.ListAttributes(_fxCapi.Auth.Token);
@@ -519,7 +519,7 @@ namespace TALMEVEL.CAPI.DocType
                 // WebAPI Aufruf
                 var result = DocType.ListDocumentTypes(_fxCapi.Auth.Token);    
 
-                if (result.Status == 401 && result.Error == ApiResult.AccessTokenExpired)
+                if (result.Status == 401 && result.Error == ErrorCode.TokenInvalid)
                 {
                     if (_fxCapi.Auth.RequestToken())
                         result = DocType.ListDocumentTypes(_fxCapi.Auth.Token);

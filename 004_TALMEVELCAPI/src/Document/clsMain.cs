@@ -69,7 +69,7 @@ namespace TALMEVEL.CAPI.Document
                 if (resultResult == null) return result;
                 // Only a 401 carrying the tokenInvalid error triggers a renewal; a 401 for any
                 // other reason is passed back to the caller as is.
-                if (resultResult.Status == 401 && resultResult.Error == dalbeto.talmevel.Types.WebAPI.ResultTypes.Errors.tokenInvalid)
+                if (resultResult.Status == 401 && resultResult.Error == dalbeto.talmevel.Types.WebAPI.ResultTypes.ErrorCode.TokenInvalid)
                 {
                     // The call is retried at most once, and only when a new token was obtained; if
                     // renewal fails, the original 401 reply is copied into the result.
@@ -102,7 +102,7 @@ namespace TALMEVEL.CAPI.Document
                 // clears the mark is decided by the service.
                 var resultResult = dalbeto.talmevel.WebApi.Client.Document.MarkAsAuditProof(docId.ToString(), auditProofUntil, isAuditProof, _fxCapi.Auth.Token);
                 if (resultResult == null) return result;
-                if (resultResult.Status == 401 && resultResult.Error == dalbeto.talmevel.Types.WebAPI.ResultTypes.Errors.tokenInvalid)
+                if (resultResult.Status == 401 && resultResult.Error == dalbeto.talmevel.Types.WebAPI.ResultTypes.ErrorCode.TokenInvalid)
                 {
                     if (_fxCapi.Auth.RequestToken())
                     {
@@ -131,7 +131,7 @@ namespace TALMEVEL.CAPI.Document
                 // An empty userName is sent as given; the public method defaults to it.
                 var resultResult = dalbeto.talmevel.WebApi.Client.Document.ListSharedDocs(userName, "", _fxCapi.Auth.Token);
                 if (resultResult == null) return result;
-                if (resultResult.Status == 401 && resultResult.Error == dalbeto.talmevel.Types.WebAPI.ResultTypes.Errors.tokenInvalid)
+                if (resultResult.Status == 401 && resultResult.Error == dalbeto.talmevel.Types.WebAPI.ResultTypes.ErrorCode.TokenInvalid)
                 {
                     if (_fxCapi.Auth.RequestToken())
                     {
@@ -220,7 +220,7 @@ namespace TALMEVEL.CAPI.Document
                     var resultResult = dalbeto.talmevel.WebApi.Client.Document.Acl(id.ToString(), _fxCapi.Auth.Token);
                     // Unlike the other calls, the first reply is not checked for null; a null
                     // reply throws here and ends in the catch below with the default result.
-                    if (resultResult.Status == 401 && resultResult.Error == dalbeto.talmevel.Types.WebAPI.ResultTypes.Errors.tokenInvalid)
+                    if (resultResult.Status == 401 && resultResult.Error == dalbeto.talmevel.Types.WebAPI.ResultTypes.ErrorCode.TokenInvalid)
                     {
                         if (_fxCapi.Auth.RequestToken())
                         {

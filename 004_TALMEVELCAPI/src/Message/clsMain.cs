@@ -103,7 +103,7 @@ namespace TALMEVEL.CAPI.Message
 
                 // Only the combination of 401 and error 202105 triggers renewal. Other 401 replies
                 // go straight to the error dialog.
-                if (lmr.Status == 401 && lmr.Error == 202105)
+                if (lmr.Status == 401 && (int)lmr.Error == 202105)
                 {
                     if (_fxCapi.Auth.RequestToken())
                     {
@@ -180,7 +180,7 @@ namespace TALMEVEL.CAPI.Message
                     return fxMsgRes;
                 }
 
-                if (mr.Status == 401 && mr.Error == 202105)
+                if (mr.Status == 401 && (int)mr.Error == 202105)
                 {
                     if (_fxCapi.Auth.RequestToken())
                     {
@@ -247,7 +247,7 @@ namespace TALMEVEL.CAPI.Message
                 }
 
                 // If renewal fails, the 401 reply falls through to the error dialog.
-                if (br.Status == 401 && br.Error == 202105)
+                if (br.Status == 401 && (int)br.Error == 202105)
                 {
                     if (_fxCapi.Auth.RequestToken())
                     {
@@ -304,7 +304,7 @@ namespace TALMEVEL.CAPI.Message
                     return bMarkAsUnread;
                 }
 
-                if (br.Status == 401 && br.Error == 202105)
+                if (br.Status == 401 && (int)br.Error == 202105)
                 {
                     if (_fxCapi.Auth.RequestToken())
                     {
@@ -359,7 +359,7 @@ namespace TALMEVEL.CAPI.Message
                     return bMarkAsRead;
                 }
 
-                if (br.Status == 401 && br.Error == 202105)
+                if (br.Status == 401 && (int)br.Error == 202105)
                 {
                     if (_fxCapi.Auth.RequestToken())
                     {
@@ -417,7 +417,7 @@ namespace TALMEVEL.CAPI.Message
                 }
                 // After a successful renewal the retried reply replaces the first, including its
                 // status. If the retry returns null, -1 is returned without a dialog.
-                if (umc.Status == 401 && umc.Error == 202105)
+                if (umc.Status == 401 && (int)umc.Error == 202105)
                 {
                     if (_fxCapi.Auth.RequestToken())
                     {
@@ -479,7 +479,7 @@ namespace TALMEVEL.CAPI.Message
                 }
                 // The retry sends the same recipient, subject and body again. This happens only
                 // after the server answered 401 with error 202105.
-                if (br.Status == 401 && br.Error == 202105)
+                if (br.Status == 401 && (int)br.Error == 202105)
                 {
                     if (_fxCapi.Auth.RequestToken())
                     {

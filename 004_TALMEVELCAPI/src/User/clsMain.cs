@@ -83,7 +83,7 @@ namespace TALMEVEL.CAPI.User
                 dalbeto.talmevel.Types.WebAPI.ResultTypes.UserFindResult UserFind = dalbeto.talmevel.WebApi.Client.User.Find(searchString, _fxCapi.Auth.Token);
                 // Status 401 with error 202105 triggers one token renewal and one retry. If
                 // renewal fails, the original 401 result goes on to the error path and its dialog.
-                if (UserFind.Status == 401 && UserFind.Error == 202105)
+                if (UserFind.Status == 401 && (int)UserFind.Error == 202105)
                 {
                     if (_fxCapi.Auth.RequestToken())
                         UserFind = dalbeto.talmevel.WebApi.Client.User.Find(searchString, _fxCapi.Auth.Token);
@@ -166,7 +166,7 @@ namespace TALMEVEL.CAPI.User
 
                 // Same single renewal and retry as in find. A null reply after renewal also
                 // returns the empty result.
-                if(UserGetFeatureInfo.Status == 401 && UserGetFeatureInfo.Error == 202105)
+                if(UserGetFeatureInfo.Status == 401 && (int)UserGetFeatureInfo.Error == 202105)
                 {
                     if (_fxCapi.Auth.RequestToken())
                     {

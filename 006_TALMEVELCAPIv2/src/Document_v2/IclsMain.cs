@@ -16,9 +16,9 @@ namespace TALMEVEL.CAPI_v2.Document_v2
         /// Returns the Guid of the archived document; the bool methods report failure by result,
         /// with details in LastErrorString.
         /// </summary>
-        Guid Upload(Document uploadDoc);
+        Guid Upload(TALMEVEL.SQL.DomainModel.Document uploadDoc);
         Guid Upload(string folderId, string docTypeId, string keyId, FileInfo uploadFile);
-        Guid UploadNewVersion(Document doc);
+        Guid UploadNewVersion(TALMEVEL.SQL.DomainModel.Document doc);
         /// <summary>
         /// A version of -1 requests the default version rather than a specific numbered one.
         /// </summary>

@@ -1,6 +1,5 @@
 using TALMEVEL.CAPI.Types;
 using TALMEVEL.Helper;
-using TALMEVEL.SQL.Types;
 using log4net;
 using Newtonsoft.Json.Linq;
 using System;
@@ -20,14 +19,14 @@ namespace TALMEVEL.CAPI_v2.Document_v2
     public class clsMain : IclsMain
     {
         private readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
-        private IclsMain _foxCapiV2 = null;
+        private TALMEVEL.CAPI_v2.IclsMain _foxCapiV2 = null;
         private string _lastErrorString = null;
 
         /// <summary>
         /// The given object supplies the Auth whose Token is read again on every request, so a
         /// token renewed during one call is used by later calls.
         /// </summary>
-        public clsMain(IclsMain foxCapiV2)
+        public clsMain(TALMEVEL.CAPI_v2.IclsMain foxCapiV2)
         {
             _foxCapiV2 = foxCapiV2;
         }
