@@ -570,16 +570,16 @@ namespace TALMEVEL.GUI.JobLists
             try
             {
                 // Sync Pausiert
-                if (_foxWorkerMain.FoxWorkerSync.SyncState == TALMEVEL.Worker.Main.Sync.SyncStates.Paused)
+                if (_foxWorkerMain.FoxWorkerSync.SyncState == TALMEVEL.Worker.Main.Sync.SyncStates.paused)
                 {
                     return true;
                 }
 
                 // Sync nicht im Startvorgang
-                if (_foxWorkerMain.FoxWorkerSync.SyncState != TALMEVEL.Worker.Main.Sync.SyncStates.Starting)
+                if (_foxWorkerMain.FoxWorkerSync.SyncState != TALMEVEL.Worker.Main.Sync.SyncStates.sync)
                 {
                     Cursor = Cursors.WaitCursor;
-                    // Outside Paused and Starting, the stop signal goes out without asking the
+                    // Outside paused and sync, the stop signal goes out without asking the
                     // user. The method returns true as soon as StopSync returns and never reads
                     // SyncState again.
                     _foxWorkerMain.FoxWorkerSync.StopSync(true, true);         // Sende Stopp Signal

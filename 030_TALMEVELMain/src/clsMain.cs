@@ -411,21 +411,21 @@ namespace TALMEVEL.Main
 
                 ((ContextMenuStrip)sender).Items["tSMIUserInfo"].Enabled = showLoginItems;
                 ((ContextMenuStrip)sender).Items["tSMIAppConfig"].Enabled = true;
-                (((ContextMenuStrip)sender).Items["tSMISync"] as ToolStripMenuItem).DropDownItems["tSMISyncStart"].Enabled = showLoginItems && _foxWorkerMain.FoxWorkerSync.SyncState != Sync.SyncStates.Running;
-                (((ContextMenuStrip)sender).Items["tSMISync"] as ToolStripMenuItem).DropDownItems["tSMISyncStop"].Enabled = showLoginItems && _foxWorkerMain.FoxWorkerSync.SyncState != Sync.SyncStates.Stopping;
-                (((ContextMenuStrip)sender).Items["tSMISync"] as ToolStripMenuItem).DropDownItems["tSMISyncCancel"].Enabled = showLoginItems && _foxWorkerMain.FoxWorkerSync.SyncState != Sync.SyncStates.Stopping;
+                (((ContextMenuStrip)sender).Items["tSMISync"] as ToolStripMenuItem).DropDownItems["tSMISyncStart"].Enabled = showLoginItems && _foxWorkerMain.FoxWorkerSync.SyncState != Sync.SyncStates.sync;
+                (((ContextMenuStrip)sender).Items["tSMISync"] as ToolStripMenuItem).DropDownItems["tSMISyncStop"].Enabled = showLoginItems && _foxWorkerMain.FoxWorkerSync.SyncState != Sync.SyncStates.paused;
+                (((ContextMenuStrip)sender).Items["tSMISync"] as ToolStripMenuItem).DropDownItems["tSMISyncCancel"].Enabled = showLoginItems && _foxWorkerMain.FoxWorkerSync.SyncState != Sync.SyncStates.paused;
 
-                // The Start item's text shows the current state: Running, RefreshTokenNeeded,
-                // Stopping, or anything else.
-                if (_foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.Running)
+                // The Start item's text shows the current state: sync, unkown,
+                // paused, or anything else.
+                if (_foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.sync)
                 {
                     (((ContextMenuStrip)sender).Items["tSMISync"] as ToolStripMenuItem).DropDownItems["tSMISyncStart"].Text = DALSAVELLanguage.getString("DALSAVELMainConMenMainSync1");
                 }
-                else if (_foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.RefreshTokenNeeded)
+                else if (_foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.unkown)
                 {
                     (((ContextMenuStrip)sender).Items["tSMISync"] as ToolStripMenuItem).DropDownItems["tSMISyncStart"].Text = DALSAVELLanguage.getString("DALSAVELMainConMenMainSync2");
                 }
-                else if (_foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.Stopping)
+                else if (_foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.paused)
                 {
                     (((ContextMenuStrip)sender).Items["tSMISync"] as ToolStripMenuItem).DropDownItems["tSMISyncStart"].Text = DALSAVELLanguage.getString("DALSAVELMainConMenMainSync3");
                 }
@@ -543,7 +543,7 @@ namespace TALMEVEL.Main
         /// <summary>
         /// Settings open while sync keeps running. Afterwards the TCP server is set up again, since
         /// the Enabled setting may have changed. The restart question only appears if sync was
-        /// Stopping.
+        /// paused.
         /// </summary>
         private void appConfigClick(object sender, EventArgs e)
         {
@@ -593,12 +593,12 @@ namespace TALMEVEL.Main
 
             try
             {
-                if (_foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.Stopping)
+                if (_foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.paused)
                 {
                     //Synchronisation wird bereits beendet
                     return true;
                 }
-                else if (_foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.Running)
+                else if (_foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.sync)
                 {
                     //Synchronisation wird gestartet und muss erst beendet werden bever es weiter geht
 
@@ -638,7 +638,7 @@ namespace TALMEVEL.Main
         }
 
         /// <summary>
-        /// Restarts only when the state is Stopping; in every other state nothing happens. With
+        /// Restarts only when the state is paused; in every other state nothing happens. With
         /// autoStart the question is skipped and the answer is taken as Yes.
         /// </summary>
         private void doRestartSync(bool autoStart = false)
@@ -650,7 +650,7 @@ namespace TALMEVEL.Main
                     return;                    
                 }
 
-                if (this._foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.Stopping)
+                if (this._foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.paused)
                 {
                     //Synchronisation wurde beendet, soll neu gestartet?
 
@@ -690,7 +690,7 @@ namespace TALMEVEL.Main
         {
             try
             {
-                if (_foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.Running)
+                if (_foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.sync)
                 {
                     //Anwender Prüfen. Sicher?
                     DialogResult dlgResult = DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELMainCancelSyncClickMsg001Text"),
@@ -788,19 +788,19 @@ namespace TALMEVEL.Main
                 ((ContextMenuStrip)sender).Items["tSMIStopSync"].Text = DALSAVELLanguage.getString("DALSAVELMainConMenMainTSMISyncStop");
                 ((ContextMenuStrip)sender).Items["tSMICancelSync"].Text = DALSAVELLanguage.getString("DALSAVELMainConMenMainTSMISyncCancel");
 
-                ((ContextMenuStrip)sender).Items["tSMIStartSync"].Enabled = _foxWorkerMain.FoxWorkerSync.SyncState != Sync.SyncStates.Running;
-                ((ContextMenuStrip)sender).Items["tSMIStopSync"].Enabled = _foxWorkerMain.FoxWorkerSync.SyncState != Sync.SyncStates.Stopping;
-                ((ContextMenuStrip)sender).Items["tSMICancelSync"].Enabled = _foxWorkerMain.FoxWorkerSync.SyncState != Sync.SyncStates.Stopping;
+                ((ContextMenuStrip)sender).Items["tSMIStartSync"].Enabled = _foxWorkerMain.FoxWorkerSync.SyncState != Sync.SyncStates.sync;
+                ((ContextMenuStrip)sender).Items["tSMIStopSync"].Enabled = _foxWorkerMain.FoxWorkerSync.SyncState != Sync.SyncStates.paused;
+                ((ContextMenuStrip)sender).Items["tSMICancelSync"].Enabled = _foxWorkerMain.FoxWorkerSync.SyncState != Sync.SyncStates.paused;
 
-                if (this._foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.Running)
+                if (this._foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.sync)
                 {
                     ((ContextMenuStrip)sender).Items["tSMIStartSync"].Text = DALSAVELLanguage.getString("DALSAVELMainConMenMainSync1");
                 }
-                else if (this._foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.RefreshTokenNeeded)
+                else if (this._foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.unkown)
                 {
                     ((ContextMenuStrip)sender).Items["tSMIStartSync"].Text = DALSAVELLanguage.getString("DALSAVELMainConMenMainSync2");
                 }
-                else if (this._foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.Stopping)
+                else if (this._foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.paused)
                 {
                     ((ContextMenuStrip)sender).Items["tSMIStartSync"].Text = DALSAVELLanguage.getString("DALSAVELMainConMenMainSync3");
                 }
@@ -881,7 +881,7 @@ namespace TALMEVEL.Main
             try
             {
                 // Reuses the question text from doWaitForSyncStop.
-                if (_foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.Running)
+                if (_foxWorkerMain.FoxWorkerSync.SyncState == Sync.SyncStates.sync)
                 {
                     //Anwender Prüfen. Sicher?
                     DialogResult dialogResult = DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELMainDoWaitForSyncStopMsg001Text"),
@@ -941,11 +941,11 @@ namespace TALMEVEL.Main
         {
             try
             {
-                if (_foxWorkerMain.FoxWorkerSync.SyncState != Sync.SyncStates.Running)
+                if (_foxWorkerMain.FoxWorkerSync.SyncState != Sync.SyncStates.sync)
                 {
-                    // A manual start always sets RefreshTokenNeeded first. The restarts in
+                    // A manual start always sets unkown first. The restarts in
                     // doRestartSync and doStart call StartSync directly.
-                    _foxWorkerMain.FoxWorkerSync.SyncState = Sync.SyncStates.RefreshTokenNeeded;
+                    _foxWorkerMain.FoxWorkerSync.SyncState = Sync.SyncStates.unkown;
                     _foxWorkerMain.FoxWorkerSync.StartSync(500);
                 }
             }
