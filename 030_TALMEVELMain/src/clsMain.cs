@@ -29,6 +29,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Templates = TALMEVEL.GUI.Partners.Templates;
+using Sync = TALMEVEL.Worker.Main.Sync;
 
 namespace TALMEVEL.Main
 {
@@ -996,6 +997,7 @@ namespace TALMEVEL.Main
         /// </summary>
         public clsMain()
         {
+            _portable = (System.Configuration.ConfigurationManager.AppSettings["Portable"] ?? "").ToLower() == "true";
             _foxSplash = new GUI.Splash.clsMain();
             _foxSplash.ShowSplash(DALSAVELLanguage.getString("DALSAVELFrmSplashInfoText001"));
 

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace TALMEVEL.GUI.Main.DocDetailPanel
+{
+    public interface IclsMain
+    {
+        Panel GetDocDetailPanel();
+    }
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Windows.Forms;
+using TALMEVEL.Localization;
+
+namespace TALMEVEL.Main
+{
+    static class Program
+    {
+        /// <summary>
+        /// Start of TALMEVEL.sync: data and log folders, DataDirectory, logging, language, the
+        /// update check, the setup wizard on the first run (no database yet), then the tray.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            bool portable = (ConfigurationManager.AppSettings["Portable"] ?? "").ToLower() == "true";
+            // The database folder where CAPI Auth looks for it (portable: next to the program).
+            string dbFolder = portable ? Path.Combine(Application.StartupPath, "DB")
+                                       : Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\talmevel\\DB";
+            Directory.CreateDirectory(dbFolder);
+            AppDomain.CurrentDomain.SetData("DataDirectory", dbFolder);
+
+            // Setup creates the log folder.
+            Logger.Logger.Setup();
+
+            XMLConfig.Language.Instance.Load();
+            DALSAVELLanguage.UpdateLanguage(XMLConfig.Language.Instance.ConfSectionDic["Language"].GetSettingValue("LangId", "en"));
+
+            //Update prüfen
+            Updater.IclsMain updater = new Updater.clsMain();
+            Updater.UpdateInfo updateInfo = updater.GetUpdateInfo();
+            if ((updateInfo.Name ?? "").ToLower() == "full")
+            {
+                string setupFile = updater.LoadSetup(updateInfo);
+                if (setupFile != string.Empty)
+                {
+                    System.Diagnostics.Process.Start(setupFile);
+                    return;
+                }
+            }
+            else if ((updateInfo.Name ?? "").ToLower() == "update" && updater.DoUpdate(updateInfo))
+            {
+                Application.Restart();
+                return;
+            }
+
+            //Erster Start: Einrichtungsassistent
+            if (!File.Exists(Path.Combine(dbFolder, "TALMEVEL.db")))
+            {
+                GUI.Wizard.IclsMain wizard = new GUI.Wizard.clsMain(new CAPI.clsMain(portable), portable);
+                if (wizard.ShowWizard() != DialogResult.OK)
+                {
+                    return;
+                }
+            }
+
+            clsMain main = new clsMain();
+            // The mail popup of the send-log runs on this (the UI) thread.
+            Logger.Logger.SetSynchronizationContext();
+            if (main.IsCorrectlyInitialized && main.DoStart)
+            {
+                Application.Run();
+            }
+            Logger.Logger.StopLogger();
+        }
+    }
+}
