@@ -58,7 +58,7 @@ namespace TALMEVEL.ServerStub
                 else if (Tok.TryGetValue(path, out h))
                 {
                     req.Me = Program.ByToken(req.Token, path == "/auth/keepalive");
-                    if (!path.StartsWith("/auth/") && !path.StartsWith("/legal/")) Program.CheckTerms(req.Me);
+                    if (!path.StartsWith("/auth/") && !path.StartsWith("/legal/") && !path.StartsWith("/tenant/")) Program.CheckState(req.Me);
                     r = h(req);
                 }
                 else r = new BaseResult { Status = 404, StatusMsg = "unknown function " + path, Error = ErrorCode.General };
@@ -230,6 +230,13 @@ namespace TALMEVEL.ServerStub
             Open["/legal/showtac"] = r => As<ShowTacResult>(S.Tac);
             Open["/legal/showbusinesstac"] = r => As<ShowTacResult>(S.BusinessTac);
             Tok["/legal/accepttac"] = r => { r.Me.TermsAccepted = true; S.Touch(r.Me.Sid); return Ok(); };
+            Tok["/tenant/details"] = r =>
+            {
+                // BusinessType 1: commercial account (business terms)
+                var res = new TenantDetailsResult();
+                res.Items.Add(new TenantDetailsResult.Item { BusinessType = r.Me.Business ? 1 : 0, TenantName = string.IsNullOrEmpty(r.Me.CompanyName) ? r.Me.Name : r.Me.CompanyName });
+                return res;
+            };
             #endregion
 
             #region user

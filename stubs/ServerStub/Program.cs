@@ -30,7 +30,7 @@ namespace TALMEVEL.ServerStub
         static readonly Dictionary<string, Session> Tokens = new Dictionary<string, Session>();
         static readonly object Gate = new object();
 
-        const string UsageText = "usage: TALMEVEL.ServerStub.exe --port N [--data DIR] [--user name:password[:inactive|demoexpired|noterms|basic|business]]... [--ttl SECONDS(>300)] [--host HOST]";
+        const string UsageText = "usage: TALMEVEL.ServerStub.exe --port N [--data DIR] [--user name:password[:inactive|demoexpired|noterms|incomplete|basic|business]]... [--ttl SECONDS(>300)] [--host HOST]";
 
         public static int Main(string[] args)
         {
@@ -176,9 +176,11 @@ namespace TALMEVEL.ServerStub
 
         public static void DropToken(string token) => Tokens.Remove(token);
 
-        /// <summary>An account that has not accepted the terms may only sign in, read and accept them.</summary>
-        public static void CheckTerms(Account a)
+        /// <summary>An account with incomplete data (completed on the web site) or without accepted terms may only
+        /// sign in, read its tenant and read and accept the terms.</summary>
+        public static void CheckState(Account a)
         {
+            if (!a.DataComplete) throw new ApiError(403, ErrorCode.MustCompleteAccountDataToContinue, "account data incomplete");
             if (!a.TermsAccepted) throw new ApiError(403, ErrorCode.MustAcceptTacToContinue, "terms and conditions not accepted");
         }
         #endregion

@@ -57,7 +57,7 @@ namespace TALMEVEL.ServerStub
             if (method != "document.request_url") throw new ApiError(404, ErrorCode.General, "unknown method " + method);
 
             Account me = Program.ByToken(token);
-            Program.CheckTerms(me);
+            Program.CheckState(me);
             var t = new Ticket { Action = (string)p["action"] ?? "", Sid = me.Sid, FileName = (string)p["file_name"] ?? "", Version = (int?)p["version"] ?? -1 };
             Guid.TryParse((string)p["folder_id"] ?? "", out t.FolderId);
             Guid.TryParse((string)p["document_id"] ?? "", out t.DocId);

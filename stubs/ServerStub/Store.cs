@@ -13,7 +13,7 @@ namespace TALMEVEL.ServerStub
     public class Account
     {
         public string Name, Password, Sid = Guid.NewGuid().ToString();
-        public bool Inactive, DemoExpired, TermsAccepted = true, Business;
+        public bool Inactive, DemoExpired, TermsAccepted = true, DataComplete = true, Business;
         public string Plan = "Premium", Language = "de";
         public string Email = "", FirstName = "", LastName = "", CompanyName = "", Address = "", ZipCode = "", City = "",
             Province = "", Country = "", Birthday = "", About = "", Telephone = "", CellPhone = "";
@@ -129,6 +129,7 @@ namespace TALMEVEL.ServerStub
             a.Inactive = f.Contains("inactive");
             a.DemoExpired = f.Contains("demoexpired");
             a.TermsAccepted = !f.Contains("noterms");
+            a.DataComplete = !f.Contains("incomplete");
             a.Business = f.Contains("business");
             a.Plan = f.Contains("basic") ? "Basic" : "Premium";
             EnsureAccountData(a);
