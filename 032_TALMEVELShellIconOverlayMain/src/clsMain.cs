@@ -24,7 +24,7 @@ namespace TALMEVEL.ShellIconOverlay.Main
 
         public clsMain()
         {
-            var dataDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"TALMEVEL\DB");
+            var dataDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "TALMEVEL", "DB");
             // InitializeDBConnection reads DataDirectory back to build the data source, so it must
             // be set before the connection opens.
             AppDomain.CurrentDomain.SetData("DataDirectory", dataDirectory);
@@ -51,7 +51,7 @@ namespace TALMEVEL.ShellIconOverlay.Main
                 // Read-only access keeps the overlay from writing to the database the sync client
                 // owns.
                 builder.ReadOnly = true;
-                builder.Password = "<database-password>";
+                // builder.Password = "<database-password>"; not passed on this host (README)
                 // With FailIfMissing set, a missing file throws instead of creating an empty
                 // database.
                 builder.FailIfMissing = true;
@@ -150,6 +150,9 @@ namespace TALMEVEL.ShellIconOverlay.Main
                 // A missing file gives 0, the same value as a failed lookup.
                 if (!File.Exists(fileName))
                     return 0;
+                // Host (Mono): the id as the program stores it there, the inode (Helper).
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    return new TALMEVEL.Helper.FileInfoHelper().GetFileID_KERNEL32(fileName);
                 WinAPI.BY_HANDLE_FILE_INFORMATION objectFileInfo = new WinAPI.BY_HANDLE_FILE_INFORMATION();
                 FileInfo fi = new FileInfo(fileName);
                 // FileShare.ReadWrite lets the handle open even while another process has the file
@@ -488,7 +491,7 @@ namespace TALMEVEL.ShellIconOverlay.Main
                 int folCount = 0;
                 using (SQLiteCommand com = new SQLiteCommand("Select Count(Id) from Folder where FullName = @fullName", _sqlCon))
                 {
-                    com.Parameters.AddWithValue("@fullName", directory.FullName);
+                    com.Parameters.AddWithValue("@fullName", fullName);
                     using (SQLiteDataReader reader = com.ExecuteReader())
                     {
                         if (reader.HasRows)

@@ -236,7 +236,7 @@ namespace TALMEVEL.ShellManager
             try
             {
                 var sharpShellDefaultDll = _myMain.SharpShellGetDefaultFilename();
-                success = _myMain.SharpShellUnregister("SharpShell", sharpShellDefaultDll);
+                success = _myMain.SharpShellUnregister(sharpShellDefaultDll, "SharpShell");
             }
             catch (Exception ex)
             {

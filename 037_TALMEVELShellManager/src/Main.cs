@@ -386,10 +386,10 @@ namespace TALMEVEL.ShellManager
             return shellIconOverlaysGetDefaultDirectory();
         }
 
-        public string[] ShellIconOverlaysGetAll(string dirName)
+        public System.Collections.Generic.List<string> ShellIconOverlaysGetAll(string dirName)
         {
             // Only overlay files matching this name pattern are handled.
-            return shellIconOverlaysGetAll(dirName,"TALMEVEL.ShellIconOverlay.Ext*.dll");
+            return shellIconOverlaysGetAll(dirName,"TALMEVEL.ShellIconOverlay.Ext*.dll").ToList();
         }
 
         public string ShellContextMenuGetDefaultFilename()
@@ -786,5 +786,26 @@ namespace TALMEVEL.ShellManager
     {
         [DllImport("fusion.dll")]
         internal static extern IntPtr CreateAssemblyCache(out IAssemblyCache ppAsmCache, int reserved);
+    }
+
+    // fusion.dll's assembly cache; UninstallAssembly only holds its vtable slot before QueryAssemblyInfo.
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("e707dcde-d1cd-11d2-bab9-00c04f8eceae")]
+    internal interface IAssemblyCache
+    {
+        [PreserveSig]
+        IntPtr UninstallAssembly(int flags, [MarshalAs(UnmanagedType.LPWStr)] string assemblyName, IntPtr refData, out int disposition);
+        [PreserveSig]
+        IntPtr QueryAssemblyInfo(int flags, [MarshalAs(UnmanagedType.LPWStr)] string assemblyName, ref ASSEMBLY_INFO assemblyInfo);
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    internal struct ASSEMBLY_INFO
+    {
+        public int cbAssemblyInfo;
+        public int assemblyFlags;
+        public long assemblySizeInKB;
+        [MarshalAs(UnmanagedType.LPWStr)]
+        public string currentAssemblyPath;
+        public int cchBuf;
     }
 }
