@@ -23,7 +23,7 @@ namespace TALMEVEL.GUI.Proxy
         #region Private vars
 
         private Point mousePosition;
-        private IclsMain _foxApi;
+        private CAPI.IclsMain _foxApi;
         private bool _portable;
         private Section SecProxy;
 
@@ -31,7 +31,7 @@ namespace TALMEVEL.GUI.Proxy
 
         #region Constructors
 
-        public FrmProxy(IclsMain foxApi, bool portable)
+        public FrmProxy(CAPI.IclsMain foxApi, bool portable)
         {
             InitializeComponent();
 
@@ -188,7 +188,7 @@ namespace TALMEVEL.GUI.Proxy
                 return;
 
             txtProxyUser.Text = SecProxy.GetSettingValue("Username", "");
-            txtProxyPassword.Text = SecProxy.GetSettingValue("Password", "");
+            txtProxyPassword.Text = SecProxy.GetSettingValue("Password", "").Decrypt();
         }
 
         private void FrmProxy_Shown(object sender, EventArgs e)

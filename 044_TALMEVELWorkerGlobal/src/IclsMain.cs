@@ -5,7 +5,6 @@ using TALMEVEL.Localization;
 using TALMEVEL.SQL;
 using TALMEVEL.SQL.DAL;
 using TALMEVEL.SQL.DomainModel;
-using TALMEVEL.SQL.EntityContext;
 using TALMEVEL.Worker.Global.DB;
 using TALMEVEL.Worker.Global.FX;
 using TALMEVEL.XMLConfig;

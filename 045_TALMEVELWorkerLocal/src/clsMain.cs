@@ -1140,7 +1140,7 @@ namespace TALMEVEL.Worker.Local
             public FileArrayItem(string fullName, string rootFolder)
             {
                 //The path has to be normalized else some files will be named different from their db entrys
-                fullName = Path.GetFullPath(fullName);
+                fullName = System.IO.Path.GetFullPath(fullName);
 
                 //When reading temp hyperlink files will be throw exceptions
                 if (File.Exists(fullName))

@@ -237,5 +237,14 @@ namespace TALMEVEL.SQL.DomainModel
 
         #endregion
         #endregion
+
+        /// <summary>
+        /// ErrorCode values with a name; 1 (conflict or read-only) and 2 (folder not empty) are set as
+        /// plain numbers. Every value above 0 counts as an error row.
+        /// </summary>
+        public enum errorCodes
+        {
+            marked_as_deleted_in_cloud = 3
+        }
     }
 }

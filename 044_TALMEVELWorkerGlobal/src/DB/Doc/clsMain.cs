@@ -18,14 +18,14 @@ namespace TALMEVEL.Worker.Global.DB.Doc
     {
         #region Konstruktor
 
-        private IclsMain _foxWorkerGlobal = null;
+        private Global.IclsMain _foxWorkerGlobal = null;
         private readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
         /// <summary>
         /// Konstruktor
         /// </summary>
         /// <param name="foxWorkerGlobal">Übergeben des Global-Worker</param>
-        public clsMain(IclsMain foxWorkerGlobal)
+        public clsMain(Global.IclsMain foxWorkerGlobal)
         {
             // The injected worker supplies the unit of work (SqlUoW) and RootFolder that every
             // method here relies on.

@@ -1,9 +1,7 @@
 using TALMEVEL.CAPI;
 using TALMEVEL.CAPI.ErrorHandling;
 using TALMEVEL.CAPI.Types;
-using TALMEVEL.CAPI.Types.Common;
 using TALMEVEL.CAPI_v2;
-using TALMEVEL.CAPI_v2.Types;
 using TALMEVEL.GUI.MsgDlg;
 using TALMEVEL.GUI.Partners.Templates;
 using TALMEVEL.Helper;
@@ -17,6 +15,7 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
+using Document = TALMEVEL.SQL.DomainModel.Document;
 
 namespace TALMEVEL.Worker.Global.FX.Doc
 {
@@ -445,7 +444,7 @@ namespace TALMEVEL.Worker.Global.FX.Doc
                 }
 
                 FileInfo fileInfo = new FileInfo(doc.FullName);
-                FxBaseFileFormatResult fileFormats = _foxWorkerGlobal.FoxApi.GetFileFormats();
+                FxFileFormatsResult fileFormats = _foxWorkerGlobal.FoxApi.GetFileFormats();
                 // Extensions are compared with ==, case-sensitive and including the leading dot
                 // that FileInfo.Extension returns.
                 if (fileFormats.Forbidden.Count(xx => xx.Extension == fileInfo.Extension) > 0)
