@@ -38,7 +38,7 @@ namespace TALMEVEL.GUI.ACL
         readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
         private Point mousePosition;
-        private IclsMain _foxApi;
+        private TALMEVEL.CAPI.IclsMain _foxApi;
 
         private FxDocument _fxDocument; // contains the data of the current selected document
         private FxFolder _fxFolder; // contains the data of the current selected folder
@@ -53,7 +53,7 @@ namespace TALMEVEL.GUI.ACL
         /// <summary>
         /// Only the document or folder that matches targetType is read later on.
         /// </summary>
-        public FrmAcl(IclsMain foxApi, clsMain.TargetType targetType, FxDocument fxDocument, FxFolder fxFolder)
+        public FrmAcl(TALMEVEL.CAPI.IclsMain foxApi, clsMain.TargetType targetType, FxDocument fxDocument, FxFolder fxFolder)
         {
             InitializeComponent();
 

@@ -118,10 +118,14 @@ namespace TALMEVEL.GUI.GenericWebViewWindow {
         }
 
         /// <summary>
-        /// Blocking request with no catch, so a failure throws out of InitializeBrowser.
+        /// Blocking request; when the address service cannot be reached the cookie stays empty.
         /// </summary>
         public string GetPublicIPAddress() {
-            return new WebClient().DownloadString("https://api.ipify.org");
+            try {
+                return new WebClient().DownloadString("https://api.ipify.org");
+            } catch (WebException) {
+                return "";
+            }
         }
 
         /// <summary>
