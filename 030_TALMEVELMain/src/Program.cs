@@ -18,6 +18,12 @@ namespace TALMEVEL.Main
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
+            // Host: Mono sets no %userprofile%, where the wizard puts the standard root folder.
+            if (Environment.GetEnvironmentVariable("userprofile") == null)
+            {
+                Environment.SetEnvironmentVariable("userprofile", Environment.GetFolderPath(Environment.SpecialFolder.UserProfile));
+            }
+
             bool portable = (ConfigurationManager.AppSettings["Portable"] ?? "").ToLower() == "true";
             // The database folder where CAPI Auth looks for it (portable: next to the program).
             string dbFolder = portable ? Path.Combine(Application.StartupPath, "DB")
