@@ -18,10 +18,10 @@ namespace TALMEVEL.GUI.DocumentManager
         private readonly log4net.ILog log = log4net.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         private Point mousePosition;
 
-        IclsMain _foxApi;
+        TALMEVEL.CAPI.IclsMain _foxApi;
         List<DownloadItem> _listDownloadItems;
 
-        public FrmDocumentDownload(IclsMain foxApi, List<DownloadItem> listDownloadItems)
+        public FrmDocumentDownload(TALMEVEL.CAPI.IclsMain foxApi, List<DownloadItem> listDownloadItems)
         {
             InitializeComponent();
 

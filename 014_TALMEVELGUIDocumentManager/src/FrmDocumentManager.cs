@@ -572,7 +572,7 @@ namespace TALMEVEL.GUI.DocumentManager
             try
             {
                 FxListContactDocumentsResult resultSharedDocs = _foxApi.Contact.ListDocumentsSID(sid);
-                FxListFoldersSidResult resultSharedFolders = _foxApi.Contact.ListFoldersSID(sid);
+                FxListFoldersSidResult resultSharedFolders = _foxApi.Contact.ListFoldersSID(sid, false);
                 
                 if (resultSharedDocs.Items.Count > 0 || resultSharedFolders.Items.Count > 0)
                 {
@@ -1327,7 +1327,7 @@ namespace TALMEVEL.GUI.DocumentManager
                 {
                     TALMEVEL.GUI.ACL.IclsMain foxAcl = new TALMEVEL.GUI.ACL.clsMain(_foxApi);
                     //Anzeigen von ACL für Dokumente
-                    foxAcl.ShowACL(TALMEVEL.GUI.ACL.clsMain.TargetType.TargetDoc, nodeTag.fxDocument, nodeTag.fxFolder);
+                    foxAcl.ShowACL(TALMEVEL.GUI.ACL.clsMain.TargetType.doc, nodeTag.fxDocument, nodeTag.fxFolder);
                     selectedNode.Tag = nodeTag;
                 }
             }
@@ -1426,7 +1426,7 @@ namespace TALMEVEL.GUI.DocumentManager
                 {
                     TALMEVEL.GUI.ACL.IclsMain foxAcl = new TALMEVEL.GUI.ACL.clsMain(_foxApi);
                     //Anzeigen von ACL für Ordner nicht mit geeitem Ordnerstring
-                    foxAcl.ShowACL(TALMEVEL.GUI.ACL.clsMain.TargetType.TargetFolderNoneCascade, nodeTag.fxDocument, nodeTag.fxFolder);
+                    foxAcl.ShowACL(TALMEVEL.GUI.ACL.clsMain.TargetType.folder, nodeTag.fxDocument, nodeTag.fxFolder);
                     selectedNode.Tag = nodeTag;
                 }
             }
