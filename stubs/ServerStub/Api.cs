@@ -388,6 +388,16 @@ namespace TALMEVEL.ServerStub
                 S.Touch(d.Owner, d.Acl);
                 return Ok();
             };
+            Tok["/document/changedoctype"] = r =>
+            {
+                Doc d = DocOf(r, Write);
+                d.DocTypeId = TypeOf(r, r.G("documentTypeId")).Id;
+                d.Values.Clear();
+                if (r["attributes"].Trim().Length > 0) SetValues(d, ParseJson(r["attributes"], "attributes"));
+                d.Modified = DateTime.UtcNow;
+                S.Touch(d.Owner, d.Acl);
+                return Ok();
+            };
             Tok["/document/allowbulk"] = r => { Doc d = DocOf(r, Owner); SetAcl(d.Owner, ParseAcl(r["acl"]), l => d.Acl = l, d.Acl); return Ok(); };
             Tok["/document/removeshare"] = r => { Doc d = DocOf(r, Owner); SetAcl(d.Owner, new List<Ace>(), l => d.Acl = l, d.Acl); return Ok(); };
             Tok["/document/acl"] = r => new DocumentAclResult { Items = AclItems<DocumentAclResult.Item>(DocOf(r, Read).Acl) };
