@@ -18,7 +18,7 @@ namespace TALMEVEL.GUI.DocSearch
 
         private readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         private System.Drawing.Point mousePosition;
-        private IclsMain _foxWorkerMain;
+        private Worker.Main.IclsMain _foxWorkerMain;
         private string _localRootFolder;
         private SearchResults _searchResults;
 
@@ -36,7 +36,7 @@ namespace TALMEVEL.GUI.DocSearch
         /// keyWords may be null or empty. Otherwise they are searched automatically once the window
         /// is shown.
         /// </summary>
-        public FrmDocSearch(IclsMain foxWorkerMain, string keyWords)
+        public FrmDocSearch(Worker.Main.IclsMain foxWorkerMain, string keyWords)
         {
             InitializeComponent();
             lblFormHeader.BackColor = ColorTranslator.FromHtml(TalmevelTemplates.CurrentTemplate.PrimaryColor);
@@ -454,9 +454,8 @@ namespace TALMEVEL.GUI.DocSearch
                 if (!string.IsNullOrEmpty(searchPhrase))
                 {
 
-                    // Only the online mode queries here. In the other modes the grid stays empty
-                    // after the reset above.
-                    if (rBtnOnline.Checked)
+                    // Every mode queries the cloud (online, local database and disk folder lists);
+                    // the selected folder only narrows the search.
                     {
                         string folderId = Guid.Empty.ToString();
                         if (cmbFolderSelect.SelectedItem != null)
@@ -706,7 +705,7 @@ namespace TALMEVEL.GUI.DocSearch
                         //-Alle anderen Spalten einfach nur "Entsortieren"
                         dGVDocuments.Columns["colName"].HeaderCell.SortGlyphDirection = SortOrder.None;
                         dGVDocuments.Columns["colPath"].HeaderCell.SortGlyphDirection = SortOrder.None;
-                        dGVDocuments.Columns["colLoacalExists"].HeaderCell.SortGlyphDirection = SortOrder.None;
+                        dGVDocuments.Columns["colLocalExists"].HeaderCell.SortGlyphDirection = SortOrder.None;
                         break;
                 }
             }

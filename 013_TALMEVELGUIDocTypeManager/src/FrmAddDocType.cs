@@ -23,7 +23,7 @@ namespace TALMEVEL.GUI.DocTypeManager {
         #endregion
 
         #region properties
-        private IclsMain _foxWorkerMain;
+        private Worker.Main.IclsMain _foxWorkerMain;
         private FxListDocumentTypesResult.Item _dalsavelDocType;
         private BindingList<DocTypeAttribute> listDocTypeAttributes;
         private List<FxDocTypeAttribute> listAllAttributes;
@@ -35,7 +35,7 @@ namespace TALMEVEL.GUI.DocTypeManager {
         /// save it gets the new Id and Name written back, so the caller sees the created type
         /// through the same object.
         /// </summary>
-        public FrmAddDocType(IclsMain foxWorkerMain, FxListDocumentTypesResult.Item dalsavelDocType) {
+        public FrmAddDocType(Worker.Main.IclsMain foxWorkerMain, FxListDocumentTypesResult.Item dalsavelDocType) {
             InitializeComponent();
 
             #region set the colors

@@ -24,7 +24,7 @@ namespace TALMEVEL.GUI.DocTypeManager
         private Point mousePosition;
 
         private bool canEditDocType;
-        private IclsMain _foxWorkerMain;
+        private Worker.Main.IclsMain _foxWorkerMain;
         private List<DocTypeAttribute> listDocAttributes;
 
         #region private/public methodes
@@ -56,7 +56,7 @@ namespace TALMEVEL.GUI.DocTypeManager
         /// <summary>
         /// constructor for the document type manager
         /// </summary>
-        public FrmDocTypeManager(IclsMain foxWorkerMain)
+        public FrmDocTypeManager(Worker.Main.IclsMain foxWorkerMain)
         {
             this.InitializeComponent();
             this.lblFormHeader.BackColor = ColorTranslator.FromHtml(TalmevelTemplates.CurrentTemplate.PrimaryColor);

@@ -20,14 +20,14 @@ namespace TALMEVEL.GUI.DocTypeManager
 
         private Point mousePosition;
 
-        private readonly IclsMain _foxWorkerMain;
+        private readonly Worker.Main.IclsMain _foxWorkerMain;
         private readonly FxListDocumentTypesResult.Item _dalsavelDocType;
 
         #endregion
 
         #region of constructor
 
-        public FrmEditDocType(IclsMain foxWorkerMain, FxListDocumentTypesResult.Item dalsavelDocType)
+        public FrmEditDocType(Worker.Main.IclsMain foxWorkerMain, FxListDocumentTypesResult.Item dalsavelDocType)
         {
             InitializeComponent();
             // These theme colours replace the grey set in the designer. A colour string that

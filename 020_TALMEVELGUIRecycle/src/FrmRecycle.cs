@@ -23,7 +23,7 @@ namespace TALMEVEL.GUI.Recycle
         private readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
         private Point mousePosition;
-        private IclsMain _foxWorkerGlobal;
+        private Worker.Global.IclsMain _foxWorkerGlobal;
         private List<FileArrayItem> _fileList;
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace TALMEVEL.GUI.Recycle
         
         #region " - Event-Handling - "
 
-        public FrmRecycle(IclsMain foxWorkerGlobal)
+        public FrmRecycle(Worker.Global.IclsMain foxWorkerGlobal)
         {
             InitializeComponent();
             // Runs after InitializeComponent so the template colours and icon replace the designer

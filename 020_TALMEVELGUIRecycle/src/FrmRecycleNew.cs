@@ -28,7 +28,7 @@ namespace TALMEVEL.GUI.Recycle
         /// </summary>
         Point mousePosition = new Point();
 
-        IclsMain _foxWorkerGlobal;
+        Worker.Global.IclsMain _foxWorkerGlobal;
         /// <summary>
         /// Each column keeps its own toggle, and all start at true, so the first click on any
         /// column sorts ascending.
@@ -45,7 +45,7 @@ namespace TALMEVEL.GUI.Recycle
         List<FileArrayItem> _fileList = new List<FileArrayItem>();
 
 
-        public FrmRecycleNew(IclsMain foxWorkerGlobal)
+        public FrmRecycleNew(Worker.Global.IclsMain foxWorkerGlobal)
         {
             InitializeComponent();
 

@@ -18,7 +18,7 @@ namespace TALMEVEL.GUI.Upload.Wizard
         log4net.ILog log = log4net.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         private Point mousePosition;
         private Guid _parentFolderId;
-        private IclsMain _foxApi;
+        private CAPI.IclsMain _foxApi;
         private FxFeatureInfoResult _foxUserFeature;
         private bool _canUseGroups;
         private List<ACL> _aclList;
@@ -29,7 +29,7 @@ namespace TALMEVEL.GUI.Upload.Wizard
         /// </summary>
         public Guid NewFxFolderId = Guid.Empty;
 
-        public FrmCreateFXFolder(Guid parentFolderId, IclsMain foxApi)
+        public FrmCreateFXFolder(Guid parentFolderId, CAPI.IclsMain foxApi)
         {
             InitializeComponent();
             lblFormHeader.BackColor = System.Drawing.ColorTranslator.FromHtml(TalmevelTemplates.CurrentTemplate.PrimaryColor);

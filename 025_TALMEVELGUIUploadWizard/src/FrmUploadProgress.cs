@@ -28,7 +28,7 @@ namespace TALMEVEL.GUI.Upload.Wizard
         // Intern
         //
         private List<UploadItem> _docList;
-        private IclsMain _foxWorkerMain;
+        private TALMEVEL.Worker.Main.IclsMain _foxWorkerMain;
         private CAPI.IclsMain _foxApi;
         private Thread _workingThread;
         private List<UploadItem> _uploaded = new List<UploadItem>();
@@ -57,7 +57,7 @@ namespace TALMEVEL.GUI.Upload.Wizard
             btnCancel.Text = DALSAVELLanguage.getString("DALSAVELGuiUploadProgressBtnClose");
         }
         //--------------------------------------------------------------------------------------------------------------
-        public FrmUploadProgress(List<UploadItem> docList, IclsMain foxWorkerMain)
+        public FrmUploadProgress(List<UploadItem> docList, TALMEVEL.Worker.Main.IclsMain foxWorkerMain)
         {
             InitializeComponent();
             //----------------------------------------------------------------------------------------------------------
@@ -79,6 +79,8 @@ namespace TALMEVEL.GUI.Upload.Wizard
             // The thread is only created here. It starts in the Shown handler, once the window
             // handle exists, which Invoke in SetProgress and DoClose needs.
             _workingThread = new Thread(new ThreadStart(DoWork));
+            // Clipboard.SetText in publishDocument needs a single-threaded apartment.
+            _workingThread.SetApartmentState(ApartmentState.STA);
         }
         //--------------------------------------------------------------------------------------------------------------
         private void FrmDocRepair_Load(object sender, EventArgs e)
@@ -513,7 +515,7 @@ namespace TALMEVEL.GUI.Upload.Wizard
                     {
                         returnValue = false;
                         Cursor = Cursors.Default;
-                        MESSAGES.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardrMsgDlg003Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.None, MESSAGES.DALSAVELIcon.Warning, true, true, false);
+                        MESSAGES.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardMsgDlg003Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.None, MESSAGES.DALSAVELIcon.Warning, true, true, false);
                         Cursor = Cursors.WaitCursor;
                     }
                 }
