@@ -1,0 +1,190 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using TALMEVEL.CAPI;
+using TALMEVEL.CAPI.Types;
+using TALMEVEL.Helper;
+using TALMEVEL.Localization;
+using Xunit;
+using WebApi = dalbeto.talmevel.WebApi.Client;
+
+namespace Api.Tests
+{
+    /// <summary>
+    /// The API facade (004) and CAPI_v2 (006) against the server replacement. One class, so the
+    /// tests run one after the other (the credentials are process-wide).
+    /// </summary>
+    public class ApiTests : IClassFixture<StubServer>
+    {
+        private readonly StubServer _server;
+        private readonly string _temp;
+
+        public ApiTests(StubServer server)
+        {
+            _server = server;
+            _temp = Directory.CreateDirectory(Path.Combine(server.Dir, Guid.NewGuid().ToString("N"))).FullName;
+        }
+
+        private static IclsMain LoginAs(string user)
+        {
+            Program.SetCredentials(user, "secret");
+            var api = new clsMain(false);
+            Assert.True(api.Auth.RequestToken());
+            return api;
+        }
+
+        /// <summary>The fixed part of a message text, before its first placeholder.</summary>
+        private static string TextOf(string key) => DALSAVELLanguage.getString(key).Split('{')[0];
+
+        [Fact]
+        public void Login_GivesBothTokens_AndAStaleTokenIsRenewedOnTheNextCall()
+        {
+            IclsMain api = LoginAs("alice");
+            string token = api.Auth.Token;
+            Assert.False(string.IsNullOrEmpty(api.v2.Auth.Token));
+            Assert.True(api.CheckIsTalmevelOn());
+
+            Assert.Equal(200, WebApi.Auth.DeleteToken(token).Status);
+            FxFolder root = api.GetRootFolder();
+            Assert.Equal(200, root.Status);
+            Assert.NotEqual(token, api.Auth.Token);
+
+            WebApi.Auth.DeleteToken(api.Auth.Token);
+            Assert.True(api.Auth.KeepAlive());
+        }
+
+        [Fact]
+        public void Folders_CreateListRenameDelete()
+        {
+            IclsMain api = LoginAs("alice");
+            Guid root = api.GetRootFolder().Id;
+            Guid id = api.CreateFolder(root, "Projects");
+            Guid other = api.CreateFolder(root, "Invoices");
+            Assert.Contains(api.GetFolderTree("").Items, f => f.Id == id && f.Path == "Projects" && f.ParentFolderId == root);
+
+            Assert.Equal(0, api.RenameFolder(id, "Archive"));
+            Assert.Equal("Archive", api.GetFolderDetails(id).Name);
+            using (var dialogs = new Dialogs())
+            {
+                Assert.Equal(2, api.RenameFolder(other, "Archive"));
+                Assert.Single(dialogs.Texts);
+            }
+
+            Assert.True(api.DeleteFolder(id));
+            Assert.False(api.CheckIsFoldertExists(id));
+            Assert.DoesNotContain(api.GetFolderTree("", false).Items, f => f.Id == id);
+        }
+
+        private Guid Upload(IclsMain api, Guid folder, string file, string text)
+        {
+            File.WriteAllText(file, text);
+            return api.v2.Document.Upload(folder.ToString(), "", "", new FileInfo(file));
+        }
+
+        private string Download(IclsMain api, Guid id)
+        {
+            string copy = Path.Combine(_temp, Guid.NewGuid().ToString("N"));
+            Assert.True(api.v2.Document.Download(id, copy));
+            return File.ReadAllText(copy);
+        }
+
+        [Fact]
+        public void Documents_UploadListDownload()
+        {
+            IclsMain api = LoginAs("alice");
+            Guid folder = api.CreateFolder(api.GetRootFolder().Id, "Reports");
+            Guid id = Upload(api, folder, Path.Combine(_temp, "report.txt"), "first");
+            Assert.Equal(id, api.ListAllDocumentsInFolder(folder).Items.Single(d => d.Name == "report.txt").Id);
+            Assert.Equal("first", Download(api, id));
+        }
+
+        [Fact(Skip = "Document.FullName (038) gives the Windows long-path prefix that Mono cannot open; waits for that host adaptation (issue 5)")]
+        public void Document_NewVersion()
+        {
+            IclsMain api = LoginAs("alice");
+            Guid folder = api.CreateFolder(api.GetRootFolder().Id, "Letters");
+            string file = Path.Combine(_temp, "letter.txt");
+            Guid id = Upload(api, folder, file, "first");
+            File.WriteAllText(file, "second version");
+            var doc = new TALMEVEL.SQL.DomainModel.Document { FullName = file, Name = "letter.txt", FxFolderId = folder, FxDocId = id };
+            Assert.NotEqual(Guid.Empty, api.v2.Document.UploadNewVersion(doc));
+            Assert.Equal(2, api.GetDocumentDetails(id).Version);
+            Assert.Equal("second version", Download(api, id));
+        }
+
+        [Fact]
+        public void Contacts_RequestConfirm_AndAGroupWithTheContact()
+        {
+            IclsMain bob = LoginAs("bob");
+            IclsMain alice = LoginAs("alice");
+            Assert.True(alice.Contact.RequestContact("bob", "Hello"));
+            FxListContactRequestsResult.Item request = bob.Contact.ListRequests().Items.Single(r => r.UserName == "alice");
+            Assert.True(bob.Contact.ConfirmRequest(request.Id));
+            string bobSid = alice.Contact.ListContacts().Items.Single(c => c.UserName == "bob").SID;
+
+            FxCreateContactGroupResult group = alice.Contact.CreateGroup("Team");
+            Assert.Equal(200, group.Status);
+            Assert.True(alice.Contact.AddSIDToGroup(group.Id, bobSid));
+            Assert.Equal(bobSid, alice.Contact.ListGroupMember(group.Id).Items.Single().SID);
+            Assert.True(alice.Contact.RenameGroup(group.Id, "Core team"));
+            Assert.Equal(1, alice.Contact.ListGroups().Items.Single(g => g.Id == group.Id && g.Name == "Core team").ContactCount);
+        }
+
+        [Fact]
+        public void DocumentType_WithAnAttribute()
+        {
+            IclsMain api = LoginAs("alice");
+            FxDocTypeAttribute attribute = api.DocType.ListAllAttributes().Items.First();
+            FxCreateDocumentTypeResult type = api.DocType.AddDocumentType("Contract");
+            Assert.Equal(200, type.Status);
+            Assert.True(api.DocType.AddAttribute(type.Id, attribute.Id, "Customer"));
+            FxListDocumentTypesResult.Item listed = api.DocType.ListAllDocsTypeIds().Items.Single(t => t.Id == type.Id);
+            Assert.Equal("Contract", listed.Name);
+            Assert.Equal("Customer", listed.Attributes.Single(a => a.Id == attribute.Id).Name);
+        }
+
+        [Fact]
+        public void Terms_NotAccepted_UntilAcceptTaC()
+        {
+            IclsMain api = LoginAs("dora");
+            Assert.False(api.CheckIsTaCAccept());
+            Assert.Equal(200, api.Legal.ShowTac().Status);
+            Assert.True(api.Legal.AcceptTaC());
+            Assert.True(api.CheckIsTaCAccept());
+        }
+
+        [Fact]
+        public void Login_WrongPassword_IsRefused_AndTheLoginFormTakesTheRightOne()
+        {
+            Program.SetCredentials("alice", "wrong");
+            var api = new clsMain(false);
+            using (var dialogs = new Dialogs())
+            {
+                dialogs.Login = f =>
+                {
+                    Dialogs.All(f).OfType<TextBox>().Single(t => t.UseSystemPasswordChar).Text = "secret";
+                    ((Button)f.AcceptButton).PerformClick();
+                };
+                Assert.True(api.Auth.RequestToken());
+                Assert.StartsWith(TextOf("DALSAVELCapiAuthMsgDlg003Text"), dialogs.Texts.Single());
+            }
+            Assert.Equal("secret", Helpers.ConvertToUnSecureString(dalsavelCredentials.Password));
+            Assert.False(string.IsNullOrEmpty(api.Auth.Token));
+        }
+
+        [Fact]
+        public void Login_InactiveAccount_IsRefused_AndEndsTheProgram()
+        {
+            string exe = new Uri(typeof(Program).Assembly.CodeBase).LocalPath;
+            using (var child = Program.Start(exe, $"{_server.BaseUrl} carl secret", true))
+            {
+                string output = child.StandardOutput.ReadToEnd();
+                Assert.True(child.WaitForExit(60000));
+                Assert.Contains("dialog: " + TextOf("DALSAVELCapiAuthMsgDlg006Text"), output);
+                Assert.DoesNotContain("returned", output);
+                Assert.NotEqual(0, child.ExitCode);
+            }
+        }
+    }
+}
