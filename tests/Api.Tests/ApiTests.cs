@@ -149,6 +149,8 @@ namespace Api.Tests
         {
             IclsMain api = LoginAs("dora");
             Assert.False(api.CheckIsTaCAccept());
+            Assert.False(api.Legal.IsBusinessAccount());
+            Assert.True(LoginAs("erik").Legal.IsBusinessAccount());
             Assert.Equal(200, api.Legal.ShowTac().Status);
             Assert.True(api.Legal.AcceptTaC());
             Assert.True(api.CheckIsTaCAccept());
