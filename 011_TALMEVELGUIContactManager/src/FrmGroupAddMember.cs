@@ -53,14 +53,14 @@ namespace TALMEVEL.GUI.ContactManager
             log4net.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
         private Point mousePosition;
-        private IclsMain _foxApi;
+        private TALMEVEL.CAPI.IclsMain _foxApi;
         private FxListContactsResult _fxContactList;
         private Guid _groupId;
         /// <summary>
         /// The caller's contact list is used directly: added contacts are removed from its Items,
         /// so the caller sees the list shrink.
         /// </summary>
-        public FrmGroupAddMember(Guid groupId, IclsMain foxApi, FxListContactsResult fxContactList)
+        public FrmGroupAddMember(Guid groupId, TALMEVEL.CAPI.IclsMain foxApi, FxListContactsResult fxContactList)
         {
             InitializeComponent();
             lblFormHeader.BackColor = System.Drawing.ColorTranslator.FromHtml(TalmevelTemplates.CurrentTemplate.PrimaryColor);
