@@ -115,6 +115,9 @@ namespace TALMEVEL.GUI.Wizard
             folder.FxParentFolderId = fxFolder.ParentFolderId;
             folder.FxCreated = fxFolder.Created;
             folder.FxModified = fxFolder.Modified;
+            // Checked on both sides, as the sync leaves a known folder; an unchecked row is dropped.
+            folder.IsFxChecked = true;
+            folder.IsLocalChecked = true;
             return folder;
         }
 

@@ -1057,8 +1057,8 @@ namespace TALMEVEL.Main
             GC.SuppressFinalize(this);
         }
         /// <summary>
-        /// Cleanup runs only once. It deletes the stored auth token, disposes the worker and any
-        /// TCP server, and disposes the shared templates.
+        /// Cleanup runs only once. It hides the tray icon, deletes the stored auth token, disposes
+        /// the worker and any TCP server, and disposes the shared templates.
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {
@@ -1066,6 +1066,9 @@ namespace TALMEVEL.Main
             {
                 if (disposing)
                 {
+                    // Hidden here on the UI thread, so the Systray finalizer finds nothing to do.
+                    this._foxSystray?.hideSystrayIcon();
+
                     if(this._foxApi != null)
                     {
                         this._foxApi.Auth.DeleteToken();
