@@ -24,7 +24,7 @@ namespace TALMEVEL.ShellIconOverlay.Main
 
         public clsMain()
         {
-            var dataDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "TALMEVEL", "DB");
+            var dataDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"talmevel\DB");
             // InitializeDBConnection reads DataDirectory back to build the data source, so it must
             // be set before the connection opens.
             AppDomain.CurrentDomain.SetData("DataDirectory", dataDirectory);

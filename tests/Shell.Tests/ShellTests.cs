@@ -41,7 +41,7 @@ public class ShellEnvironment : IDisposable
     {
         Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Temp, "cfg"));
         Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Temp, "reg"));
-        string dbDir = Path.Combine(Temp, "cfg", "TALMEVEL", "DB");
+        string dbDir = Path.Combine(Temp, "cfg", "talmevel", "DB");
         Directory.CreateDirectory(dbDir);
         foreach (string dir in new[] { "synced", "shared", "blocked", "local" })
             Directory.CreateDirectory(Path.Combine(Root, dir));
