@@ -111,6 +111,8 @@ public class ShellEnvironment : IDisposable
     {
         listener.Stop();
         sync.Kill();
+        sync.WaitForExit();
+        Directory.Delete(Temp, true);
     }
 }
 
