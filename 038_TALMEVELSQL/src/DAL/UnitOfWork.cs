@@ -43,7 +43,7 @@ namespace TALMEVEL.SQL.DAL
         {
             // BinaryGUID = false stores GUIDs as text, matching the quoted GUID string written to
             // DBVersion.
-            var connString = new SQLiteConnectionStringBuilder() { DataSource = System.IO.Path.Combine(AppDomain.CurrentDomain.GetData("DataDirectory").ToString(), "TALMEVEL.db"), BinaryGUID = false, Password = "<db-password>" };
+            var connString = new SQLiteConnectionStringBuilder() { DataSource = System.IO.Path.Combine(AppDomain.CurrentDomain.GetData("DataDirectory").ToString(), "TALMEVEL.db"), BinaryGUID = false /* , Password = "<db-password>": not passed on this host (README) */ };
 
             var dbexist = System.IO.File.Exists(connString.DataSource);
             try
@@ -271,6 +271,15 @@ namespace TALMEVEL.SQL.DAL
                 log.Error(exc);
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Creates the tables of a new database at the current version (called by the wizard).
+        /// </summary>
+        public bool CreateDB()
+        {
+            IclsMain dbCreate = new clsMain(_dbVersionId, _dbVersionNr);
+            return dbCreate.CreateDB(_sqlCon);
         }
 
         public void CreateDeleteFlag()

@@ -73,6 +73,18 @@ namespace TALMEVEL.SQL.Update
         }
 
         /// <summary>
+        /// [DE]CreateDB: Legt die Tabellen einer neuen DB in der aktuellen Version an.
+        /// ------------------------------------------------------------------------
+        /// [EN]CreateDB: Creates the tables of a new DB at the current version.
+        /// </summary>
+        /// <param name="sqlCon">Verwendeter SqlConnection</param>
+        /// <returns> Success (true, wenn erfolgreich; false im Fehlerfall.)</returns>
+        public bool CreateDB(SQLiteConnection sqlCon)
+        {
+            return (createDB(sqlCon));
+        }
+
+        /// <summary>
         /// [DE]GetDBVersion: Holt die Version der DB.
         /// ------------------------------------------------------------------------
         /// [EN]GetDBVersion: Gets the version of the DB.
@@ -249,6 +261,40 @@ namespace TALMEVEL.SQL.Update
             return success;
         }
 
+        private bool createDB(SQLiteConnection sqlCon)
+        {
+            log.Info(string.Format("createDB({0})", sqlCon.Database));
+
+            try // versuche...
+            {
+                // Tabellen wie im DomainModel (Stand der Version _dbVersionNr) und DBVersion
+                SQLiteCommand cmd = new SQLiteCommand();
+                cmd.Connection = sqlCon;
+                cmd.CommandText = @"CREATE TABLE [Document] ([Id] guid NOT NULL PRIMARY KEY, [Created] datetime, [LastChanged] datetime,
+                        [FileId] text, [Name] text, [Folder] text, [Path] text, [LocalCreated] datetime, [LocalModified] datetime, [FullName] text,
+                        [FxDocId] guid, [FxFolderId] guid, [FxCreated] datetime, [FxModified] datetime, [FxVersion] integer,
+                        [IsLocalChecked] bit, [IsFxChecked] bit, [ErrorCode] integer, [OCR] text);
+                    CREATE TABLE [Folder] ([Id] guid NOT NULL PRIMARY KEY, [Created] datetime, [LastChanged] datetime,
+                        [Name] text, [Path] text, [IsRoot] bit, [DoSync] bit, [SharedFrom] text, [LocalCreated] datetime, [LocalModified] datetime,
+                        [FullName] text, [FxFolderId] guid, [FxParentFolderId] guid, [FxCreated] datetime, [FxModified] datetime,
+                        [IsLocalChecked] bit, [IsFxChecked] bit, [IsFav] bit, [ErrorCode] integer);
+                    CREATE TABLE [User] ([Id] guid NOT NULL PRIMARY KEY, [Created] datetime, [LastChanged] datetime, [Name] text, [Password] text);
+                    CREATE TABLE [DBVersion] ([Id] guid NOT NULL PRIMARY KEY, [Version] integer, [Created] timestamp, [LastChanged] timestamp, [AppFileId] text);
+                    INSERT INTO [DBVersion] ([Id],[Version],[Created],[LastChanged]) VALUES (@id, @version, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP)";
+                cmd.Parameters.AddWithValue("@id", _dbVersionId.ToString());
+                cmd.Parameters.AddWithValue("@version", _dbVersionNr);
+                cmd.ExecuteNonQuery();
+            }
+            catch (Exception ex) // im Ausnahmefall...
+            {
+                // Fehler an DALSAVELMsgDlg übergeben
+                DALSAVELMsgDlg.ShowDALSAVELExceptionDlg(ex, DALSAVELLanguage.getString("FDXSQLMsgDlg001Text"), true, true, true);
+                return false;
+            }
+
+            return true;
+        }
+
         private int getDBVersion(SQLiteConnection sqlCon)
         {
             log.Info(string.Format("getDBVersion({0})", sqlCon.Database));
@@ -334,7 +380,7 @@ namespace TALMEVEL.SQL.Update
                             "VALUES('" + myCommunity + "', 0, '" + timeNow + "', '" + timeNow + "', 0" +
                             ", 1, 0" +
                             ", '" + timeNow + "', '" + timeNow + "','" + rootFolderGuid.ToString() + "'" +
-                            ", '" + myCommunity + "','','', NULL , NULL, 0, 0,'" + myCommunityName + "','" + myCommunityName + "', '" + System.Guid.Empty.ToString() + "'); ");
+                            ", '" + myCommunity + "','', NULL , NULL, 0, 0,'" + myCommunityName + "','" + myCommunityName + "', '" + System.Guid.Empty.ToString() + "'); ");
                         break;
                     default:
                         break;
