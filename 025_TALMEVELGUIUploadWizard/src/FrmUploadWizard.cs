@@ -161,10 +161,14 @@ namespace TALMEVEL.GUI.Upload.Wizard
         private void loadFolderTree(Guid selectFolderId)
         {
             tVFolder.Nodes.Clear();
-            _folders = _foxApi.GetFolderTree("").Items;
-            var nodes = _folders.ToDictionary(xx => xx.Id, xx => new TreeNode(xx.ParentFolderId == Guid.Empty ? DALSAVELLanguage.getString("DALSAVELGuiUploadWizardTVFolderDalsavelNode") : xx.Name) { Tag = xx.Id });
+            FxFolder root = _foxApi.GetRootFolder();
+            _folders = _foxApi.GetFolderTree("").Items.Where(xx => xx.Id != root.Id).ToList();
+            var nodes = _folders.ToDictionary(xx => xx.Id, xx => new TreeNode(xx.Name) { Tag = xx.Id });
+            nodes[root.Id] = tVFolder.Nodes.Add(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardTVFolderDalsavelNode"));
+            nodes[root.Id].Tag = root.Id;
             foreach (FxFolder fol in _folders.OrderBy(xx => xx.Name))
                 (nodes.ContainsKey(fol.ParentFolderId) ? nodes[fol.ParentFolderId].Nodes : tVFolder.Nodes).Add(nodes[fol.Id]);
+            _folders.Add(root);
             TreeNode favNode = tVFolder.Nodes.Add(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardTVFolderFavoriteNode"));
             foreach (var fav in _foxApi.ListFavourite().Items.OrderBy(xx => xx.Name))
                 favNode.Nodes.Add(new TreeNode(fav.Name) { Tag = fav.Id });

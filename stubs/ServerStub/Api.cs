@@ -225,7 +225,8 @@ namespace TALMEVEL.ServerStub
             Open["/info/fileformats"] = r => new FileFormatsResult
             {
                 Supported = S.SupportedExtensions.Select(x => new BaseFileFormatItem { Extension = x }).ToList(),
-                Forbidden = S.ForbiddenExtensions.Select(x => new BaseFileFormatItem { Extension = x }).ToList()
+                // With the leading dot: the program compares them with FileInfo.Extension.
+                Forbidden = S.ForbiddenExtensions.Select(x => new BaseFileFormatItem { Extension = "." + x }).ToList()
             };
             Open["/legal/showtac"] = r => As<ShowTacResult>(S.Tac);
             Open["/legal/showbusinesstac"] = r => As<ShowTacResult>(S.BusinessTac);
