@@ -19,6 +19,12 @@ namespace TALMEVEL.Helper
 
         #endregion Private Fields
 
+        /// <summary>
+        /// The Windows long-path prefix put before local paths; empty on a Unix host (Mono), whose
+        /// paths have no such prefix (host adaptation).
+        /// </summary>
+        public static readonly string LongPathPrefix = System.IO.Path.DirectorySeparatorChar == '\\' ? @"\\?\" : "";
+
         #region Public Methods
         public static string ConvertToUnSecureString(this SecureString secString)
         {

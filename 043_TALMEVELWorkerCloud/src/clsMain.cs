@@ -95,7 +95,7 @@ namespace TALMEVEL.Worker.Cloud
                         // The extended-length prefix lets the file APIs handle local paths longer
                         // than the classic limit of 260 characters. It is added only after the
                         // root check above, which works on the unprefixed path.
-                        docFullPath = Path.Combine(@"\\?\" + docFullPath, item.Name);
+                        docFullPath = Path.Combine(Helpers.LongPathPrefix + docFullPath, item.Name);
                         // Documents are matched by their remote id, not by name or path, so a
                         // rename or move on the remote side still finds the existing record.
                         dbDocument = dbDocumentList.FirstOrDefault(xx => xx.FxDocId.Equals(item.Id));

@@ -921,7 +921,7 @@ namespace TALMEVEL.Worker.Local
                     // Document full names carry the "\\?\" prefix, as getLocalFileList stores
                     // them, so descendants are matched against the prefixed old name. The rebuilt
                     // FullName below gets the prefix again.
-                    if (aFold.FullName.Equals(oldFullName) || aFold.FullName.StartsWith(@"\\?\" + oldFullName + "\\"))
+                    if (aFold.FullName.Equals(oldFullName) || aFold.FullName.StartsWith(Helpers.LongPathPrefix + oldFullName + "\\"))
                     {
                         // Only documents that sit directly in the renamed folder have a Folder
                         // value equal to its old name. Deeper documents keep their own folder
@@ -931,7 +931,7 @@ namespace TALMEVEL.Worker.Local
                             aFold.Folder = Path.GetFileName(newPath);
                         }
                         aFold.Path = aFold.Path.Replace(oldPath, newPath);
-                        aFold.FullName = Path.Combine(@"\\?\" + _foxWorkerGlobal.RootFolder, aFold.Path, aFold.Name);
+                        aFold.FullName = Path.Combine(Helpers.LongPathPrefix + _foxWorkerGlobal.RootFolder, aFold.Path, aFold.Name);
 
                     }
 
@@ -1017,7 +1017,7 @@ namespace TALMEVEL.Worker.Local
                 try
                 {
                     //files should have path with network path syntax
-                    var fd = new FileArrayItem(@"\\?\" + files[i], @"\\?\" + rootFolder);
+                    var fd = new FileArrayItem(Helpers.LongPathPrefix + files[i], Helpers.LongPathPrefix + rootFolder);
                     // Helper files and directories are left out at every level, so nothing below a
                     // helper directory is listed.
                     if (!_foxWorkerGlobal.GetIsHelperDirOrFile(fd.FullName))

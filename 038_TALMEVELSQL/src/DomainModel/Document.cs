@@ -123,7 +123,7 @@ namespace TALMEVEL.SQL.DomainModel
                 }
                 else
                 {
-                    return @"\\?\" + _fullName;
+                    return TALMEVEL.Helper.Helpers.LongPathPrefix + _fullName;
                 }
             }
             set

@@ -142,7 +142,7 @@ namespace TALMEVEL.Worker.Global.FX.Doc
                 // The "\\?\" prefix lets the Framework file APIs go past the classic path length
                 // limit. It only works with an absolute DownloadFolder. The containment check
                 // above used the unprefixed form.
-                string destFilePath = System.IO.Path.Combine(@"\\?\" + _foxWorkerGlobal.DownloadFolder, doc.Name);
+                string destFilePath = System.IO.Path.Combine(Helpers.LongPathPrefix + _foxWorkerGlobal.DownloadFolder, doc.Name);
                 if (File.Exists(destFilePath))
                 {
                     destFilePath = _foxWorkerGlobal.GetUniqueFileName(destFilePath);
@@ -163,7 +163,7 @@ namespace TALMEVEL.Worker.Global.FX.Doc
                         {
                             log.Debug(string.Format("downloadDoc: Datei erfolgreich heruntergeladen --> {0}", destFilePath));
 
-                            string destFullName = System.IO.Path.Combine(@"\\?\" + _foxWorkerGlobal.RootFolder, doc.Path);
+                            string destFullName = System.IO.Path.Combine(Helpers.LongPathPrefix + _foxWorkerGlobal.RootFolder, doc.Path);
                             // A local folder created here is also stored in the DB with both check
                             // flags set and its local times taken from the new directory.
                             if (!Directory.Exists(destFullName))
