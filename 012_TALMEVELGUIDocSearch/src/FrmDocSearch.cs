@@ -529,7 +529,7 @@ namespace TALMEVEL.GUI.DocSearch
                     string fullFileName = dGVDocuments.SelectedRows[0].Cells["colFullName"].Value.ToString();
                     if (File.Exists(fullFileName))
                     {
-                        System.Diagnostics.Process.Start(fullFileName);
+                        TALMEVEL.Helper.ShellOpen.Start(fullFileName);
                     }
                 }
             }
@@ -573,7 +573,7 @@ namespace TALMEVEL.GUI.DocSearch
                     string filename = dGVDocuments.Rows[e.RowIndex].Cells["colFullName"].Value.ToString();
                     if (File.Exists(filename))
                     {
-                        System.Diagnostics.Process.Start(filename);
+                        TALMEVEL.Helper.ShellOpen.Start(filename);
                     }
                 }
             }

@@ -25,9 +25,9 @@ namespace TALMEVEL.GUI.Recycle
 
         public void ShowRecycle()
         {
-            // Process.Start with a URL opens the default browser; the token is read on each call,
+            // The URL opens in the default browser; the token is read on each call,
             // so the page opens signed in.
-            Process.Start(TALMEVEL.GUI.Partners.Templates.TalmevelTemplates.CurrentTemplate.DomainUrl + "/redirect?next=trash&t=" + _foxWorkerGlobal.FoxApi.Auth.Token);
+            TALMEVEL.Helper.ShellOpen.Start(TALMEVEL.GUI.Partners.Templates.TalmevelTemplates.CurrentTemplate.DomainUrl + "/redirect?next=trash&t=" + _foxWorkerGlobal.FoxApi.Auth.Token);
         }
     }
 }

@@ -21,6 +21,9 @@ using Xunit;
 
 namespace Upload.Tests
 {
+    [CollectionDefinition("env")]
+    public class EnvCollection : ICollectionFixture<Env> { }
+
     /// <summary>
     /// The server replacement (bin/TALMEVEL.ServerStub.exe) on a free port, the program's settings
     /// pointed at it, and one signed-in account as the setup wizard leaves it: database, root folder,
@@ -114,6 +117,15 @@ namespace Upload.Tests
             Directory.CreateDirectory(Path.GetDirectoryName(file));
             File.WriteAllText(file, content);
             return file;
+        }
+
+        /// <summary>Uploads a new file with the wizard in send-file mode; returns its copy in the sync folder.</summary>
+        public string Synced(string name, string content)
+        {
+            string file = NewFile(name, content);
+            Ui.On("FrmUploadWizard", w => Ui.Click(w, "btnUpload"));
+            new TALMEVEL.GUI.Upload.Wizard.clsMain(Worker).ShowUploadWizard(new List<string> { file }, true, true);
+            return Path.Combine(Root, name);
         }
 
         public FxDocument Cloud(string name) => Api.ListAllDocs().Items.SingleOrDefault(d => d.Name == name && !d.IsDeleted);

@@ -13,7 +13,8 @@ using Xunit;
 namespace Upload.Tests
 {
     /// <summary>The upload wizard as the tray menu, the send-file start and the TCP command open it.</summary>
-    public class UploadTests : IClassFixture<Env>
+    [Collection("env")]
+    public class UploadTests
     {
         private readonly Env _env;
 
