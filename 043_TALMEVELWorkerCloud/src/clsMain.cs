@@ -657,7 +657,7 @@ namespace TALMEVEL.Worker.Cloud
                 //prüfen ob Unterordner von einem Ordner wo Sync = Ja ist, dann auch Sync = JA
                 var parentPath = new DirectoryInfo(Path.Combine(_foxWorkerGlobal.RootFolder, fxFolder.Path)).Parent.FullName;
 
-                var shortParentPath = parentPath.Replace(_foxWorkerGlobal.RootFolder, "");
+                var shortParentPath = parentPath.Replace(_foxWorkerGlobal.RootFolder, "").Replace('/', '\\');
                 if (shortParentPath.StartsWith("\\"))
                 {
                     shortParentPath = shortParentPath.Remove(0, 1);

@@ -1161,7 +1161,7 @@ namespace TALMEVEL.Worker.Local
                     // Removes the prefixed root from the directory name to get the root-relative
                     // folder path. For example, "\\?\C:\Docs\A" with root "\\?\C:\Docs" becomes
                     // "\A" and then "A". A file directly in the root gets an empty Path.
-                    Path = fi.DirectoryName.Replace(rootFolder, "");
+                    Path = fi.DirectoryName.Replace(rootFolder, "").Replace('/', '\\');
                     if (Path.StartsWith("\\")) Path = Path.Remove(0, 1);
                     CreationTimeUtc = fi.CreationTimeUtc; 
                     LastWriteTimeUtc = fi.LastWriteTimeUtc;
@@ -1196,7 +1196,7 @@ namespace TALMEVEL.Worker.Local
                 // Path is the part of fullName after the root folder, without a leading separator.
                 // For example, root "C:\Docs" and "C:\Docs\A\B" give "\A\B" and then "A\B".
                 // fullName must be at least as long as rootFolder, otherwise Substring throws.
-                Path = fullName.Substring(rootFolder.Length);
+                Path = fullName.Substring(rootFolder.Length).Replace('/', '\\');
                 Path = Path.TrimStart('\\');
                 FullName = fullName;
                 // IsRoot is true only when the directory is the root itself, compared ignoring

@@ -122,7 +122,7 @@ namespace TALMEVEL.Worker.Local.FSW
                 var dir = dirInfo.DirectoryName;
                 // Strips the root prefix, e.g. root "C:\Docs" and folder "C:\Docs\.talmevel.tmp\x"
                 // give ".talmevel.tmp\x" after removing the leading backslash.
-                var dirLocal = dir.Replace(_foxWorkerGlobal.RootFolder, "");
+                var dirLocal = dir.Replace(_foxWorkerGlobal.RootFolder, "").Replace('/', '\\');
                 if (dirLocal.StartsWith("\\"))
                 {
                     dirLocal = dirLocal.Remove(0, 1);
@@ -164,7 +164,7 @@ namespace TALMEVEL.Worker.Local.FSW
                 dirInfo = new DirectoryInfo(fullPath);
 
                 var dir = dirInfo.FullName;
-                var dirLocal = dir.Replace(_foxWorkerGlobal.RootFolder, "");
+                var dirLocal = dir.Replace(_foxWorkerGlobal.RootFolder, "").Replace('/', '\\');
                 if (dirLocal.StartsWith("\\"))
                 {
                     dirLocal = dirLocal.Remove(0, 1);

@@ -474,7 +474,7 @@ namespace TALMEVEL.Worker.Global.DB.Doc
                     // Path is stored relative to RootFolder without a leading backslash. Example:
                     // root "C:\Sync", file "C:\Sync\A\B\x.docx" gives Path "A\B", Folder "B", Name
                     // "x.docx". A file in the root itself gets Path "".
-                    doc.Path = file.DirectoryName.Replace(_foxWorkerGlobal.RootFolder, "");
+                    doc.Path = file.DirectoryName.Replace(_foxWorkerGlobal.RootFolder, "").Replace('/', '\\');
                     if (doc.Path.StartsWith(@"\")) doc.Path = doc.Path.Remove(0, 1);
                     doc.FullName = fullName;
                     doc.LocalCreated = file.CreationTimeUtc;
@@ -580,7 +580,7 @@ namespace TALMEVEL.Worker.Global.DB.Doc
                         // Document.Path (root removed, leading backslash dropped), or no record
                         // will match. Example: root "C:\Sync", syncFolder "C:\Sync\A\B" gives path
                         // "A\B".
-                        string path = syncFolder.Replace(rootFolder, "");
+                        string path = syncFolder.Replace(rootFolder, "").Replace('/', '\\');
                         if (path.StartsWith(@"\")) path = path.Remove(0, 1);
 
                         if (subFolders == true)

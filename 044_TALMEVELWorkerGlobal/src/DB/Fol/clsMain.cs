@@ -423,7 +423,7 @@ namespace TALMEVEL.Worker.Global.DB.Fol
                         // Turns the absolute sync folder into the stored relative Path. Example:
                         // root "C:\Sync" and syncFolder "C:\Sync\A\B" give "\A\B", then "A\B" once
                         // the leading backslash is removed.
-                        String path = syncFolder.Replace(rootFolder, "");
+                        String path = syncFolder.Replace(rootFolder, "").Replace('/', '\\');
 
                         if (path.StartsWith("\\"))
                         {
