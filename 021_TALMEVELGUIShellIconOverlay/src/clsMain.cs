@@ -8,6 +8,7 @@ using System.Runtime.InteropServices;
 using System.Diagnostics;
 using System.Linq;
 using System.Threading;
+using TALMEVEL.Common.ShellManager;
 
 namespace TALMEVEL.GUI.ShellIconOverlay
 {
@@ -121,6 +122,7 @@ namespace TALMEVEL.GUI.ShellIconOverlay
                     return false;
                 }
                 System.Reflection.Assembly assembly = System.Reflection.Assembly.LoadFile(fileName);
+                if (MonoHost.IsUnix) result = MonoHost.RegisterAssembly(assembly, false); else
                 result = new RegistrationServices().UnregisterAssembly(assembly);
                 if (!result)
                 {
@@ -154,6 +156,7 @@ namespace TALMEVEL.GUI.ShellIconOverlay
                 System.Reflection.Assembly assembly = System.Reflection.Assembly.LoadFile(fileName);
                 // SetCodeBase records the file path in the registration so COM can load the
                 // extension from the install folder.
+                if (MonoHost.IsUnix) result = MonoHost.RegisterAssembly(assembly, true); else
                 result = new RegistrationServices().RegisterAssembly(assembly, AssemblyRegistrationFlags.SetCodeBase);
                 if (!result)
                 {
@@ -189,7 +192,8 @@ namespace TALMEVEL.GUI.ShellIconOverlay
                     return false;
                 }
                 log.Debug(String.Format("registerShellIconOverlay(): SharpShell registieren --> {0}", file));
-                System.EnterpriseServices.Internal.Publish publish = new System.EnterpriseServices.Internal.Publish();
+                System.EnterpriseServices.Internal.Publish publish = MonoHost.IsUnix ? null : new System.EnterpriseServices.Internal.Publish();
+                if (MonoHost.IsUnix) MonoHost.Gacutil("-i", file); else
                 publish.GacInstall(file);
 
                 string[] dlls = Directory.GetFiles(dir, "TALMEVEL.ShellIconOverlay.Ext*.dll");
@@ -273,7 +277,8 @@ namespace TALMEVEL.GUI.ShellIconOverlay
                     return false;
                 }
                 log.Debug(String.Format("unRegisterShellIconOverlay(): SharpShell deregistieren --> {0}", file));
-                System.EnterpriseServices.Internal.Publish publish = new System.EnterpriseServices.Internal.Publish();
+                System.EnterpriseServices.Internal.Publish publish = MonoHost.IsUnix ? null : new System.EnterpriseServices.Internal.Publish();
+                if (MonoHost.IsUnix) MonoHost.Gacutil("-us", file); else
                 publish.GacRemove(file);
 
             }

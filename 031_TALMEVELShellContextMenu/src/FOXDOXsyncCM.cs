@@ -30,7 +30,7 @@ namespace TALMEVEL.ShellContextMenu
         /// Port of the local app; both menu classes and every message box that reports a failed
         /// connection use this value.
         /// </summary>
-        private int serverPort = 2604; // TALMEVEL.sync
+        private int serverPort = TALMEVEL.ShellContextMenu.Util.Util.getServerPort(); // TALMEVEL.sync
 
         public FOXDOXsyncCM02() : base()
         {
@@ -122,7 +122,7 @@ namespace TALMEVEL.ShellContextMenu
         private TcpSocketClient client = null;
         private const string serverAddress = "127.0.0.1";
         private bool serverEnabled = false;
-        private int serverPort = 2604; // TALMEVEL.sync
+        private int serverPort = TALMEVEL.ShellContextMenu.Util.Util.getServerPort(); // TALMEVEL.sync
 
         public FOXDOXsyncCM01() : base()
         {

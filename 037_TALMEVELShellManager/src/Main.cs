@@ -231,6 +231,7 @@ namespace TALMEVEL.ShellManager
                 IAssemblyCache ac;
                 // A zero return here and from QueryAssemblyInfo means success; any other value
                 // leaves the empty path, meaning not found.
+                if (MonoHost.IsUnix) currentAssemblyPath = MonoHost.GacQuery(assemblyName); else
                 if (GacApi.CreateAssemblyCache(out ac, 0) == IntPtr.Zero)
                 {
                     if (ac.QueryAssemblyInfo(1, assemblyName, ref info) == IntPtr.Zero)
@@ -691,7 +692,8 @@ namespace TALMEVEL.ShellManager
                     return true;
                 }
 
-                Publish publisher = new Publish();
+                Publish publisher = MonoHost.IsUnix ? null : new Publish();
+                if (MonoHost.IsUnix) MonoHost.Gacutil("-i", fileName); else
                 publisher.GacInstall(fileName);
 
                 // Success is confirmed by querying the GAC again after GacInstall.
@@ -725,7 +727,8 @@ namespace TALMEVEL.ShellManager
                     return true;
                 }
 
-                Publish publisher = new Publish();
+                Publish publisher = MonoHost.IsUnix ? null : new Publish();
+                if (MonoHost.IsUnix) MonoHost.Gacutil("-u", assemblyName); else
                 publisher.GacRemove(assemblyName);
 
                 ret = !SharpShellCheck(assemblyName);
@@ -733,6 +736,7 @@ namespace TALMEVEL.ShellManager
                 // If removal by name failed, retries by file path when that file exists.
                 if(!ret && System.IO.File.Exists(fileName))
                 {
+                    if (MonoHost.IsUnix) MonoHost.Gacutil("-us", fileName); else
                     publisher.GacRemove(fileName);
 
                     ret = !SharpShellCheck(fileName);

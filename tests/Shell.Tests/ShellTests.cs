@@ -20,14 +20,16 @@ using TALMEVEL.ShellIconOverlay.Ext05;
 using TALMEVEL.ShellIconOverlay.Ext06;
 using TALMEVEL.SQL.DAL;
 using TALMEVEL.SQL.DomainModel;
+using TALMEVEL.XMLConfig;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
 /// A synced folder with its database (%APPDATA% under Mono is XDG_CONFIG_HOME), a process named
-/// TALMEVEL.sync (a copy of sleep; the extensions look for that name) and the command port 2604
-/// answered as the tray program's TCP server does.
+/// TALMEVEL.sync (a copy of sleep; the extensions look for that name), a GAC of its own
+/// (MONO_GAC_PREFIX) and the command port (a free one, in the TCPServer setting Port) answered as
+/// the tray program's TCP server does.
 /// </summary>
 public class ShellEnvironment : IDisposable
 {
@@ -35,12 +37,14 @@ public class ShellEnvironment : IDisposable
     public string Root { get { return Path.Combine(Temp, "root"); } }
     public readonly ConcurrentQueue<string> Received = new ConcurrentQueue<string>();
     private readonly Process sync;
-    private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 2604);
+    private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+    public string SharpShellInGac { get { return Path.Combine(Temp, "gac", "lib", "mono", "gac", "SharpShell"); } }
 
     public ShellEnvironment()
     {
         Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Temp, "cfg"));
         Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Temp, "reg"));
+        Environment.SetEnvironmentVariable("MONO_GAC_PREFIX", Path.Combine(Temp, "gac"));
         string dbDir = Path.Combine(Temp, "cfg", "talmevel", "DB");
         Directory.CreateDirectory(dbDir);
         foreach (string dir in new[] { "synced", "shared", "blocked", "local" })
@@ -68,6 +72,8 @@ public class ShellEnvironment : IDisposable
         sync = Process.Start(sleep, "600");
 
         listener.Start();
+        TCPServer.Instance.ConfSectionDic["TCPServer"].SetSettingValue("Port", ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
+        TCPServer.Instance.Save();
         new Thread(Serve) { IsBackground = true }.Start();
     }
 
@@ -198,9 +204,9 @@ public class ShellTests : IClassFixture<ShellEnvironment>
         Assert.Empty(Menu(new FOXDOXsyncCM01(), Path.Combine(env.Root, "synced", "ok.txt"), Path.Combine(env.Root, "synced", "new.txt")));
     }
 
-    private int ShellManager(string arguments)
+    private int Run(string exe, string arguments)
     {
-        string exe = Path.Combine(Path.GetDirectoryName(typeof(ShellTests).Assembly.Location), "..", "..", "..", "bin", "TALMEVEL.ShellManager.exe");
+        exe = Path.Combine(Path.GetDirectoryName(typeof(ShellTests).Assembly.Location), exe);
         using (Process process = Process.Start(new ProcessStartInfo("mono", "\"" + Path.GetFullPath(exe) + "\" " + arguments) { UseShellExecute = false }))
         {
             if (!process.WaitForExit(120000))
@@ -216,21 +222,47 @@ public class ShellTests : IClassFixture<ShellEnvironment>
             return parent.GetSubKeyNames().Count(name => name.StartsWith(prefix, StringComparison.OrdinalIgnoreCase));
     }
 
+    private const string overlays = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\ShellIconOverlayIdentifiers";
+    private const string ShellManager = @"../../../bin/TALMEVEL.ShellManager.exe";
+
     [Fact]
     public void ShellManager_InstallsThenUninstallsTheExtensions()
     {
-        const string overlays = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\ShellIconOverlayIdentifiers";
         const string fileMenus = @"*\shellex\ContextMenuHandlers";
         const string ext01 = "{697E0DEF-DC7A-4DB9-9F67-52A41BB1BD6D}";
 
-        Assert.Equal(0, ShellManager("-install:shellcontextmenu;shelliconoverlay -silent"));
+        Assert.Equal(0, Run(ShellManager, "-install -silent"));
+        Assert.True(Directory.Exists(env.SharpShellInGac));
         Assert.Equal(6, Count(Registry.LocalMachine, overlays, " TALMEVELExt0"));
         Assert.Equal(1, Count(Registry.ClassesRoot, fileMenus, "TALMEVEL.sync Context Menu"));
         Assert.Equal(1, Count(Registry.ClassesRoot, "CLSID", ext01));
 
-        Assert.Equal(0, ShellManager("-uninstall:shellcontextmenu;shelliconoverlay -silent"));
+        Assert.Equal(0, Run(ShellManager, "-uninstall -silent"));
+        Assert.False(Directory.Exists(env.SharpShellInGac));
         Assert.Equal(0, Count(Registry.LocalMachine, overlays, " TALMEVELExt0") + Count(Registry.LocalMachine, overlays, "TALMEVELExt0"));
         Assert.Equal(0, Count(Registry.ClassesRoot, fileMenus, "TALMEVEL.sync Context Menu"));
         Assert.Equal(0, Count(Registry.ClassesRoot, "CLSID", ext01));
+    }
+
+    [Fact]
+    public void ShellIconOverlayForm_RegistersThenUnregistersTheOverlays()
+    {
+        Assert.Equal(0, Run("Shell.Tests.exe", "register"));
+        Assert.True(Directory.Exists(env.SharpShellInGac));
+        Assert.Equal(6, Count(Registry.LocalMachine, overlays, "TALMEVELExt0"));
+
+        Assert.Equal(0, Run("Shell.Tests.exe", "unregister"));
+        Assert.False(Directory.Exists(env.SharpShellInGac));
+        Assert.Equal(0, Count(Registry.LocalMachine, overlays, "TALMEVELExt0"));
+    }
+}
+
+/// <summary>Shell.Tests.exe register|unregister: 021's form actions, run as a program so they find ShellIconOverlay beside it.</summary>
+public static class Program
+{
+    public static int Main(string[] args)
+    {
+        var form = new TALMEVEL.GUI.ShellIconOverlay.clsMain("");
+        return (args[0] == "register" ? form.RegisterShellIconOverlays(true) : form.UnRegisterShellIconOverlays(true)) ? 0 : 1;
     }
 }

@@ -4,11 +4,21 @@ using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
 using TALMEVEL.Localization;
+using TALMEVEL.XMLConfig;
 
 namespace TALMEVEL.ShellContextMenu.Util
 {
     public class Util
     {
+        /// <summary>
+        /// The tray program's command port: the TCPServer setting Port (its config form's), by default 2604.
+        /// </summary>
+        public static int getServerPort()
+        {
+            TCPServer.Instance.Load();
+            return int.Parse(TCPServer.Instance.ConfSectionDic["TCPServer"].GetSettingValue("Port"));
+        }
+
         /// <summary>
         /// Returns the app's language id, or empty when the app process is not running; the out
         /// flag is always false on return.
