@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using TALMEVEL.Localization;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Main.Tests
+{
+    /// <summary>
+    /// The server replacement (bin/TALMEVEL.ServerStub.exe) on a free port with user anna; the
+    /// program's settings point at it; config files, home and databases in a temp folder.
+    /// </summary>
+    public sealed class Host : IDisposable
+    {
+        public static readonly string Temp = Path.Combine(Path.GetTempPath(), "maintests-" + Guid.NewGuid().ToString("N"));
+        private readonly Process _server;
+        private readonly Dialogs _dialogs = new Dialogs();
+
+        public Host()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            string baseUrl = "http://localhost:" + port, root = Path.GetDirectoryName(typeof(Host).Assembly.Location);
+            while (!File.Exists(Path.Combine(root, "TALMEVEL.slnx"))) root = Path.GetDirectoryName(root);
+            string exe = Path.Combine(root, "bin", "TALMEVEL.ServerStub.exe"), args = $"--port {port} --host localhost --data \"{Path.Combine(Temp, "server")}\" --user anna:secret";
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            _server = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + args) { UseShellExecute = false });
+            for (int i = 0; i < 100 && !Answers(baseUrl); i++) System.Threading.Thread.Sleep(100);
+
+            // As on Windows: %APPDATA% (Mono: XDG_CONFIG_HOME) and %userprofile% of the new user.
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Temp, "config"));
+            Environment.SetEnvironmentVariable("userprofile", Path.Combine(Temp, "home"));
+            // The program's two service settings, set in Mono's cached configuration (in memory):
+            // the config file is the test host's, not ours to write.
+            ConfigurationManager.AppSettings.Get("System"); // loads it
+            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var cfg = (Configuration)system.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system);
+            cfg.AppSettings.Settings.Add("ApiBaseUrl", baseUrl);
+            cfg.AppSettings.Settings.Add("RpcUrl", baseUrl + "/rpc");
+            DALSAVELLanguage.UpdateLanguage("en");
+        }
+
+        private static bool Answers(string baseUrl)
+        {
+            try { using (new WebClient().OpenRead(baseUrl + "/info/version")) return true; }
+            catch (Exception) { return false; }
+        }
+
+        /// <summary>A fresh database folder (DataDirectory), as the start sets it.</summary>
+        public static string NewDataDirectory()
+        {
+            string dir = Path.Combine(Temp, "db-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            AppDomain.CurrentDomain.SetData("DataDirectory", dir);
+            return dir;
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
+
+        public void Dispose()
+        {
+            _dialogs.Dispose();
+            try { _server.Kill(); } catch (Exception) { }
+            try { Directory.Delete(Temp, true); } catch (Exception) { }
+        }
+    }
+
+    /// <summary>
+    /// Notes and closes the program's message dialogs on whatever thread they run, so that a failing
+    /// step cannot hang a test.
+    /// </summary>
+    public sealed class Dialogs : IDisposable
+    {
+        public static readonly List<string> Texts = new List<string>();
+        private readonly System.Threading.Timer _timer;
+
+        public Dialogs()
+        {
+            _timer = new System.Threading.Timer(_ =>
+            {
+                Form[] open;
+                try { open = Application.OpenForms.Cast<Form>().ToArray(); } catch (Exception) { return; }
+                foreach (Form f in open.Where(f => f.IsHandleCreated && f.GetType().Namespace == "TALMEVEL.GUI.MsgDlg"))
+                {
+                    try { f.BeginInvoke(new Action(() => { lock (Texts) Texts.Add(string.Join(" ", All(f).OfType<Label>().Select(l => l.Text))); f.Close(); })); }
+                    catch (Exception) { }
+                }
+            }, null, 200, 200);
+        }
+
+        private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
+        public void Dispose() => _timer.Dispose();
+    }
+}
