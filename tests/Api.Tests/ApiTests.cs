@@ -99,7 +99,7 @@ namespace Api.Tests
             Assert.Equal("first", Download(api, id));
         }
 
-        [Fact(Skip = "Document.FullName (038) gives the Windows long-path prefix that Mono cannot open; waits for that host adaptation (issue 5)")]
+        [Fact]
         public void Document_NewVersion()
         {
             IclsMain api = LoginAs("alice");
