@@ -282,7 +282,7 @@ namespace TALMEVEL.GUI.Upload.Wizard
                             
                             // This turns the local path into a path relative to the store root.
                             // Example: with RootFolder C:\Sync, the path C:\Sync\A\B becomes A\B.
-                            string fxPath = dir.FullName.Replace(_foxWorkerMain.FoxWorkerGlobal.RootFolder + Path.DirectorySeparatorChar, "");
+                            string fxPath = dir.FullName.Replace(_foxWorkerMain.FoxWorkerGlobal.RootFolder + Path.DirectorySeparatorChar, "").Replace('/', '\\');
                             CAPI.Types.FxResolvePathResult fxResolvePathResult = _foxWorkerMain.FoxApi.ResolvePath(fxPath);
                             if (fxResolvePathResult.Status != 200 || fxResolvePathResult.Id == Guid.Empty)
                                 break;
