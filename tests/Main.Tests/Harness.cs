@@ -15,6 +15,9 @@ using Xunit;
 
 namespace Main.Tests
 {
+    [CollectionDefinition("Host")]
+    public class HostCollection : ICollectionFixture<Host> { }
+
     /// <summary>
     /// The server replacement (bin/TALMEVEL.ServerStub.exe) on a free port with user anna; the
     /// program's settings point at it; config files, home and databases in a temp folder.
@@ -22,6 +25,8 @@ namespace Main.Tests
     public sealed class Host : IDisposable
     {
         public static readonly string Temp = Path.Combine(Path.GetTempPath(), "maintests-" + Guid.NewGuid().ToString("N"));
+        public static string BaseUrl;
+        public static KeyValueConfigurationCollection Settings;
         private readonly Process _server;
         private readonly Dialogs _dialogs = new Dialogs();
 
@@ -38,16 +43,16 @@ namespace Main.Tests
             _server = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + args) { UseShellExecute = false });
             for (int i = 0; i < 100 && !Answers(baseUrl); i++) System.Threading.Thread.Sleep(100);
 
-            // As on Windows: %APPDATA% (Mono: XDG_CONFIG_HOME) and %userprofile% of the new user.
+            // As on Windows: %APPDATA% (Mono: XDG_CONFIG_HOME) of the new user.
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Temp, "config"));
-            Environment.SetEnvironmentVariable("userprofile", Path.Combine(Temp, "home"));
             // The program's two service settings, set in Mono's cached configuration (in memory):
             // the config file is the test host's, not ours to write.
             ConfigurationManager.AppSettings.Get("System"); // loads it
             object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             var cfg = (Configuration)system.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system);
-            cfg.AppSettings.Settings.Add("ApiBaseUrl", baseUrl);
-            cfg.AppSettings.Settings.Add("RpcUrl", baseUrl + "/rpc");
+            Settings = cfg.AppSettings.Settings;
+            Settings.Add("ApiBaseUrl", BaseUrl = baseUrl);
+            Settings.Add("RpcUrl", baseUrl + "/rpc");
             DALSAVELLanguage.UpdateLanguage("en");
         }
 
@@ -57,13 +62,14 @@ namespace Main.Tests
             catch (Exception) { return false; }
         }
 
-        /// <summary>A fresh database folder (DataDirectory), as the start sets it.</summary>
+        /// <summary>A new user: fresh %userprofile% and database folder (DataDirectory, as the start sets it).</summary>
         public static string NewDataDirectory()
         {
-            string dir = Path.Combine(Temp, "db-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            AppDomain.CurrentDomain.SetData("DataDirectory", dir);
-            return dir;
+            string dir = Path.Combine(Temp, Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("userprofile", Path.Combine(dir, "home"));
+            Directory.CreateDirectory(Path.Combine(dir, "db"));
+            AppDomain.CurrentDomain.SetData("DataDirectory", Path.Combine(dir, "db"));
+            return Path.Combine(dir, "db");
         }
 
         public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();

@@ -11,12 +11,12 @@ using static Main.Tests.Host;
 
 namespace Main.Tests
 {
-    public class MainTests : IClassFixture<Host>
+    [Collection("Host")]
+    public class MainTests
     {
-        [Fact]
-        public void FirstStart_WizardCreatesDatabaseAndRootFolder()
+        /// <summary>The first start's setup wizard, as a new user fills it in.</summary>
+        internal static IclsMain RunWizard()
         {
-            string dbFolder = NewDataDirectory();
             IclsMain wizard = new clsMain(new TALMEVEL.CAPI.clsMain(false), false);
             Dialogs.Texts.Clear();
             using (var frm = new FrmMain(wizard, false))
@@ -29,8 +29,16 @@ namespace Main.Tests
                 Assert.Equal("", string.Join(" | ", Dialogs.Texts));
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
+            return wizard;
+        }
 
-            string root = Path.Combine(Temp, "home", TalmevelTemplates.CurrentTemplate.AppTitle);
+        [Fact]
+        public void FirstStart_WizardCreatesDatabaseAndRootFolder()
+        {
+            string dbFolder = NewDataDirectory();
+            IclsMain wizard = RunWizard();
+
+            string root = Path.Combine(System.Environment.GetEnvironmentVariable("userprofile"), TalmevelTemplates.CurrentTemplate.AppTitle);
             Assert.True(Directory.Exists(root));
             Assert.True(File.Exists(Path.Combine(dbFolder, "TALMEVEL.db")));
             using (var uow = new UnitOfWork())
