@@ -356,7 +356,7 @@ namespace TALMEVEL.CAPI.Auth
                 {
                     dbFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\talmevel\\DB";
                 }
-                retVal = File.Exists(Path.Combine(dbFolder, "talmevel.db"));
+                retVal = File.Exists(Path.Combine(dbFolder, "TALMEVEL.db"));
             }
             catch (Exception ex)
             {
