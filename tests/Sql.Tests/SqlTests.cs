@@ -88,7 +88,7 @@ public class SqlTests
         using (var uow = new UnitOfWork())
         {
             Document d = uow.Documents.GetAll().Single(x => x.FxDocId == doc.FxDocId);
-            Assert.Equal(@"\\?\C:\r\sub\a.txt", d.FullName);
+            Assert.Equal(TALMEVEL.Helper.Helpers.LongPathPrefix + @"C:\r\sub\a.txt", d.FullName);
             Assert.Equal(DateTimeKind.Utc, d.LocalModified.Value.Kind);
             Assert.True(uow.Folders.GetById(fol.Id).DoSync);
             uow.Documents.AddOrUpdate(new Document { Id = doc.Id, Name = "b.txt", FullName = @"C:\r\sub\b.txt", FxVersion = 2 });
