@@ -61,19 +61,20 @@ namespace TALMEVEL.GUI.Attributes
             {
                 showError("DALSAVELGuiAttributesFrmAttributesMsgDlg001");
                 Close();
+                return;
             }
+            txtDisplayName.Text = _details.Name;
+            txtDocDescription.Text = _details.Description;
         }
 
         /// <summary>
-        /// Reads the document's details; the server lists every attribute of its type with the
-        /// stored value.
+        /// Reads the document's type and attributes; the server lists every attribute of its type
+        /// with the stored value.
         /// </summary>
         private bool loadDocument()
         {
             _details = _foxApi.GetDocumentDetails(_fxDocument.Id);
             if (_details.Status != 200) return false;
-            txtDisplayName.Text = _details.Name;
-            txtDocDescription.Text = _details.Description;
             cmbDocTypes.SelectedValue = _details.DocumentTypeId;
             _attributes = new BindingList<FxDocumentAttribute>(_details.Attributes);
             dGVAttributes.DataSource = _attributes;
