@@ -73,7 +73,7 @@ namespace TALMEVEL.GUI.DocumentManager
             btnDownload.Text = DALSAVELLanguage.getString("DALSAVELGuiDocumentManagerFrmDocumentManagerBtnDownload");
 
             btnCheckAll.Text = DALSAVELLanguage.getString("DALSAVELGuiDocumentManagerFrmDocumentManagerBtnCheckAll");
-            btnCollapseAll.Text = Text = DALSAVELLanguage.getString("DALSAVELGuiDocumentManagerFrmDocumentManagerBtnCollapseAll");
+            btnCollapseAll.Text = DALSAVELLanguage.getString("DALSAVELGuiDocumentManagerFrmDocumentManagerBtnCollapseAll");
             btnExpandAll.Text = DALSAVELLanguage.getString("DALSAVELGuiDocumentManagerFrmDocumentManagerBtnExpandAll");
             btnUnCheckAll.Text = DALSAVELLanguage.getString("DALSAVELGuiDocumentManagerFrmDocumentManagerBtnUncheckAll");
             tSMIDocACL.Text = DALSAVELLanguage.getString("DALSAVELGuiDocumentManagerFrmDocumentManagerTSMIDocACL");
