@@ -118,7 +118,7 @@ namespace TALMEVEL.GUI.Wizard
 
         private void lLblPasswordReset_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start(TalmevelTemplates.CurrentTemplate.DomainUrl + "/account/resetpassword");
+            ShellOpen.Start(TalmevelTemplates.CurrentTemplate.DomainUrl + "/account/resetpassword");
         }
 
         private void txtUsername_KeyDown(object sender, KeyEventArgs e)

@@ -513,7 +513,7 @@ namespace TALMEVEL.Main
                     helpPath = Templates.TalmevelTemplates.CurrentTemplate.HelpCenterEN;
                 }
 
-                Process.Start(helpPath);
+                ShellOpen.Start(helpPath);
             }
             catch (Exception ex)
             {
