@@ -17,6 +17,9 @@ namespace TALMEVEL.Main
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Host: under Mono the tray icon is a window painted on this thread while the sync thread
+            // swaps its image; a paint that meets a swapped image is logged, and the program goes on.
+            Application.ThreadException += (sender, e) => log4net.LogManager.GetLogger(typeof(Program)).Error("Exception occurred", e.Exception);
 
             // Host: Mono sets no %userprofile%, where the wizard puts the standard root folder.
             if (Environment.GetEnvironmentVariable("userprofile") == null)
