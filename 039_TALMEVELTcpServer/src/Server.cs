@@ -7,6 +7,8 @@ using System.Threading;
 using TALMEVEL.GUI.MsgDlg;
 using TALMEVEL.Worker.Global;
 using TALMEVEL.Worker.Main;
+// Worker.Global, Worker.Main and CAPI each have an IclsMain; the server works with the main worker.
+using IclsMain = TALMEVEL.Worker.Main.IclsMain;
 using log4net;
 
 namespace TALMEVEL.TcpServer

@@ -14,6 +14,8 @@ using TALMEVEL.Localization;
 using TALMEVEL.SQL;
 using TALMEVEL.Worker.Global;
 using TALMEVEL.Worker.Main;
+// Worker.Global, Worker.Main and CAPI each have an IclsMain; the server works with the main worker.
+using IclsMain = TALMEVEL.Worker.Main.IclsMain;
 
 namespace TALMEVEL.TcpServer
 {
@@ -311,7 +313,7 @@ namespace TALMEVEL.TcpServer
                 }
                 var parentFolder = instanceOfClass.FoxWorkerMain.FoxApi.GetFolderDetails(fxDoc.FolderId);
                 GUI.ACL.IclsMain acl = new GUI.ACL.clsMain(instanceOfClass.FoxWorkerMain.FoxApi);
-                acl.ShowACL(GUI.ACL.clsMain.TargetType.Document, fxDoc, parentFolder);
+                acl.ShowACL(GUI.ACL.clsMain.TargetType.doc, fxDoc, parentFolder);
             }
             catch (Exception ex)
             {
@@ -337,7 +339,7 @@ namespace TALMEVEL.TcpServer
                     return;
                 }
                 GUI.ACL.IclsMain acl = new GUI.ACL.clsMain(instanceOfClass.FoxWorkerMain.FoxApi);
-                acl.ShowACL(GUI.ACL.clsMain.TargetType.Folder, null, fxFolder);
+                acl.ShowACL(GUI.ACL.clsMain.TargetType.folder, null, fxFolder);
             }
             catch (Exception ex)
             {

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using System.Net.Sockets;
 using TALMEVEL.Worker.Global;
 using TALMEVEL.Worker.Main;
+// Worker.Global, Worker.Main and CAPI each have an IclsMain; the server works with the main worker.
+using IclsMain = TALMEVEL.Worker.Main.IclsMain;
 
 namespace TALMEVEL.TcpServer
 {

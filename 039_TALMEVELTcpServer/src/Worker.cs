@@ -9,6 +9,8 @@ using TALMEVEL.Localization;
 using TALMEVEL.Worker.Global;
 using log4net;
 using TALMEVEL.Worker.Main;
+// Worker.Global, Worker.Main and CAPI each have an IclsMain; the server works with the main worker.
+using IclsMain = TALMEVEL.Worker.Main.IclsMain;
 
 namespace TALMEVEL.TcpServer
 {
