@@ -20,7 +20,8 @@ namespace TALMEVEL.TcpServer
         private List<ComPackage> _workList = new List<ComPackage>();
 
         public ServerStatus status = new ServerStatus();
-        public const int serverListenPort = 2604;
+        // The port the TCPServer setting names (default 2604); the context menu (031) reads the same setting.
+        public static int serverListenPort => int.Parse(TALMEVEL.XMLConfig.TCPServer.Instance.ConfSectionDic["TCPServer"].GetSettingValue("Port", "2604"));
         public const int maxServerConnections = 100;
         public const int sleepTime = 200;
         public const int TimeOut = 2000;
