@@ -58,6 +58,34 @@ namespace Upload.Tests
         }
 
         [Fact]
+        public void TcpUploadCommand_OpensTheWizardWithTheFile()
+        {
+            string file = _env.NewFile("tcp.txt");
+            var done = new ManualResetEventSlim();
+            _env.Ui.On("FrmUploadWizard", w => { Ui.Click(w, "btnUpload"); w.Close(); done.Set(); });
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            using (var client = new TcpClient())
+            {
+                client.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
+                // The TCP server's handler for one connection, as its listener sets it up.
+                Socket socket = listener.AcceptSocket();
+                var worker = new TALMEVEL.TcpServer.Worker();
+                worker.setConnectionData(socket);
+                Type instance = typeof(TALMEVEL.TcpServer.Worker).Assembly.GetType("TALMEVEL.TcpServer.ServerInstance");
+                Activator.CreateInstance(instance, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
+                    new object[] { socket, worker, _env.Worker, new List<TALMEVEL.TcpServer.ComPackage>() }, null);
+                byte[] command = Encoding.UTF8.GetBytes("upload@|@" + file);
+                client.GetStream().Write(command, 0, command.Length);
+                Assert.True(done.Wait(60000));
+                client.GetStream().Write(Encoding.UTF8.GetBytes("quit"), 0, 4);
+            }
+            listener.Stop();
+            Assert.Empty(_env.Ui.Errors);
+            Assert.NotNull(_env.Cloud("tcp.txt"));
+        }
+
+        [Fact]
         public void FolderCreatedInTheWizard_ReceivesTheUpload()
         {
             string file = _env.NewFile("infolder.txt");
