@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Configuration;
 using System.IO;
 using System.Windows.Forms;
@@ -10,10 +11,11 @@ namespace TALMEVEL.Main
     {
         /// <summary>
         /// Start of TALMEVEL.sync: data and log folders, DataDirectory, logging, language, the
-        /// update check, the setup wizard on the first run (no database yet), then the tray.
+        /// update check, the setup wizard on the first run (no database yet), then the upload wizard for
+        /// files given on the command line, else the tray.
         /// </summary>
         [STAThread]
-        static void Main()
+        static void Main(string[] args)
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
@@ -66,6 +68,15 @@ namespace TALMEVEL.Main
                 {
                     return;
                 }
+            }
+
+            // Send-file mode: files given on the command line go to the upload wizard, without the tray.
+            var sendFileList = args.Where(File.Exists).ToList();
+            if (sendFileList.Count > 0)
+            {
+                new clsMain(sendFileList, portable);
+                Logger.Logger.StopLogger();
+                return;
             }
 
             clsMain main = new clsMain();
