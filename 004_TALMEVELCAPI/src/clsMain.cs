@@ -126,6 +126,8 @@ namespace TALMEVEL.CAPI
             }
             catch (WebException ex) when (ex.Response != null)
             {
+                // The answer is closed too, else its connection stays taken.
+                ex.Response.Close();
                 return true;
             }
             catch (Exception ex)
