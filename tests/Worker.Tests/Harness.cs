@@ -66,6 +66,9 @@ namespace Worker.Tests
         }
     }
 
+    [CollectionDefinition("stub")]
+    public class StubCollection : ICollectionFixture<StubServer> { }
+
     /// <summary>
     /// Answers the program's dialogs on whatever thread they run: notes each message and presses
     /// Answer's button (default Yes, else OK); the terms dialog is accepted unless AcceptTerms is false.

@@ -13,7 +13,8 @@ namespace Worker.Tests
     /// The sync engine through Worker.Main against the server replacement; each test is its own
     /// account with its own database and root folder.
     /// </summary>
-    public class SyncTests : IClassFixture<StubServer>, IDisposable
+    [Collection("stub")]
+    public class SyncTests : IDisposable
     {
         private readonly Dialogs _dialogs = new Dialogs();
         private Account _a;

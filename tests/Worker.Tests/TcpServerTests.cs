@@ -1,0 +1,75 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using TALMEVEL.Localization;
+using TALMEVEL.XMLConfig;
+using Xunit;
+
+namespace Worker.Tests
+{
+    /// <summary>The TCP command server (039) on the port its setting names, as the Explorer context menu talks to it.</summary>
+    [Collection("stub")]
+    public class TcpServerTests : IDisposable
+    {
+        private readonly Dialogs _dialogs = new Dialogs();
+        private readonly TALMEVEL.Worker.Main.IclsMain _worker;
+        private readonly TALMEVEL.TcpServer.Server _server;
+        private readonly int _port;
+
+        public TcpServerTests(StubServer stub)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            _port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            TCPServer.Instance.ConfSectionDic["TCPServer"].SetSettingValue("Port", _port.ToString());
+            _worker = Account.Create(Path.Combine(StubServer.Temp, "tcp" + _port), "tcp", "secret").StartWorker();
+            _server = new TALMEVEL.TcpServer.Server(typeof(TALMEVEL.TcpServer.Worker), _worker);
+        }
+
+        /// <summary>One request as the context menu sends it ("key@|@value"), then "quit"; the answer's text.</summary>
+        private string Ask(string request)
+        {
+            using (var client = new TcpClient())
+            {
+                for (int i = 0; i < 50 && !client.Connected; i++)
+                {
+                    try { client.Connect(IPAddress.Loopback, _port); } catch (SocketException) { System.Threading.Thread.Sleep(100); }
+                }
+                NetworkStream stream = client.GetStream();
+                byte[] data = Encoding.UTF8.GetBytes(request);
+                stream.Write(data, 0, data.Length);
+                stream.ReadTimeout = 3000;
+                var buffer = new byte[1024];
+                int read;
+                try { read = stream.Read(buffer, 0, buffer.Length); } catch (IOException) { read = 0; }
+                stream.Write(Encoding.UTF8.GetBytes("quit"), 0, 4);
+                return Encoding.UTF8.GetString(buffer, 0, read);
+            }
+        }
+
+        [Fact]
+        public void GetLangId_AnswersTheLanguage_AndGetIsAliveAnswers()
+        {
+            Assert.Equal(DALSAVELLanguage.LangId, Ask("GetLangId@|@" + DateTime.Now));
+            Assert.Equal("is alive", Ask("getisalive@|@"));
+        }
+
+        [Fact]
+        public void UnknownCommand_GetsAnEmptyAnswer_AndAnErrorDialog()
+        {
+            Assert.Equal("", Ask("rename@|@x"));
+            Assert.Contains(_dialogs.Shown(), t => t.StartsWith(DALSAVELLanguage.getString("DALSAVELGuiMsgDlgMsgDlg001")));
+        }
+
+        public void Dispose()
+        {
+            _server.Dispose();
+            _worker.Dispose();
+            _dialogs.Dispose();
+        }
+    }
+}
