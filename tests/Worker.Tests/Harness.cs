@@ -78,6 +78,7 @@ namespace Worker.Tests
         public readonly List<string> Texts = new List<string>();
         public Func<string, DialogResult> Answer = text => DialogResult.Yes;
         public bool AcceptTerms = true;
+        public Action<Form> Other = f => { };
         private readonly System.Threading.Timer _timer;
         private readonly HashSet<Form> _seen = new HashSet<Form>();
 
@@ -118,6 +119,7 @@ namespace Worker.Tests
                 }
                 else All(f).OfType<Button>().Single(b => b.Name == "btnReject").PerformClick();
             }
+            else Other(f);
         }
 
         public string[] Shown() { lock (Texts) return Texts.ToArray(); }
