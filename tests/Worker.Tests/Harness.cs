@@ -156,8 +156,8 @@ namespace Worker.Tests
         public static void Setup(string baseUrl, string configDir)
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configDir);
-            // Under Mono a thread that has shown a form keeps its WinForms context, and a later web call on
-            // that thread (the sync thread after a dialog) waits for it until the call's timeout.
+            // Under Mono, with the dialogs answered from here, later web calls on a thread that had shown a
+            // dialog waited until their timeout; without the WinForms context installed they do not.
             WindowsFormsSynchronizationContext.AutoInstall = false;
             var map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
             Configuration cfg = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
