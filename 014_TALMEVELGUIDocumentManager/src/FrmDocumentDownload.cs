@@ -58,7 +58,7 @@ namespace TALMEVEL.GUI.DocumentManager
             {
                 if (string.IsNullOrEmpty(rootDir))
                 {
-                    rootDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Downloads\\TALMEVEL");
+                    rootDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Downloads", "TALMEVEL");
                 }
 
                 string timeStamp = DateTime.Now.ToString("yyyyMMdd");
@@ -245,7 +245,7 @@ namespace TALMEVEL.GUI.DocumentManager
 
                 if (openDownloadPath == DialogResult.Yes)
                 {
-                    System.Diagnostics.Process.Start("explorer.exe", txtExportDir.Text);
+                    TALMEVEL.Helper.ShellOpen.Start(txtExportDir.Text);
                 }
             }
             pBarExport.Visible = false;

@@ -47,6 +47,9 @@ public class clsMain : IclsMain
 
     private bool _cancelStart;
 
+    // The thread that created the icon: the icon is changed there only (Mono paints it there).
+    private readonly SynchronizationContext _uiContext = SynchronizationContext.Current as WindowsFormsSynchronizationContext;
+
 
     public clsMain(CAPI.IclsMain foxApi, NotifyIcon trayIcon)
     {
@@ -135,6 +138,14 @@ public class clsMain : IclsMain
 
     public NotifyIcon TrayIcon => _trayIcon;
 
+    private void onUiThread(Action change)
+    {
+        if (_uiContext == null || SynchronizationContext.Current == _uiContext)
+            change();
+        else
+            _uiContext.Post(_ => change(), null);
+    }
+
 
     private void setSystrayIconUnkown()
     {
@@ -143,8 +154,11 @@ public class clsMain : IclsMain
         {
             // Each state setter catches and logs every exception, so a missing template image
             // never reaches the caller.
-            _trayIcon.Text = TalmevelTemplates.CurrentTemplate.AppTitle + " - unbekannt";
-            _trayIcon.Icon = TalmevelTemplates.CurrentTemplate.Unknown;
+            onUiThread(() =>
+            {
+                _trayIcon.Text = TalmevelTemplates.CurrentTemplate.AppTitle + " - unbekannt";
+                _trayIcon.Icon = TalmevelTemplates.CurrentTemplate.Unknown;
+            });
         }
         catch (Exception e)
         {
@@ -159,8 +173,11 @@ public class clsMain : IclsMain
         log.Info("setSystrayIconInfo()");
         try
         {
-            _trayIcon.Text = TalmevelTemplates.CurrentTemplate.AppTitle + " - Hinweis";
-            _trayIcon.Icon = TalmevelTemplates.CurrentTemplate.Hint;
+            onUiThread(() =>
+            {
+                _trayIcon.Text = TalmevelTemplates.CurrentTemplate.AppTitle + " - Hinweis";
+                _trayIcon.Icon = TalmevelTemplates.CurrentTemplate.Hint;
+            });
         }
         catch (Exception e)
         {
@@ -175,8 +192,11 @@ public class clsMain : IclsMain
         log.Info("setSystrayIconError()");
         try
         {
-            _trayIcon.Text = TalmevelTemplates.CurrentTemplate.AppTitle + " - Fehler";
-            _trayIcon.Icon = TalmevelTemplates.CurrentTemplate.Error;
+            onUiThread(() =>
+            {
+                _trayIcon.Text = TalmevelTemplates.CurrentTemplate.AppTitle + " - Fehler";
+                _trayIcon.Icon = TalmevelTemplates.CurrentTemplate.Error;
+            });
         }
         catch (Exception e)
         {
@@ -198,9 +218,9 @@ public class clsMain : IclsMain
             // notices a cleared flag within that time.
             while (_doAnimation)
             {
-                _trayIcon.Icon = TalmevelTemplates.CurrentTemplate.Refresh1;
+                onUiThread(() => _trayIcon.Icon = TalmevelTemplates.CurrentTemplate.Refresh1);
                 Thread.Sleep(200);
-                _trayIcon.Icon = TalmevelTemplates.CurrentTemplate.Refresh2;
+                onUiThread(() => _trayIcon.Icon = TalmevelTemplates.CurrentTemplate.Refresh2);
                 Thread.Sleep(200);
             }
         }
@@ -221,9 +241,12 @@ public class clsMain : IclsMain
 
         try
         {
-            _trayIcon.Icon = TalmevelTemplates.CurrentTemplate.SystrayIcon;
-            _trayIcon.Text = TalmevelTemplates.CurrentTemplate.AppTitle + " client";
-            _trayIcon.Visible = true;
+            onUiThread(() =>
+            {
+                _trayIcon.Icon = TalmevelTemplates.CurrentTemplate.SystrayIcon;
+                _trayIcon.Text = TalmevelTemplates.CurrentTemplate.AppTitle + " client";
+                _trayIcon.Visible = true;
+            });
         }
         catch (Exception ex)
         {
@@ -240,8 +263,11 @@ public class clsMain : IclsMain
 
         try
         {
-            _trayIcon.Text = TalmevelTemplates.CurrentTemplate.AppTitle + " - angehalten";
-            _trayIcon.Icon = TalmevelTemplates.CurrentTemplate.Pause;
+            onUiThread(() =>
+            {
+                _trayIcon.Text = TalmevelTemplates.CurrentTemplate.AppTitle + " - angehalten";
+                _trayIcon.Icon = TalmevelTemplates.CurrentTemplate.Pause;
+            });
         }
         catch (Exception e)
         {
@@ -257,8 +283,11 @@ public class clsMain : IclsMain
         log.Info("setSystrayIconOk()");
         try
         {
-            _trayIcon.Text = TalmevelTemplates.CurrentTemplate.AppTitle + " - ready";
-            _trayIcon.Icon = TalmevelTemplates.CurrentTemplate.Check;
+            onUiThread(() =>
+            {
+                _trayIcon.Text = TalmevelTemplates.CurrentTemplate.AppTitle + " - ready";
+                _trayIcon.Icon = TalmevelTemplates.CurrentTemplate.Check;
+            });
         }
         catch (Exception e)
         {
@@ -275,8 +304,11 @@ public class clsMain : IclsMain
         try
         {
             // The tooltip is changed before the icon is hidden.
-            _trayIcon.Text = TalmevelTemplates.CurrentTemplate.AppTitle + " - close";
-            _trayIcon.Visible = false;
+            onUiThread(() =>
+            {
+                _trayIcon.Text = TalmevelTemplates.CurrentTemplate.AppTitle + " - close";
+                _trayIcon.Visible = false;
+            });
         }
         catch (Exception e)
         {
@@ -292,7 +324,7 @@ public class clsMain : IclsMain
         log.Info("startAnimation()");
         try
         {
-            _trayIcon.Text = TalmevelTemplates.CurrentTemplate.AppTitle + " - Synchronisation";
+            onUiThread(() => _trayIcon.Text = TalmevelTemplates.CurrentTemplate.AppTitle + " - Synchronisation");
             // First tick after 1 ms; the callback disarms the timer itself, so the 200 ms period
             // matters only if that fails.
             _trayIconAnimationTimer.Change(1, 200);

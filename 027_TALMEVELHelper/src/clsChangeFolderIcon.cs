@@ -15,7 +15,9 @@ namespace TALMEVEL.Helper
                 File.SetAttributes(ini, FileAttributes.Normal);
             File.WriteAllText(ini, "[.ShellClassInfo]\r\nIconResource=" + iconFile + ",0\r\n");
             File.SetAttributes(ini, FileAttributes.Hidden | FileAttributes.System);
-            File.SetAttributes(folder, File.GetAttributes(folder) | FileAttributes.ReadOnly);
+            // Explorer reads desktop.ini only in a read-only folder; Mono would take the write bits instead.
+            if (System.Environment.OSVersion.Platform != System.PlatformID.Unix)
+                File.SetAttributes(folder, File.GetAttributes(folder) | FileAttributes.ReadOnly);
         }
     }
 }

@@ -298,7 +298,7 @@ namespace TALMEVEL.Logger
                     return;
                 }
 
-                System.Diagnostics.Process.Start(logFile);
+                TALMEVEL.Helper.ShellOpen.Start(logFile);
             }
             catch (Exception)
             {

@@ -97,9 +97,11 @@ namespace TALMEVEL.Worker.Local.FSW
             try
             {
                 log.Info(string.Format("fSWDocRenamed(): {0} --> {1}", e.OldName, e.Name));
-                // The old path is used, so the folder that lost the file is queued; the folder
-                // named by the new path is not added here.
+                // The folder that lost the file is queued, and the folder named by the new path
+                // too when the file moved to another folder.
                 addDocToFSWList(e.OldFullPath, e.ChangeType);
+                if (Path.GetDirectoryName(e.OldFullPath) != Path.GetDirectoryName(e.FullPath))
+                    addDocToFSWList(e.FullPath, e.ChangeType);
             }
             catch (Exception ex)
             {

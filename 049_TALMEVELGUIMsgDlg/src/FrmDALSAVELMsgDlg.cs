@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using TALMEVEL.GUI.Partners.Templates;
@@ -78,7 +77,7 @@ namespace TALMEVEL.GUI.MsgDlg
         {
             var lnk = new LinkLabel { AutoSize = true, Margin = new Padding(10, 0, 3, 8) };
             lnk.Text = linkText;
-            lnk.LinkClicked += (s, e) => Process.Start(url);
+            lnk.LinkClicked += (s, e) => TALMEVEL.Helper.ShellOpen.Start(url);
             pnlText.Controls.Add(lnk);
         }
 

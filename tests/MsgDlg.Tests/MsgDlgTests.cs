@@ -81,6 +81,24 @@ namespace MsgDlg.Tests
         }
 
         [Fact]
+        public void Link_OpensTheAddressWithTheDesktopsOpener()
+        {
+            string log = System.IO.Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("TALMEVEL_OPEN_LOG", log);
+            WhileOpen(d =>
+            {
+                var link = Controls(d).OfType<LinkLabel>().First();
+                typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                Click(d, DialogResult.OK);
+            }, () => ShowDALSAVELDlgWithLink("Text", "Titel", DALSAVELButtons.OK, DALSAVELIcon.Information, "http://localhost/account", null));
+            for (int i = 0; i < 50 && !System.IO.File.ReadAllText(log).Contains("http://localhost/account"); i++) System.Threading.Thread.Sleep(100);
+            Assert.Contains("http://localhost/account", System.IO.File.ReadAllText(log));
+        }
+
+        private static Control[] Controls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x))).ToArray();
+
+        [Fact]
         public void MessageText_TurnsEscapedLineBreaksIntoRealOnes()
         {
             Assert.Equal("a" + Environment.NewLine + "b {0}", DALSAVELMessageText("a\\nb {0}"));

@@ -69,6 +69,7 @@ namespace Worker.Tests
             File.WriteAllText(Local("local.txt"), "local");
             Guid cloudId = Upload(root, "cloud.txt", "cloud");
             Assert.EndsWith(" - ready", RunSync());
+            Assert.False(new DirectoryInfo(_a.Root).Attributes.HasFlag(FileAttributes.ReadOnly)); // Mono takes it as no write bits
             Assert.Equal(root, Cloud("local.txt").FolderId);
             Assert.Equal("cloud", File.ReadAllText(Local("cloud.txt")));
             Assert.True(Directory.Exists(Local("Sub")));
@@ -136,14 +137,20 @@ namespace Worker.Tests
         }
 
         [Fact]
-        public void FileWatcher_QueuesALocalChange_WhichIsUploaded()
+        public void FileWatcher_QueuesALocalChangeAndAMove_WhichAreSynced()
         {
             Start("fsw");
+            Guid sub = _a.Api.CreateFolder(_a.Api.GetRootFolder().Id, "Sub");
             Assert.EndsWith(" - ready", RunSync());
             _worker.FoxWorkerLocalFSW.StartFSW();
             File.WriteAllText(Local("watched.txt"), "new");
             for (int i = 0; i < 100 && Cloud("watched.txt") == null; i++) Thread.Sleep(200);
             Assert.NotNull(Cloud("watched.txt"));
+
+            // a move to another folder by rename(2) (Mono's File.Move links and unlinks) comes as a rename
+            System.Diagnostics.Process.Start("mv", "\"" + Local("watched.txt") + "\" \"" + Local("Sub") + "\"").WaitForExit();
+            for (int i = 0; i < 100 && Cloud("watched.txt")?.FolderId != sub; i++) Thread.Sleep(200);
+            Assert.Equal(sub, Cloud("watched.txt")?.FolderId);
         }
 
         public void Dispose()
