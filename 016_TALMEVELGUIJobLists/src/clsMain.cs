@@ -286,13 +286,7 @@ namespace TALMEVEL.GUI.JobLists
                         StreamWriter thisStreamWriter = new StreamWriter(fullPath);
                         foreach (DataGridViewColumn column in dGV.Columns)
                         {
-                            // Empty headers and empty cells are skipped without a placeholder, so
-                            // columns can shift between rows and no longer line up with the
-                            // header.
-                            if (Helpers.HasValue(column.HeaderText))
-                            {
-                                sBuffer = sBuffer + column.HeaderText + ";";
-                            }
+                            sBuffer = sBuffer + column.HeaderText + ";";
                         }
                         thisStreamWriter.WriteLine(sBuffer);
                         for (int i = 0; i < dGV.Rows.Count; i++)
@@ -300,10 +294,7 @@ namespace TALMEVEL.GUI.JobLists
                             sBuffer = string.Empty;
                             for (int j = 0; j < dGV.Rows[i].Cells.Count; j++)
                             {
-                                if (Helpers.HasValue(dGV.Rows[i].Cells[j].Value))
-                                {
-                                    sBuffer = sBuffer + dGV.Rows[i].Cells[j].Value + ";";
-                                }
+                                sBuffer = sBuffer + dGV.Rows[i].Cells[j].Value + ";";
                             }
                             thisStreamWriter.WriteLine(sBuffer);
                         }

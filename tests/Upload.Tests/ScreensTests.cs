@@ -173,11 +173,12 @@ namespace Upload.Tests
         [Fact]
         public void JobLists_ExportAndReset()
         {
-            string local = Conflict("reset.txt"), export = Path.Combine(_env.Temp, "export.txt");
+            string local = Conflict("reset.txt"), export = Path.Combine(_env.Temp, "export.txt"), header = null;
             _env.Ui.On("FrmJobLists", j =>
             {
                 var grid = Ui.Get<DataGridView>(j, "dGVDocuments");
                 Assert.Equal(1, grid.Rows.Count);
+                header = string.Concat(grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText + ";"));
                 _env.Ui.FileDialog(export);
                 Ui.Click(j, "btnExport");
                 Ui.Click(j, "btnErrorReset");
@@ -187,6 +188,9 @@ namespace Upload.Tests
             new TALMEVEL.GUI.JobLists.clsMain(_env.Worker).GetForm().ShowDialog();
             Assert.Empty(_env.Ui.Errors);
             Assert.Contains(local, File.ReadAllText(export));
+            string[] lines = File.ReadAllLines(export);
+            Assert.Equal(header, lines[0]);
+            Assert.Equal(lines[0].Split(';').Length, lines[1].Split(';').Length);
             Assert.Equal(0, _env.Worker.FoxWorkerGlobal.DB.Doc.GetDocByFullname(local).ErrorCode);
         }
 
