@@ -125,6 +125,7 @@ namespace Worker.Tests
             File.Delete(Local("x.txt"));
             File.Delete(Local("y.txt"));
             string question = string.Format(DALSAVELLanguage.getString("DALSAVELDialogDeleteXItemsLocal"), 2);
+            Assert.StartsWith("2 documents were deleted locally", question);
             _dialogs.Answer = text => text == question ? System.Windows.Forms.DialogResult.No : System.Windows.Forms.DialogResult.Yes;
             Assert.EndsWith(" - ready", RunSync());
             Assert.Contains(question, _dialogs.Shown());
