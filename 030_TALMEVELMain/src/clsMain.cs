@@ -182,10 +182,8 @@ namespace TALMEVEL.Main
                 conMenMainTSyncStop.Click += stopSyncClick;
                 (conMenStrip.Items["tSMISync"] as ToolStripMenuItem).DropDownItems.Add(conMenMainTSyncStop);
 
-                // Cancel is created hidden, and nothing in this class makes it visible.
                 ToolStripMenuItem conMenMainTSyncCancel = new ToolStripMenuItem
                 {
-                    Visible = false,
                     Name = "tSMISyncCancel",
                     Image = Properties.Resources.uEA0A_cancel_16x16
                 };
@@ -757,7 +755,6 @@ namespace TALMEVEL.Main
 
                 ToolStripMenuItem conMenStripCancelSync = new ToolStripMenuItem
                 {
-                    Visible = false,
                     Name = "tSMICancelSync",
                     Image = Properties.Resources.uEA0A_cancel_16x16
                 };

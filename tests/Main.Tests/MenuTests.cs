@@ -54,6 +54,7 @@ namespace Main.Tests
                 menu = Open(main);
                 Assert.False(Sync(menu, "tSMISyncStart").Enabled);
                 Assert.True(Sync(menu, "tSMISyncStop").Enabled);
+                Assert.True(Sync(menu, "tSMISyncCancel").Available && Sync(menu, "tSMISyncCancel").Enabled);
 
                 main.FoxWorkerMain.FoxWorkerSync.SyncState = SyncStates.paused;
                 menu = Open(main);
