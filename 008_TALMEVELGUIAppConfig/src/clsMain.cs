@@ -22,9 +22,9 @@ namespace TALMEVEL.GUI.AppConfig
 
         public FrmConfig GetForm()
         {
-            // The form is created lazily on tab 0 and cached, so this method and
-            // ShowDialogFrmAppConfig share one window.
-            return frmConfig ?? (frmConfig = new FrmConfig(_foxWorkerMain, 0));
+            // A new form on tab 0 each time, so that it shows the saved settings.
+            frmConfig?.Dispose();
+            return frmConfig = new FrmConfig(_foxWorkerMain, 0);
         }
 
         public void ShowDialogFrmAppConfig(int tabIndex = 1)

@@ -107,5 +107,16 @@ namespace Main.Tests
             Assert.Equal(saved.ToString(), sync.GetSettingValue("DownloadOnly"));
             Assert.Equal("1800000", sync.GetSettingValue("SyncInterval"));
         }
+
+        [Fact]
+        public void Config_ReopenedAfterCancel_ShowsTheSavedSettings()
+        {
+            var config = new TALMEVEL.GUI.AppConfig.clsMain(null);
+            CheckBox downloadOnly = Find<CheckBox>(config.GetForm(), "DownloadOnly");
+            bool saved = downloadOnly.Checked;
+            downloadOnly.Checked = !saved; // then Cancel: nothing is saved
+            using (FrmConfig frm = config.GetForm())
+                Assert.Equal(saved, Find<CheckBox>(frm, "DownloadOnly").Checked);
+        }
     }
 }
