@@ -54,9 +54,7 @@ namespace TALMEVEL.ShellContextMenu.Util
             }
             catch (Exception ex)
             {
-                // On failure the fallback "en-US" is returned, which the caller treats as the app
-                // being reachable.
-                _returnLang = "en-US";
+                // On failure the language stays empty, so the caller treats the app as unreachable.
                 serverEnabled = false;
             }
             return _returnLang;
@@ -108,7 +106,7 @@ namespace TALMEVEL.ShellContextMenu.Util
 
                 _returnString = _result.ReceiveMessage;
             }
-            catch (SocketException soEx)
+            catch (Exception soEx) when (soEx.InnerException is SocketException)
             {
                 MessageBox.Show(String.Format(DALSAVELLanguage.getString("DALSAVELShellContextMenuMainMsgDlg001"), serverPort), "TALMEVEL.sync ShellContextMenu");
             }
