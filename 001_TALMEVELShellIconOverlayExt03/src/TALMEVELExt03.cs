@@ -75,7 +75,7 @@ namespace TALMEVEL.ShellIconOverlay.Ext03
                 }
 
                 // Paths outside the root folder are ignored.
-                if (!fullName.StartsWith(rootFolder))
+                if (!fullName.StartsWith(rootFolder + Path.DirectorySeparatorChar))
                 {
                     return false;
                 }      

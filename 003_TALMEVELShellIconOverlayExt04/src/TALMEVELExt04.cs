@@ -63,7 +63,7 @@ namespace TALMEVEL.ShellIconOverlay.Ext04
                     return false;
 
                 // ignore everything outside the rootFolder
-                if (!fullName.StartsWith(rootFolder))
+                if (!fullName.StartsWith(rootFolder + Path.DirectorySeparatorChar))
                     return false;
 
                 return getSyncStatus(fullName);

@@ -55,9 +55,8 @@ namespace TALMEVEL.ShellIconOverlay.Ext01
                 if (fullName == rootFolder) { return false; }
 
                 if (_shellMain.IsDebugMode) { MessageBox.Show($"Ext01({fullName}): FullName.StartsWith(rootFolder) --> {fullName} - {rootFolder}"); }
-                // A plain prefix test, so any path starting with the root text passes here,
-                // including a sibling folder whose name begins with the root name.
-                if (fullName.StartsWith(rootFolder) == false) { return false; }
+                // Only paths below the root folder pass, not a sibling whose name begins with the root name.
+                if (fullName.StartsWith(rootFolder + Path.DirectorySeparatorChar) == false) { return false; }
 
                 bool returnValue = getSyncStatus(fullName);
                 if (_shellMain.IsDebugMode) { MessageBox.Show($"Ext01({fullName}): GetSyncState --> Return {returnValue}"); }

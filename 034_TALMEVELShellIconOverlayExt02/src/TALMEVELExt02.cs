@@ -60,7 +60,7 @@ namespace TALMEVEL.ShellIconOverlay.Ext02
         { return false; }
 
         //avoid hard disk
-        if (!fullName.StartsWith(rootFolder))
+        if (!fullName.StartsWith(rootFolder + Path.DirectorySeparatorChar))
         { return false; }
    
         return getSyncStatus(fullName);

@@ -61,9 +61,8 @@ namespace TALMEVEL.ShellIconOverlay.Ext05
                     return false;
                 }
 
-                // This is a plain string prefix test, so a sibling folder whose name starts with
-                // the root's path also passes.
-                if (!fullName.StartsWith(rootFolder))
+                // Only paths below the root folder pass, not a sibling whose name begins with the root name.
+                if (!fullName.StartsWith(rootFolder + Path.DirectorySeparatorChar))
                 {
                     return false;
                 }

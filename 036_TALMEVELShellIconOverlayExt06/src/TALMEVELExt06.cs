@@ -60,9 +60,8 @@ namespace TALMEVEL.ShellIconOverlay.Ext06
                     return false;
                 }
 
-                // This is a plain ordinal prefix test, so a sibling such as "C:\Sync2" also passes
-                // when the root is "C:\Sync"; getSyncStatus then decides.
-                if (!fullName.StartsWith(rootFolder))
+                // Only paths below the root folder pass, not a sibling whose name begins with the root name.
+                if (!fullName.StartsWith(rootFolder + Path.DirectorySeparatorChar))
                 {
                     return false;
                 }

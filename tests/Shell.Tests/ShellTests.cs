@@ -6,11 +6,14 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using Microsoft.Win32;
 using SharpShell.Interop;
 using TALMEVEL.Helper;
+using TALMEVEL.Localization;
 using TALMEVEL.ShellContextMenu;
 using TALMEVEL.ShellIconOverlay.Ext01;
 using TALMEVEL.ShellIconOverlay.Ext02;
@@ -160,6 +163,7 @@ public class ShellTests : IClassFixture<ShellEnvironment>
         File.WriteAllText(outside, "");
         Assert.False(Shown(typeof(TALMEVELExt05), env.Root));
         Assert.False(Shown(typeof(TALMEVELExt05), outside));
+        Assert.False(Shown(typeof(TALMEVELExt05), Directory.CreateDirectory(env.Root + "-old").FullName));
     }
 
     private List<string> Menu(object contextMenu, params string[] selected)
@@ -196,6 +200,36 @@ public class ShellTests : IClassFixture<ShellEnvironment>
         var contextMenu = new FOXDOXsyncCM02();
         Assert.Equal(3, Menu(contextMenu, folder).Count);
         Assert.Equal("folder-acl@|@" + folder, Invoke(contextMenu, 1));
+    }
+
+    /// <summary>The tray program runs but its command port is closed: no menu, and a command says so in its own text.</summary>
+    [Fact]
+    public void ContextMenu_CommandPortClosed_MenuHiddenAndCommandReportsThePort()
+    {
+        var closed = new TcpListener(IPAddress.Loopback, 0);
+        closed.Start();
+        closed.Stop();
+        int port = ((IPEndPoint)closed.LocalEndpoint).Port;
+        string open = TCPServer.Instance.ConfSectionDic["TCPServer"].GetSettingValue("Port"), shown = null;
+        TCPServer.Instance.ConfSectionDic["TCPServer"].SetSettingValue("Port", port.ToString());
+        TCPServer.Instance.Save();
+        try { Assert.Empty(Menu(new FOXDOXsyncCM01(), Path.Combine(env.Root, "synced", "ok.txt"))); }
+        finally
+        {
+            TCPServer.Instance.ConfSectionDic["TCPServer"].SetSettingValue("Port", open);
+            TCPServer.Instance.Save();
+        }
+
+        using (new System.Threading.Timer(_ =>
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated).ToList())
+            {
+                shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                box.BeginInvoke((Action)box.Close);
+            }
+        }, null, 100, 100))
+            TALMEVEL.ShellContextMenu.Util.Util.getResult("127.0.0.1", port, "Index", out bool enabled, "x");
+        Assert.Equal(string.Format(DALSAVELLanguage.getString("DALSAVELShellContextMenuMainMsgDlg001"), port), shown);
     }
 
     [Fact]
