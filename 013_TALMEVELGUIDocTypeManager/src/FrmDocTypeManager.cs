@@ -69,14 +69,14 @@ namespace TALMEVEL.GUI.DocTypeManager
             this.dGridViewAttributes.DataSource = this.listDocAttributes;
             this.cmbDocTypes.DisplayMember = "Name";
             this.cmbDocTypes.ValueMember = "Id";
-            // Assigning DataSource raises SelectedIndexChanged, which fills the attribute grid for
-            // the first type. DisplayMember and ValueMember are set beforehand so the binding uses
-            // them.
-            this.cmbDocTypes.DataSource = this._foxWorkerMain.FoxApi.DocType.ListAllDocsTypeIds().Items.ToArray();
             // Editing rights exist only if the user's feature list contains this feature id.
             this.canEditDocType =
                 this._foxWorkerMain.FoxApi.User.GetFeatureInfo(false)
                     .FxFeatures.Any(xx => xx.Id == new Guid("F044324D-304C-4F26-87B7-9AE3CD7EA5C8"));
+            // Assigning DataSource raises SelectedIndexChanged, which fills the attribute grid for
+            // the first type. DisplayMember and ValueMember are set beforehand so the binding uses
+            // them.
+            this.cmbDocTypes.DataSource = this._foxWorkerMain.FoxApi.DocType.ListAllDocsTypeIds().Items.ToArray();
             this.btnAdd.Enabled = this.canEditDocType;
         }
 

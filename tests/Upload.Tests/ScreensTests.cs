@@ -83,6 +83,7 @@ namespace Upload.Tests
             {
                 var types = Ui.Get<ComboBox>(m, "cmbDocTypes");
                 Assert.Contains(types.Items.Cast<FxListDocumentTypesResult.Item>(), t => t.Name == "Letter");
+                Assert.True(Ui.Get<Button>(m, "btnChange").Enabled && Ui.Get<Button>(m, "btnDelete").Enabled);
                 _env.Ui.On("FrmAddDocType", a =>
                 {
                     Ui.Get<TextBox>(a, "txtDocTypeName").Text = "Contract";
