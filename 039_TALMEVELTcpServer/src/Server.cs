@@ -124,6 +124,10 @@ namespace TALMEVEL.TcpServer
                 DALSAVELMsgDlg.ShowDALSAVELExceptionDlg(ex, "", true, true, true);
                 status.newMessage("Fehler bei Verbindungserkennung");
             }
+            finally
+            {
+                Listener.Stop();
+            }
         }
         
         /// <summary>

@@ -65,6 +65,18 @@ namespace Worker.Tests
             Assert.Contains(_dialogs.Shown(), t => t.StartsWith(DALSAVELLanguage.getString("DALSAVELGuiMsgDlgMsgDlg001")));
         }
 
+        /// <summary>Settings: the server switched off and on again listens on its port once more.</summary>
+        [Fact]
+        public void StoppedServer_FreesItsPort_ForTheNextStart()
+        {
+            _server.Dispose();
+            // Dispose only aborts the listening thread; give it the moment a user takes to tick the box again.
+            System.Threading.Thread.Sleep(500);
+            var again = new TALMEVEL.TcpServer.Server(typeof(TALMEVEL.TcpServer.Worker), _worker);
+            try { Assert.Equal(DALSAVELLanguage.LangId, Ask("GetLangId@|@" + DateTime.Now)); }
+            finally { again.Dispose(); }
+        }
+
         public void Dispose()
         {
             _server.Dispose();
