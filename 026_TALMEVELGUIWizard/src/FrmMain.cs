@@ -212,30 +212,6 @@ namespace TALMEVEL.GUI.Wizard
                     txtUsername.Text = TALMEVEL.CAPI.Types.dalsavelCredentials.Username;
                     txtPassword.Text = TALMEVEL.Helper.Helpers.ConvertToUnSecureString(TALMEVEL.CAPI.Types.dalsavelCredentials.Password);
 
-                    // After login, the login group is locked and the later steps are unlocked. In
-                    // portable mode the root folder stays fixed and autostart stays off.
-                    grpBoxRootFolder.Enabled = !_portable;
-                    grpBoxSelektivSync.Enabled = true;
-                    btnOK.Enabled = true;
-                    chkBoxAutostart.Checked = !_portable;
-                    chkBoxAutostart.Enabled = !_portable;
-                    grpBoxLogin.Enabled = false;
-
-                    if (!_portable)
-                    {
-                        if (rBtnRootFolderStd.Enabled)
-                        {
-                            rBtnRootFolderStd.Focus();
-                        }
-                    }
-                    else
-                    {
-                        if (rBtnSelectivSyncNo.Enabled)
-                        {
-                            rBtnSelectivSyncNo.Focus();
-                        }
-                    }
-
                     // If the account data is incomplete, the process ends right after the dialog,
                     // so nothing after this runs.
                     if (!_foxWizard.FoxApi.CheckAccountDataComplete())
@@ -261,6 +237,30 @@ namespace TALMEVEL.GUI.Wizard
                         else
                         {
                             this.Cursor = Cursors.WaitCursor;
+                        }
+                    }
+
+                    // After login, the login group is locked and the later steps are unlocked. In
+                    // portable mode the root folder stays fixed and autostart stays off.
+                    grpBoxRootFolder.Enabled = !_portable;
+                    grpBoxSelektivSync.Enabled = true;
+                    btnOK.Enabled = true;
+                    chkBoxAutostart.Checked = !_portable;
+                    chkBoxAutostart.Enabled = !_portable;
+                    grpBoxLogin.Enabled = false;
+
+                    if (!_portable)
+                    {
+                        if (rBtnRootFolderStd.Enabled)
+                        {
+                            rBtnRootFolderStd.Focus();
+                        }
+                    }
+                    else
+                    {
+                        if (rBtnSelectivSyncNo.Enabled)
+                        {
+                            rBtnSelectivSyncNo.Focus();
                         }
                     }
                 }

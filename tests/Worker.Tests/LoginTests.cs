@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using TALMEVEL.Localization;
 using Xunit;
 
@@ -42,6 +44,25 @@ namespace Worker.Tests
             string accepted = Start("dora");
             Assert.Contains("terms dialog", accepted);
             Assert.Contains("returned True", accepted);
+        }
+
+        /// <summary>The setup wizard (026): after declined terms the later steps and OK stay locked, the login open.</summary>
+        [Fact]
+        public void Wizard_DeclinedTerms_LeaveSetupLocked()
+        {
+            Environment.SetEnvironmentVariable("userprofile", Path.Combine(StubServer.Temp, "home"));
+            using (var dialogs = new Dialogs { AcceptTerms = false })
+            using (var frm = new TALMEVEL.GUI.Wizard.FrmMain(new TALMEVEL.GUI.Wizard.clsMain(new TALMEVEL.CAPI.clsMain(false), false), false))
+            {
+                frm.Show();
+                Control C(string name) => frm.Controls.Find(name, true).Single();
+                C("txtUsername").Text = "erin";
+                C("txtPassword").Text = "secret";
+                ((Button)C("btnLogin")).PerformClick();
+                Assert.Contains(DALSAVELLanguage.getString("DALSAVELGuiWizardFrmProxyMsgDlg010"), dialogs.Shown());
+                Assert.False(C("btnOK").Enabled || C("grpBoxSelektivSync").Enabled || C("grpBoxRootFolder").Enabled);
+                Assert.True(C("grpBoxLogin").Enabled);
+            }
         }
     }
 }
