@@ -44,7 +44,7 @@ namespace TALMEVEL.ServerStub
         static Store S => Program.S;
         static readonly Dictionary<string, Func<Req, BaseResult>> Open = new Dictionary<string, Func<Req, BaseResult>>();
         static readonly Dictionary<string, Func<Req, BaseResult>> Tok = new Dictionary<string, Func<Req, BaseResult>>();
-        const int Read = 1, Write = 2, Owner = 3;
+        const int Read = 1, Write = 2, Owner = int.MaxValue;
 
         public static void Handle(HttpListenerContext ctx, string path, byte[] body)
         {

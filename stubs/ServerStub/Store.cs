@@ -167,11 +167,11 @@ namespace TALMEVEL.ServerStub
 
         public long UsedBytes(Account a) => Docs.Where(d => d.Owner == a.Sid).Sum(d => d.Versions.Sum(v => v.Size));
 
-        /// <summary>Rights level of an account on an item: 3 for the owner, else the highest Allowed of the ACL
-        /// entries for the account itself or a group it is a member of (1 read, 2 and more read and write).</summary>
+        /// <summary>Rights level of an account on an item: int.MaxValue for the owner (above any ACL value), else the highest
+        /// Allowed of the ACL entries for the account itself or a group it is a member of (1 read, 2 and more read and write).</summary>
         public int Rights(Account me, string owner, List<Ace> acl)
         {
-            if (owner == me.Sid) return 3;
+            if (owner == me.Sid) return int.MaxValue;
             var sids = new HashSet<string>(Groups.Where(g => g.Members.Contains(me.Sid)).Select(g => g.Sid)) { me.Sid };
             return acl.Where(e => sids.Contains(e.Sid)).Select(e => e.Allowed).DefaultIfEmpty(0).Max();
         }

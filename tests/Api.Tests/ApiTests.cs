@@ -156,6 +156,22 @@ namespace Api.Tests
             Assert.True(api.CheckIsTaCAccept());
         }
 
+        private static string Sid(IclsMain api, string user) => api.User.Find(user).Items.Single(u => u.UserName == user).SID;
+
+        [Fact]
+        public void Share_ReadWrite_LeavesTheAclToTheOwner()
+        {
+            IclsMain bob = LoginAs("bob");
+            IclsMain alice = LoginAs("alice");
+            Guid id = Upload(alice, alice.GetRootFolder().Id, Path.Combine(_temp, "shared.txt"), "text");
+            var acl = new FxDocumentAcl();
+            acl.Items.Add(new FxDocumentAcl.Item { SID = Sid(alice, "bob"), Allowed = 3 });
+            Assert.True(alice.AllowBulk(id, acl));
+            Assert.True(bob.RenameDocument(id, "renamed.txt"));
+            using (new Dialogs()) Assert.False(bob.AllowBulk(id, new FxDocumentAcl()));
+            Assert.Equal(3, alice.Document.GetDocumentACL(id).Items.Single().Allowed);
+        }
+
         [Fact]
         public void Login_WrongPassword_IsRefused_AndTheLoginFormTakesTheRightOne()
         {
