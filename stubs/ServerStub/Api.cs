@@ -288,7 +288,8 @@ namespace TALMEVEL.ServerStub
             Tok["/folder/foldertree"] = r =>
             {
                 Folder top = r["rootFolderName"].Trim().Length == 0 ? S.Folder(r.Me.RootFolderId) : Resolve(r, r["rootFolderName"]);
-                List<Folder> set = S.Descendants(top).ToList();
+                // The top folder comes first (the program takes the folder without a parent as the root, "Root" by name).
+                List<Folder> set = new[] { top }.Concat(S.Descendants(top)).ToList();
                 return new FolderTreeResult { Items = Tree<FolderTreeResult.Item>(set, r.B("flat"), i => i.Items) };
             };
             Tok["/folder/listdocuments"] = r =>

@@ -173,6 +173,17 @@ namespace Api.Tests
         }
 
         [Fact]
+        public void FolderTree_HasTheRootFolderOnTop()
+        {
+            IclsMain api = LoginAs("alice");
+            Guid root = api.GetRootFolder().Id;
+            Guid sub = api.CreateFolder(root, "Branch");
+            FxFolderTreeResult.Item top = api.GetFolderTree("", false).Items.Single();
+            Assert.True(top.Id == root && top.Name == "Root" && top.IsRoot);
+            Assert.Contains(top.Items, f => f.Id == sub);
+        }
+
+        [Fact]
         public void Login_WrongPassword_IsRefused_AndTheLoginFormTakesTheRightOne()
         {
             Program.SetCredentials("alice", "wrong");
