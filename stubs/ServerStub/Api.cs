@@ -139,14 +139,17 @@ namespace TALMEVEL.ServerStub
             return As<T>(new { Name = a?.Name ?? g?.Name ?? e.Sid, SID = e.Sid, Identifier = g != null ? "G" : "U", e.Allowed, e.Denied });
         }).ToList();
 
-        /// <summary>Folders as a flat list or nested by parent; T is one of 040's folder item types with an Items list.</summary>
-        static List<T> Tree<T>(List<Folder> set, bool flat, Func<T, List<T>> children)
+        /// <summary>Folders as a flat list or nested by parent; T is one of 040's folder item types with an Items list.
+        /// shared: a folder whose parent is not in the set is a top folder and has no parent (as the program reads shares).</summary>
+        static List<T> Tree<T>(List<Folder> set, bool flat, Func<T, List<T>> children, bool shared = false)
         {
             var ids = new HashSet<Guid>(set.Select(f => f.Id));
             Func<Folder, T> build = null;
             build = f =>
             {
-                T item = FolderInfo(f).ToObject<T>();
+                JObject info = FolderInfo(f);
+                if (shared && !ids.Contains(f.ParentId)) info["ParentFolderId"] = Guid.Empty;
+                T item = info.ToObject<T>();
                 if (!flat) children(item).AddRange(set.Where(c => c.ParentId == f.Id).Select(build));
                 return item;
             };
@@ -362,7 +365,7 @@ namespace TALMEVEL.ServerStub
                 Items = S.Folders.Where(f => f.Owner == r.Me.Sid && f.IsFav).Select(f => FolderInfo(f).ToObject<ListFavouriteFoldersResult.Item>()).ToList()
             };
             Tok["/folder/setfavourite"] = r => { Folder f = FolderOf(r, r.G("folderId"), Owner); f.IsFav = r.B("isFav"); S.Touch(f.Owner); return Ok(); };
-            Tok["/folder/listsharedfolders"] = r => new ListSharedFoldersResult { Items = Tree<ListSharedFoldersResult.Item>(SharedFolders(r, r["sid"].Trim()), r.B("flat"), i => i.Items) };
+            Tok["/folder/listsharedfolders"] = r => new ListSharedFoldersResult { Items = Tree<ListSharedFoldersResult.Item>(SharedFolders(r, r["sid"].Trim()), r.B("flat"), i => i.Items, true) };
             #endregion
 
             #region documents
@@ -487,7 +490,7 @@ namespace TALMEVEL.ServerStub
                 string sid = r.Need("sid");
                 return new ListContactDocumentsResult { Items = Docs<ListContactDocumentsResult.Item>(S.Docs.Where(d => d.Owner == sid && d.Owner != r.Me.Sid && !d.Deleted && S.Rights(r.Me, d.Owner, d.Acl) > 0), r.Me) };
             };
-            Tok["/contact/listfolderssid"] = r => new ListFoldersSidResult { Items = Tree<ListFoldersSidResult.Item>(SharedFolders(r, r.Need("sid")), r.B("flat"), i => i.Items) };
+            Tok["/contact/listfolderssid"] = r => new ListFoldersSidResult { Items = Tree<ListFoldersSidResult.Item>(SharedFolders(r, r.Need("sid")), r.B("flat"), i => i.Items, true) };
             Tok["/contact/requestcontact"] = r =>
             {
                 Account c = S.FindAccount(r.Need("userName"));

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -181,6 +182,18 @@ namespace Api.Tests
             FxFolderTreeResult.Item top = api.GetFolderTree("", false).Items.Single();
             Assert.True(top.Id == root && top.Name == "Root" && top.IsRoot);
             Assert.Contains(top.Items, f => f.Id == sub);
+        }
+
+        [Fact]
+        public void SharedFolder_IsATopFolderForTheContact()
+        {
+            IclsMain bob = LoginAs("bob");
+            IclsMain alice = LoginAs("alice");
+            Guid parent = alice.CreateFolder(alice.GetRootFolder().Id, "Private");
+            Guid id = alice.CreateFolder(parent, "Team");
+            var acl = new FxFolderAclResult { Items = new List<FxFolderAclResult.Item> { new FxFolderAclResult.Item { SID = Sid(alice, "bob"), Allowed = 1 } } };
+            Assert.True(alice.AllowBulkFolder(id, acl, 0));
+            Assert.Contains(bob.Contact.ListFoldersSID(Sid(bob, "alice"), false).Items, f => f.Id == id && f.ParentFolderId == Guid.Empty);
         }
 
         [Fact]
