@@ -488,7 +488,7 @@ namespace TALMEVEL.Updater
                 for(int p = 0; p < fileEntrys.Length; p++)
                 {
                     string src = fileEntrys[p].Replace(rootDir, "");
-                    while(src.StartsWith(@"\")) { src = src.Remove(0, 1); }
+                    while(src.StartsWith(@"\") || src.StartsWith(Path.DirectorySeparatorChar.ToString())) { src = src.Remove(0, 1); }
                     fileLst.Add(src);
                 }
                 if(SubFolders)
