@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Drawing;
 using System.Reflection;
 namespace TALMEVEL.GUI.Partners.Templates
@@ -83,10 +84,19 @@ namespace TALMEVEL.GUI.Partners.Templates
         #endregion
 
         #region Url
-        public string DomainUrl { get { return "https://postbox.example"; } }
-        public string UpdateUrl { get {return "https://postbox.example/sync/xml"; } }
+        /// <summary>
+        /// An appSetting of the same name, when set, takes the place of the fixed address.
+        /// </summary>
+        public string DomainUrl { get { return setting("DomainUrl", "https://postbox.example"); } }
+        public string UpdateUrl { get { return setting("UpdateUrl", "https://postbox.example/sync/xml"); } }
 
-        public string UpdateUrlPortable { get { return "https://postbox.example/sync/xml"; } }
+        public string UpdateUrlPortable { get { return setting("UpdateUrlPortable", "https://postbox.example/sync/xml"); } }
+
+        private static string setting(string key, string fixedUrl)
+        {
+            string url = ConfigurationManager.AppSettings[key];
+            return string.IsNullOrEmpty(url) ? fixedUrl : url;
+        }
         #endregion
 
         #region Help URL

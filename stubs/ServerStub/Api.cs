@@ -1,5 +1,6 @@
 // Stand-in for the cloud document service, used for local runs and tests only (not the real service).
-// Api.cs: the v1 functions the program reaches through 042 (form fields in, JSON shaped like 040's results out).
+// Api.cs: the v1 functions the program reaches through 042 (form fields in, JSON shaped like 040's results out),
+// the id lists of the web pages (015) and the update files (041).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -211,6 +212,53 @@ namespace TALMEVEL.ServerStub
             foreach (DocVersion v in d.Versions) File.Delete(S.BlobPath(d, v.No));
             S.Docs.Remove(d);
             S.Touch(d.Owner, d.Acl);
+        }
+        #endregion
+
+        #region web pages and updates (015 and 041 reach them through the template's DomainUrl and UpdateUrl)
+        /// <summary>POST /document/idlist?t=token with a JSON array of document or folder ids (015): a new id list with
+        /// the links 010 and 015 read, relative to DomainUrl, built from the ids.</summary>
+        public static void IdList(HttpListenerContext ctx, byte[] body)
+        {
+            try
+            {
+                Account me = Program.ByToken(Program.Form(ctx.Request.Url.Query).TryGetValue("t", out string t) ? t : ctx.Request.Headers["Authorization"]);
+                Program.CheckState(me);
+                string[] ids = ParseJson(System.Text.Encoding.UTF8.GetString(body), "ids").Values<string>().ToArray();
+                foreach (string id in ids)
+                {
+                    Guid.TryParse(id, out Guid g);
+                    Folder f = S.Folder(g);
+                    Doc d = S.Doc(g);
+                    if ((f == null ? 0 : S.Rights(me, f.Owner, f.Acl)) == 0 && (d == null ? 0 : S.Rights(me, d.Owner, d.Acl)) == 0)
+                        throw Err(404, ErrorCode.DocumentNotFound, "no document or folder " + id);
+                }
+                string list = Guid.NewGuid().ToString("N"), now = D(DateTime.UtcNow), q = "?ids=" + string.Join(",", ids);
+                Func<string, JObject> link = href => new JObject { ["href"] = href };
+                Program.Send(ctx, new JObject
+                {
+                    ["id"] = list, ["created"] = now, ["lastUpdated"] = now, ["ids"] = new JArray(ids),
+                    ["_links"] = new JObject
+                    {
+                        ["self"] = link("/document/idlist/" + list), ["publish"] = link("/static/components/#/publishdoc" + q),
+                        ["auditProofDocs"] = link("/static/components/#/auditproof/documents" + q), ["auditProofFolders"] = link("/static/components/#/auditproof/folders" + q)
+                    }
+                });
+            }
+            catch (ApiError e)
+            {
+                Program.Send(ctx, new BaseResult { Status = e.Status, StatusMsg = e.Message, Error = e.Code }, e.Status);
+            }
+        }
+
+        /// <summary>GET /sync/xml: the update information 041 reads, update/update.xml in the data folder (none: 404, so no
+        /// update); GET /sync/files/NAME: the file NAME of an update (setup or zip) from update/ in the data folder.</summary>
+        public static void Update(HttpListenerContext ctx, string path)
+        {
+            string name = path == "/sync/xml" ? "update.xml" : Path.GetFileName(ctx.Request.Url.LocalPath);
+            string file = Path.Combine(S.Dir, "update", name);
+            if (!File.Exists(file)) { ctx.Response.StatusCode = 404; return; }
+            Program.Send(ctx, File.ReadAllBytes(file), name == "update.xml" ? "application/xml" : "application/octet-stream");
         }
         #endregion
 

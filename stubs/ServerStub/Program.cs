@@ -93,6 +93,8 @@ namespace TALMEVEL.ServerStub
                     if (path == "/rpc") Rpc.Handle(ctx, body);
                     else if (path.StartsWith("/transfer/")) Rpc.Transfer(ctx, path.Substring("/transfer/".Length), body);
                     else if (path == "/public/document") Rpc.PublicDocument(ctx);
+                    else if (path == "/document/idlist") Api.IdList(ctx, body);
+                    else if (path == "/sync/xml" || path.StartsWith("/sync/files/")) Api.Update(ctx, path);
                     else Api.Handle(ctx, path, body);
                     if (S.Dirty) S.Save();
                 }

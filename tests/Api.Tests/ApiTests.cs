@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Windows.Forms;
 using TALMEVEL.CAPI;
 using TALMEVEL.CAPI.Types;
+using TALMEVEL.GUI.GenericWebViewWindow;
 using TALMEVEL.Helper;
 using TALMEVEL.Localization;
 using Xunit;
@@ -194,6 +196,54 @@ namespace Api.Tests
             var acl = new FxFolderAclResult { Items = new List<FxFolderAclResult.Item> { new FxFolderAclResult.Item { SID = Sid(alice, "bob"), Allowed = 1 } } };
             Assert.True(alice.AllowBulkFolder(id, acl, 0));
             Assert.Contains(bob.Contact.ListFoldersSID(Sid(bob, "alice"), false).Items, f => f.Id == id && f.ParentFolderId == Guid.Empty);
+        }
+
+        /// <summary>015's id list request (InitializeUriList) as the audit windows make it.</summary>
+        private class IdListWindow : WebViewWindow
+        {
+            public IdListContainer Post(string token, string id)
+            {
+                _token = token;
+                _talmeVelIdList.Add(id);
+                return InitializeUriList();
+            }
+        }
+
+        [Fact]
+        public void IdList_GivesTheAuditLinkForTheIds_AtTheDomainUrlSetting()
+        {
+            IclsMain api = LoginAs("alice");
+            Guid id = Upload(api, api.GetRootFolder().Id, Path.Combine(_temp, "audit.txt"), "text");
+            using (var window = new IdListWindow())
+                Assert.EndsWith("?ids=" + id, window.Post(api.Auth.Token, id.ToString())._links.auditProofDocs.href);
+        }
+
+        [Fact]
+        public void ZipUpdate_FromTheUpdateUrlSetting_CopiesItsFilesIntoTheProgramFolder()
+        {
+            string name = "update-" + Guid.NewGuid().ToString("N"), dir = Path.Combine(_server.Dir, "data", "update");
+            Directory.CreateDirectory(dir);
+            using (var z = new Ionic.Zip.ZipFile()) { z.AddEntry(name + ".txt", "new"); z.Save(Path.Combine(dir, name + ".zip")); }
+            string md5;
+            using (var h = MD5.Create()) md5 = BitConverter.ToString(h.ComputeHash(File.ReadAllBytes(Path.Combine(dir, name + ".zip")))).Replace("-", "");
+            File.WriteAllText(Path.Combine(dir, "update.xml"), $"<Updates><Datensatz><Name>Update</Name><Version>9.0.0.0</Version><FileName>{name}.zip</FileName>"
+                + $"<DownloadUrl>{_server.BaseUrl}/sync/files/{name}.zip</DownloadUrl><MD5Hash>{md5}</MD5Hash><Comment /></Datensatz></Updates>");
+            // In a child process: 041 copies into the folder of the running program (here the test host's).
+            string exe = new Uri(typeof(Program).Assembly.CodeBase).LocalPath, copied = Path.Combine(Path.GetDirectoryName(exe), name + ".txt");
+            try
+            {
+                using (var child = Program.Start(exe, $"{_server.BaseUrl} update", true))
+                {
+                    Assert.Equal("Update True", child.StandardOutput.ReadToEnd().Trim());
+                    Assert.Equal("new", File.ReadAllText(copied));
+                }
+            }
+            finally
+            {
+                File.Delete(copied);
+                File.Delete(Path.Combine(dir, "update.xml"));
+                if (Directory.Exists(Path.Combine(Path.GetDirectoryName(exe), "__Update"))) Directory.Delete(Path.Combine(Path.GetDirectoryName(exe), "__Update"), true);
+            }
         }
 
         [Fact]

@@ -17,8 +17,8 @@ namespace Api.Tests
 {
     /// <summary>
     /// Starts the server replacement (bin/TALMEVEL.ServerStub.exe) on a free port with its own data
-    /// folder and points the program's settings (ApiBaseUrl, RpcUrl) at it. Dir holds its data and
-    /// the tests' files; it is deleted at the end.
+    /// folder and points the program's settings (ApiBaseUrl, RpcUrl, DomainUrl, UpdateUrl) at it.
+    /// Dir holds its data and the tests' files; it is deleted at the end.
     /// </summary>
     public sealed class StubServer : IDisposable
     {
@@ -102,7 +102,8 @@ namespace Api.Tests
         /// <summary>
         /// Child process of the inactive-account test: logs user in through CAPI Auth, printing each
         /// dialog; "returned" is printed only if the program did not end itself.
-        /// args: baseUrl user password
+        /// args: baseUrl user password. Of the zip-update test (args: baseUrl update): 041's update
+        /// check and zip update, printing the update's name and DoUpdate's answer.
         /// </summary>
         [STAThread]
         public static int Main(string[] args)
@@ -110,6 +111,13 @@ namespace Api.Tests
             Log = Console.WriteLine;
             UseServer(args[0]);
             DALSAVELLanguage.UpdateLanguage("en");
+            if (args[1] == "update")
+            {
+                var updater = new TALMEVEL.Updater.clsMain();
+                TALMEVEL.Updater.UpdateInfo info = updater.GetUpdateInfo();
+                Console.WriteLine(info.Name + " " + updater.DoUpdate(info));
+                return 0;
+            }
             using (new Dialogs())
             {
                 var api = new TALMEVEL.CAPI.clsMain(false);
@@ -127,14 +135,15 @@ namespace Api.Tests
         }
 
         /// <summary>
-        /// Writes the program's two service settings into this process's config file and has it
+        /// Writes the program's service settings into this process's config file and has it
         /// read again (Mono ignores RefreshSection: its cached config is dropped instead).
         /// </summary>
         public static void UseServer(string baseUrl)
         {
             var map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
             Configuration cfg = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
-            foreach (var setting in new[] { Tuple.Create("ApiBaseUrl", baseUrl), Tuple.Create("RpcUrl", baseUrl + "/rpc") })
+            foreach (var setting in new[] { Tuple.Create("ApiBaseUrl", baseUrl), Tuple.Create("RpcUrl", baseUrl + "/rpc"), Tuple.Create("DomainUrl", baseUrl),
+                Tuple.Create("UpdateUrl", baseUrl + "/sync/xml"), Tuple.Create("UpdateUrlPortable", baseUrl + "/sync/xml") })
             {
                 cfg.AppSettings.Settings.Remove(setting.Item1);
                 cfg.AppSettings.Settings.Add(setting.Item1, setting.Item2);
