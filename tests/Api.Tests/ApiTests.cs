@@ -241,6 +241,7 @@ namespace Api.Tests
             finally
             {
                 File.Delete(copied);
+                File.Delete(Path.Combine(Path.GetTempPath(), name + ".zip"));
                 File.Delete(Path.Combine(dir, "update.xml"));
                 if (Directory.Exists(Path.Combine(Path.GetDirectoryName(exe), "__Update"))) Directory.Delete(Path.Combine(Path.GetDirectoryName(exe), "__Update"), true);
             }
