@@ -1,5 +1,6 @@
 // Stand-in for the cloud document service, used for local runs and tests only (not the real service).
-// Api.cs: the v1 functions the program reaches through 042 (form fields in, JSON shaped like 040's results out).
+// Api.cs: the v1 functions the program reaches through 042 (form fields in, JSON shaped like 040's results out),
+// the id lists of the web pages (015) and the update files (041).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -44,7 +45,7 @@ namespace TALMEVEL.ServerStub
         static Store S => Program.S;
         static readonly Dictionary<string, Func<Req, BaseResult>> Open = new Dictionary<string, Func<Req, BaseResult>>();
         static readonly Dictionary<string, Func<Req, BaseResult>> Tok = new Dictionary<string, Func<Req, BaseResult>>();
-        const int Read = 1, Write = 2, Owner = 3;
+        const int Read = 1, Write = 2, Owner = int.MaxValue;
 
         public static void Handle(HttpListenerContext ctx, string path, byte[] body)
         {
@@ -139,14 +140,17 @@ namespace TALMEVEL.ServerStub
             return As<T>(new { Name = a?.Name ?? g?.Name ?? e.Sid, SID = e.Sid, Identifier = g != null ? "G" : "U", e.Allowed, e.Denied });
         }).ToList();
 
-        /// <summary>Folders as a flat list or nested by parent; T is one of 040's folder item types with an Items list.</summary>
-        static List<T> Tree<T>(List<Folder> set, bool flat, Func<T, List<T>> children)
+        /// <summary>Folders as a flat list or nested by parent; T is one of 040's folder item types with an Items list.
+        /// shared: a folder whose parent is not in the set is a top folder and has no parent (as the program reads shares).</summary>
+        static List<T> Tree<T>(List<Folder> set, bool flat, Func<T, List<T>> children, bool shared = false)
         {
             var ids = new HashSet<Guid>(set.Select(f => f.Id));
             Func<Folder, T> build = null;
             build = f =>
             {
-                T item = FolderInfo(f).ToObject<T>();
+                JObject info = FolderInfo(f);
+                if (shared && !ids.Contains(f.ParentId)) info["ParentFolderId"] = Guid.Empty;
+                T item = info.ToObject<T>();
                 if (!flat) children(item).AddRange(set.Where(c => c.ParentId == f.Id).Select(build));
                 return item;
             };
@@ -208,6 +212,53 @@ namespace TALMEVEL.ServerStub
             foreach (DocVersion v in d.Versions) File.Delete(S.BlobPath(d, v.No));
             S.Docs.Remove(d);
             S.Touch(d.Owner, d.Acl);
+        }
+        #endregion
+
+        #region web pages and updates (015 and 041 reach them through the template's DomainUrl and UpdateUrl)
+        /// <summary>POST /document/idlist?t=token with a JSON array of document or folder ids (015): a new id list with
+        /// the links 010 and 015 read, relative to DomainUrl, built from the ids.</summary>
+        public static void IdList(HttpListenerContext ctx, byte[] body)
+        {
+            try
+            {
+                Account me = Program.ByToken(Program.Form(ctx.Request.Url.Query).TryGetValue("t", out string t) ? t : ctx.Request.Headers["Authorization"]);
+                Program.CheckState(me);
+                string[] ids = ParseJson(System.Text.Encoding.UTF8.GetString(body), "ids").Values<string>().ToArray();
+                foreach (string id in ids)
+                {
+                    Guid.TryParse(id, out Guid g);
+                    Folder f = S.Folder(g);
+                    Doc d = S.Doc(g);
+                    if ((f == null ? 0 : S.Rights(me, f.Owner, f.Acl)) == 0 && (d == null ? 0 : S.Rights(me, d.Owner, d.Acl)) == 0)
+                        throw Err(404, ErrorCode.DocumentNotFound, "no document or folder " + id);
+                }
+                string list = Guid.NewGuid().ToString("N"), now = D(DateTime.UtcNow), q = "?ids=" + string.Join(",", ids);
+                Func<string, JObject> link = href => new JObject { ["href"] = href };
+                Program.Send(ctx, new JObject
+                {
+                    ["id"] = list, ["created"] = now, ["lastUpdated"] = now, ["ids"] = new JArray(ids),
+                    ["_links"] = new JObject
+                    {
+                        ["self"] = link("/document/idlist/" + list), ["publish"] = link("/static/components/#/publishdoc" + q),
+                        ["auditProofDocs"] = link("/static/components/#/auditproof/documents" + q), ["auditProofFolders"] = link("/static/components/#/auditproof/folders" + q)
+                    }
+                });
+            }
+            catch (ApiError e)
+            {
+                Program.Send(ctx, new BaseResult { Status = e.Status, StatusMsg = e.Message, Error = e.Code }, e.Status);
+            }
+        }
+
+        /// <summary>GET /sync/xml: the update information 041 reads, update/update.xml in the data folder (none: 404, so no
+        /// update); GET /sync/files/NAME: the file NAME of an update (setup or zip) from update/ in the data folder.</summary>
+        public static void Update(HttpListenerContext ctx, string path)
+        {
+            string name = path == "/sync/xml" ? "update.xml" : Path.GetFileName(ctx.Request.Url.LocalPath);
+            string file = Path.Combine(S.Dir, "update", name);
+            if (!File.Exists(file)) { ctx.Response.StatusCode = 404; return; }
+            Program.Send(ctx, File.ReadAllBytes(file), name == "update.xml" ? "application/xml" : "application/octet-stream");
         }
         #endregion
 
@@ -288,7 +339,8 @@ namespace TALMEVEL.ServerStub
             Tok["/folder/foldertree"] = r =>
             {
                 Folder top = r["rootFolderName"].Trim().Length == 0 ? S.Folder(r.Me.RootFolderId) : Resolve(r, r["rootFolderName"]);
-                List<Folder> set = S.Descendants(top).ToList();
+                // The top folder comes first (the program takes the folder without a parent as the root, "Root" by name).
+                List<Folder> set = new[] { top }.Concat(S.Descendants(top)).ToList();
                 return new FolderTreeResult { Items = Tree<FolderTreeResult.Item>(set, r.B("flat"), i => i.Items) };
             };
             Tok["/folder/listdocuments"] = r =>
@@ -361,7 +413,7 @@ namespace TALMEVEL.ServerStub
                 Items = S.Folders.Where(f => f.Owner == r.Me.Sid && f.IsFav).Select(f => FolderInfo(f).ToObject<ListFavouriteFoldersResult.Item>()).ToList()
             };
             Tok["/folder/setfavourite"] = r => { Folder f = FolderOf(r, r.G("folderId"), Owner); f.IsFav = r.B("isFav"); S.Touch(f.Owner); return Ok(); };
-            Tok["/folder/listsharedfolders"] = r => new ListSharedFoldersResult { Items = Tree<ListSharedFoldersResult.Item>(SharedFolders(r, r["sid"].Trim()), r.B("flat"), i => i.Items) };
+            Tok["/folder/listsharedfolders"] = r => new ListSharedFoldersResult { Items = Tree<ListSharedFoldersResult.Item>(SharedFolders(r, r["sid"].Trim()), r.B("flat"), i => i.Items, true) };
             #endregion
 
             #region documents
@@ -486,7 +538,7 @@ namespace TALMEVEL.ServerStub
                 string sid = r.Need("sid");
                 return new ListContactDocumentsResult { Items = Docs<ListContactDocumentsResult.Item>(S.Docs.Where(d => d.Owner == sid && d.Owner != r.Me.Sid && !d.Deleted && S.Rights(r.Me, d.Owner, d.Acl) > 0), r.Me) };
             };
-            Tok["/contact/listfolderssid"] = r => new ListFoldersSidResult { Items = Tree<ListFoldersSidResult.Item>(SharedFolders(r, r.Need("sid")), r.B("flat"), i => i.Items) };
+            Tok["/contact/listfolderssid"] = r => new ListFoldersSidResult { Items = Tree<ListFoldersSidResult.Item>(SharedFolders(r, r.Need("sid")), r.B("flat"), i => i.Items, true) };
             Tok["/contact/requestcontact"] = r =>
             {
                 Account c = S.FindAccount(r.Need("userName"));

@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Windows.Forms;
 using TALMEVEL.CAPI;
 using TALMEVEL.CAPI.Types;
+using TALMEVEL.GUI.GenericWebViewWindow;
 using TALMEVEL.Helper;
 using TALMEVEL.Localization;
 using Xunit;
@@ -154,6 +157,94 @@ namespace Api.Tests
             Assert.Equal(200, api.Legal.ShowTac().Status);
             Assert.True(api.Legal.AcceptTaC());
             Assert.True(api.CheckIsTaCAccept());
+        }
+
+        private static string Sid(IclsMain api, string user) => api.User.Find(user).Items.Single(u => u.UserName == user).SID;
+
+        [Fact]
+        public void Share_ReadWrite_LeavesTheAclToTheOwner()
+        {
+            IclsMain bob = LoginAs("bob");
+            IclsMain alice = LoginAs("alice");
+            Guid id = Upload(alice, alice.GetRootFolder().Id, Path.Combine(_temp, "shared.txt"), "text");
+            var acl = new FxDocumentAcl();
+            acl.Items.Add(new FxDocumentAcl.Item { SID = Sid(alice, "bob"), Allowed = 3 });
+            Assert.True(alice.AllowBulk(id, acl));
+            Assert.True(bob.RenameDocument(id, "renamed.txt"));
+            using (new Dialogs()) Assert.False(bob.AllowBulk(id, new FxDocumentAcl()));
+            Assert.Equal(3, alice.Document.GetDocumentACL(id).Items.Single().Allowed);
+        }
+
+        [Fact]
+        public void FolderTree_HasTheRootFolderOnTop()
+        {
+            IclsMain api = LoginAs("alice");
+            Guid root = api.GetRootFolder().Id;
+            Guid sub = api.CreateFolder(root, "Branch");
+            FxFolderTreeResult.Item top = api.GetFolderTree("", false).Items.Single();
+            Assert.True(top.Id == root && top.Name == "Root" && top.IsRoot);
+            Assert.Contains(top.Items, f => f.Id == sub);
+        }
+
+        [Fact]
+        public void SharedFolder_IsATopFolderForTheContact()
+        {
+            IclsMain bob = LoginAs("bob");
+            IclsMain alice = LoginAs("alice");
+            Guid parent = alice.CreateFolder(alice.GetRootFolder().Id, "Private");
+            Guid id = alice.CreateFolder(parent, "Team");
+            var acl = new FxFolderAclResult { Items = new List<FxFolderAclResult.Item> { new FxFolderAclResult.Item { SID = Sid(alice, "bob"), Allowed = 1 } } };
+            Assert.True(alice.AllowBulkFolder(id, acl, 0));
+            Assert.Contains(bob.Contact.ListFoldersSID(Sid(bob, "alice"), false).Items, f => f.Id == id && f.ParentFolderId == Guid.Empty);
+        }
+
+        /// <summary>015's id list request (InitializeUriList) as the audit windows make it.</summary>
+        private class IdListWindow : WebViewWindow
+        {
+            public IdListContainer Post(string token, string id)
+            {
+                _token = token;
+                _talmeVelIdList.Add(id);
+                return InitializeUriList();
+            }
+        }
+
+        [Fact]
+        public void IdList_GivesTheAuditLinkForTheIds_AtTheDomainUrlSetting()
+        {
+            IclsMain api = LoginAs("alice");
+            Guid id = Upload(api, api.GetRootFolder().Id, Path.Combine(_temp, "audit.txt"), "text");
+            using (var window = new IdListWindow())
+                Assert.EndsWith("?ids=" + id, window.Post(api.Auth.Token, id.ToString())._links.auditProofDocs.href);
+        }
+
+        [Fact]
+        public void ZipUpdate_FromTheUpdateUrlSetting_CopiesItsFilesIntoTheProgramFolder()
+        {
+            string name = "update-" + Guid.NewGuid().ToString("N"), dir = Path.Combine(_server.Dir, "data", "update");
+            Directory.CreateDirectory(dir);
+            using (var z = new Ionic.Zip.ZipFile()) { z.AddEntry(name + ".txt", "new"); z.Save(Path.Combine(dir, name + ".zip")); }
+            string md5;
+            using (var h = MD5.Create()) md5 = BitConverter.ToString(h.ComputeHash(File.ReadAllBytes(Path.Combine(dir, name + ".zip")))).Replace("-", "");
+            File.WriteAllText(Path.Combine(dir, "update.xml"), $"<Updates><Datensatz><Name>Update</Name><Version>9.0.0.0</Version><FileName>{name}.zip</FileName>"
+                + $"<DownloadUrl>{_server.BaseUrl}/sync/files/{name}.zip</DownloadUrl><MD5Hash>{md5}</MD5Hash><Comment /></Datensatz></Updates>");
+            // In a child process: 041 copies into the folder of the running program (here the test host's).
+            string exe = new Uri(typeof(Program).Assembly.CodeBase).LocalPath, copied = Path.Combine(Path.GetDirectoryName(exe), name + ".txt");
+            try
+            {
+                using (var child = Program.Start(exe, $"{_server.BaseUrl} update", true))
+                {
+                    Assert.Equal("Update True", child.StandardOutput.ReadToEnd().Trim());
+                    Assert.Equal("new", File.ReadAllText(copied));
+                }
+            }
+            finally
+            {
+                File.Delete(copied);
+                File.Delete(Path.Combine(Path.GetTempPath(), name + ".zip"));
+                File.Delete(Path.Combine(dir, "update.xml"));
+                if (Directory.Exists(Path.Combine(Path.GetDirectoryName(exe), "__Update"))) Directory.Delete(Path.Combine(Path.GetDirectoryName(exe), "__Update"), true);
+            }
         }
 
         [Fact]
