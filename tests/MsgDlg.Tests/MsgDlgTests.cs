@@ -24,8 +24,9 @@ namespace MsgDlg.Tests
             try { return show(); } finally { timer.Dispose(); }
         }
 
-        private static Button[] Buttons(Control c) =>
-            c.Controls.OfType<Button>().Concat(c.Controls.Cast<Control>().SelectMany(Buttons)).ToArray();
+        private static Control[] Controls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x))).ToArray();
+
+        private static Button[] Buttons(Control c) => Controls(c).OfType<Button>().ToArray();
 
         private static void Click(Form dlg, DialogResult result) => Buttons(dlg).Single(b => b.DialogResult == result).PerformClick();
 
@@ -61,8 +62,7 @@ namespace MsgDlg.Tests
             Assert.True(StopShowOfflineMsgNotification);
         }
 
-        private static CheckBox FindCheckBox(Control c) =>
-            c.Controls.OfType<CheckBox>().FirstOrDefault() ?? c.Controls.Cast<Control>().Select(FindCheckBox).FirstOrDefault(x => x != null);
+        private static CheckBox FindCheckBox(Control c) => Controls(c).OfType<CheckBox>().FirstOrDefault();
 
         [Fact]
         public void LogButton_SendsTheLogAndKeepsTheQuestionOpen()
@@ -95,8 +95,6 @@ namespace MsgDlg.Tests
             for (int i = 0; i < 50 && !System.IO.File.ReadAllText(log).Contains("http://localhost/account"); i++) System.Threading.Thread.Sleep(100);
             Assert.Contains("http://localhost/account", System.IO.File.ReadAllText(log));
         }
-
-        private static Control[] Controls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x))).ToArray();
 
         [Fact]
         public void MessageText_TurnsEscapedLineBreaksIntoRealOnes()
