@@ -157,6 +157,10 @@ namespace TALMEVEL.CAPI_v2
                             stream.Write(buffer, 0, bytesRead);
                             bytesRead = fileStream.Read(buffer, 0, buffer.Length);
                         }
+                        // Mono waits for the answer to a body cut short until the timeout; aborted,
+                        // GetResponse throws at once. The last chunk read is unsent when stopped.
+                        if (fileStream.Position - bytesRead != file.Length)
+                            httpWebRequest.Abort();
                     }
 
                     // HttpWebRequest throws a WebException for error status codes, so most
@@ -283,6 +287,10 @@ namespace TALMEVEL.CAPI_v2
                             stream.Write(buffer, 0, bytesRead);
                             bytesRead = fileStream.Read(buffer, 0, buffer.Length);
                         }
+                        // Mono waits for the answer to a body cut short until the timeout; aborted,
+                        // GetResponse throws at once. The last chunk read is unsent when stopped.
+                        if (fileStream.Position - bytesRead != file.Length)
+                            httpWebRequest.Abort();
                     }
 
                     response = httpWebRequest.GetResponse() as HttpWebResponse;

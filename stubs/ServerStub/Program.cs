@@ -87,6 +87,8 @@ namespace TALMEVEL.ServerStub
             {
                 byte[] body;
                 using (var ms = new MemoryStream()) { ctx.Request.InputStream.CopyTo(ms); body = ms.ToArray(); }
+                // A body cut short (the client stopped or went away) is dropped, not stored.
+                if (body.LongLength < ctx.Request.ContentLength64) return;
                 string path = ctx.Request.Url.AbsolutePath.TrimEnd('/').ToLowerInvariant();
                 lock (Gate)
                 {

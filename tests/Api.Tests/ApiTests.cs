@@ -117,6 +117,21 @@ namespace Api.Tests
         }
 
         [Fact]
+        public void Upload_StoppedMidBody_EndsAtOnceWithoutADocument()
+        {
+            IclsMain api = LoginAs("alice");
+            string file = Path.Combine(_temp, "large.bin");
+            File.WriteAllBytes(file, new byte[8 << 20]);
+            // Stop is pressed while the upload runs, as StopSync does (the upload clears the flag when it begins).
+            using (new System.Threading.Timer(_ => TALMEVEL.CAPI_v2.DalsavelRequest.BreakFlag = true, null, 0, 1))
+            {
+                var upload = System.Threading.Tasks.Task.Run(() => api.v2.Document.Upload(api.GetRootFolder().Id.ToString(), "", "", new FileInfo(file)));
+                Assert.True(upload.Wait(30000));
+                Assert.Equal(Guid.Empty, upload.Result);
+            }
+        }
+
+        [Fact]
         public void Contacts_RequestConfirm_AndAGroupWithTheContact()
         {
             IclsMain bob = LoginAs("bob");
