@@ -315,6 +315,13 @@ namespace TALMEVEL.ServerStub
                 res.FeatureSets.Add(new FeatureInfoResult.FeatureSetItem { Id = p.Id, Name = p.Name, Description = p.Description, IsMainFeatureSet = true });
                 return res;
             };
+            Tok["/user/changepassword"] = r =>
+            {
+                if (r["oldPassword"] != r.Me.Password) throw Err(403, ErrorCode.LoginWrongCredentials, "the current password is wrong");
+                r.Me.Password = r.Need("newPassword");
+                S.Dirty = true;
+                return Ok();
+            };
             Tok["/user/changehistory"] = r => new UserChangeHistoryResult { LastChangeDocs = D(r.Me.LastChange) };
             Tok["/user/find"] = r =>
             {

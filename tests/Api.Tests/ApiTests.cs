@@ -282,6 +282,21 @@ namespace Api.Tests
         }
 
         [Fact]
+        public void ChangePassword_WrongCurrentIsRefused_TheNewOneLogsIn_TheOldNoMore()
+        {
+            IclsMain api = LoginAs("fritz");
+            using (var dialogs = new Dialogs())
+            {
+                Assert.False(api.SetUserPassword("wrong", "changed"));
+                Assert.StartsWith(TextOf("DALSAVELCapiMsgDlg004Text"), dialogs.Texts.Single());
+                Assert.True(api.SetUserPassword("secret", "changed"));
+            }
+            Assert.Equal(401, WebApi.Auth.RequestToken("fritz", "secret").Status);
+            Program.SetCredentials("fritz", "changed");
+            Assert.True(new clsMain(false).Auth.RequestToken());
+        }
+
+        [Fact]
         public void Login_InactiveAccount_IsRefused_AndEndsTheProgram()
         {
             string exe = new Uri(typeof(Program).Assembly.CodeBase).LocalPath;

@@ -35,7 +35,7 @@ namespace Api.Tests
             BaseUrl = "http://localhost:" + port;
             Program.UseServer(BaseUrl);
             string exe = Path.Combine(Root(), "bin", "TALMEVEL.ServerStub.exe");
-            string args = $"--port {port} --host localhost --data \"{Path.Combine(Dir, "data")}\" --user alice:secret --user bob:secret --user carl:secret:inactive --user dora:secret:noterms --user erik:secret:business";
+            string args = $"--port {port} --host localhost --data \"{Path.Combine(Dir, "data")}\" --user alice:secret --user bob:secret --user carl:secret:inactive --user dora:secret:noterms --user erik:secret:business --user fritz:secret";
             _process = Program.Start(exe, args, false);
             for (int i = 0; i < 100 && !answers(); i++) System.Threading.Thread.Sleep(100);
             DALSAVELLanguage.UpdateLanguage("en");
