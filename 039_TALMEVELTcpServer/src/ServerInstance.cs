@@ -180,8 +180,11 @@ namespace TALMEVEL.TcpServer
                 var file = new FileInfo(fileName);
                 fileName = file.FullName;
                 if (!file.Exists)
+                {
                     DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELTcpServerServerInstanceMsgDlg002"),
                         TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", true, true);
+                    return new FxDocument();
+                }
 
                 var doc = instanceOfClass.FoxWorkerMain.FoxWorkerGlobal.DB.Doc.GetDocByFullname(fileName);
                 if (doc.Id == Guid.Empty)

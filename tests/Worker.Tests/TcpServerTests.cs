@@ -46,6 +46,7 @@ namespace Worker.Tests
                 var buffer = new byte[1024];
                 int read;
                 try { read = stream.Read(buffer, 0, buffer.Length); } catch (IOException) { read = 0; }
+                System.Threading.Thread.Sleep(100); // 031's quiet interval after the answer, in which the server starts the work
                 stream.Write(Encoding.UTF8.GetBytes("quit"), 0, 4);
                 return Encoding.UTF8.GetString(buffer, 0, read);
             }
@@ -63,6 +64,19 @@ namespace Worker.Tests
         {
             Assert.Equal("", Ask("rename@|@x"));
             Assert.Contains(_dialogs.Shown(), t => t.StartsWith(DALSAVELLanguage.getString("DALSAVELGuiMsgDlgMsgDlg001")));
+        }
+
+        /// <summary>A command for a deleted file says so and offers no upload of it.</summary>
+        [Fact]
+        public void CommandForAMissingFile_SaysSo_AndOffersNoUpload()
+        {
+            _dialogs.Answer = text => System.Windows.Forms.DialogResult.No;
+            Ask("acl@|@" + Path.Combine(StubServer.Temp, "gone.txt"));
+            string missing = DALSAVELLanguage.getString("DALSAVELTcpServerServerInstanceMsgDlg002");
+            for (int i = 0; i < 100 && !_dialogs.Shown().Any(t => t.Contains(missing)); i++) System.Threading.Thread.Sleep(100);
+            System.Threading.Thread.Sleep(1500);
+            Assert.Contains(_dialogs.Shown(), t => t.Contains(missing));
+            Assert.DoesNotContain(_dialogs.Shown(), t => t.Contains(DALSAVELLanguage.getString("DALSAVELTcpServerServerInstanceMsgDlg003")));
         }
 
         /// <summary>Settings: the server switched off and on again listens on its port once more.</summary>
