@@ -99,6 +99,13 @@ namespace TALMEVEL.Main
                             // TCP server are released while the process is still alive.
                             Dispose();
                             Application.Exit();
+                            // Host: Mono's Exit ends only the innermost message loop, an open window's, and the
+                            // tray's loop in Program.Main would run on; the program ends here as Main ends it.
+                            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                            {
+                                Logger.Logger.StopLogger();
+                                Environment.Exit(0);
+                            }
                         }
                     }
                     catch (Exception ex)

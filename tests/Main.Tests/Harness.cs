@@ -9,6 +9,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using TALMEVEL.Localization;
+using TALMEVEL.XMLConfig;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -45,8 +46,15 @@ namespace Main.Tests
 
             // As on Windows: %APPDATA% (Mono: XDG_CONFIG_HOME) of the new user.
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Temp, "config"));
-            // The program's two service settings, set in Mono's cached configuration (in memory):
-            // the config file is the test host's, not ours to write.
+            UseServer(baseUrl);
+        }
+
+        /// <summary>
+        /// The program's two service settings, set in Mono's cached configuration (in memory):
+        /// the config file is the test host's, not ours to write.
+        /// </summary>
+        public static void UseServer(string baseUrl)
+        {
             ConfigurationManager.AppSettings.Get("System"); // loads it
             object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             var cfg = (Configuration)system.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system);
@@ -105,8 +113,52 @@ namespace Main.Tests
             }, null, 200, 200);
         }
 
-        private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        public static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
         public void Dispose() => _timer.Dispose();
+    }
+
+    public static class Program
+    {
+        /// <summary>
+        /// Child process of the quit test (args: baseUrl): a new user's first start, then the tray
+        /// program opens About, and Quit is chosen there and answered Yes; "returned" is printed only
+        /// if Application.Run came back.
+        /// </summary>
+        [STAThread]
+        public static void Main(string[] args)
+        {
+            Host.UseServer(args[0]);
+            Host.NewDataDirectory();
+            TALMEVEL.Logger.Logger.Setup();
+            MainTests.RunWizard();
+            TCPServer.Instance.Load();
+            TCPServer.Instance.ConfSectionDic["TCPServer"].SetSettingValue("Enabled", "False");
+            var main = new TALMEVEL.Main.clsMain();
+            ContextMenuStrip menu = main.TrayIcon.ContextMenuStrip;
+            Form Open(string name) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == name);
+            // One timer a step: a timer does not tick again while its own click waits in a window's loop.
+            var steps = new (Func<bool> ready, Action act)[]
+            {
+                (() => true, () => menu.Items["tSMIInfo"].PerformClick()),
+                (() => Open("FrmInfo") != null, () => menu.Items["tSMIClose"].PerformClick()),
+                (() => Open("FrmDALSAVELMsgDlg") != null, () => Dialogs.All(Open("FrmDALSAVELMsgDlg")).OfType<Button>().Single(b => b.DialogResult == DialogResult.Yes).PerformClick())
+            };
+            Timer[] timers = steps.Select(x => new Timer { Interval = 200 }).ToArray();
+            for (int i = 0; i < steps.Length; i++)
+            {
+                int n = i;
+                timers[n].Tick += (s, e) =>
+                {
+                    if (!steps[n].ready()) return;
+                    timers[n].Stop();
+                    if (n + 1 < timers.Length) timers[n + 1].Start();
+                    steps[n].act();
+                };
+            }
+            timers[0].Start();
+            Application.Run();
+            Console.WriteLine("returned");
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
 using TALMEVEL.Worker.Main.Sync;
@@ -66,6 +67,20 @@ namespace Main.Tests
             finally
             {
                 main.Dispose();
+            }
+        }
+
+        /// <summary>Quit, chosen while About is open and answered Yes, ends the program (a child process).</summary>
+        [Fact]
+        public void Quit_WithAWindowOpen_EndsTheProgram()
+        {
+            string exe = typeof(Host).Assembly.Location;
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            using (Process child = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + BaseUrl) { UseShellExecute = false }))
+            {
+                bool ended = child.WaitForExit(60000);
+                if (!ended) child.Kill();
+                Assert.True(ended);
             }
         }
     }
