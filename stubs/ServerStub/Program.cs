@@ -85,6 +85,9 @@ namespace TALMEVEL.ServerStub
         {
             try
             {
+                // Mono's HttpListener closes a kept-alive connection after 15 s idle; a client request
+                // that met that moment on the reused connection failed or waited for its timeout.
+                ctx.Response.KeepAlive = false;
                 byte[] body;
                 using (var ms = new MemoryStream()) { ctx.Request.InputStream.CopyTo(ms); body = ms.ToArray(); }
                 // A body cut short (the client stopped or went away) is dropped, not stored.
