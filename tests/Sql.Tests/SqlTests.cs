@@ -114,7 +114,7 @@ public class SqlTests
     }
 
     [Fact]
-    public void OtherAppFileId_BlanksStoredPasswords()
+    public void OtherAppFileId_BlanksStoredPasswords_AndTheNextLoginKeepsItsPassword()
     {
         using (var uow = NewDatabase())
         {
@@ -126,13 +126,26 @@ public class SqlTests
             Assert.Equal("secret", uow.Users.GetAll().Single().Password);
             uow.DoSqlCmd("UPDATE DBVersion SET AppFileId = '1'");
         }
+        // The new build's first unit of work lives on, as the worker's does.
         using (var uow = new UnitOfWork())
         {
+            using (var check = new UnitOfWork())
+            {
+                Assert.Equal("", check.Users.GetAll().Single().Password);
+            }
+            // The log-in that follows stores the password through its own unit of work (004 Auth).
+            using (var login = new UnitOfWork())
+            {
+                User user = login.Users.GetAll().Single();
+                user.Password = "again";
+                login.Users.AddOrUpdate(user);
+                login.Commit();
+            }
             uow.Commit();
         }
         using (var uow = new UnitOfWork())
         {
-            Assert.Equal("", uow.Users.GetAll().Single().Password);
+            Assert.Equal("again", uow.Users.GetAll().Single().Password);
         }
     }
 }

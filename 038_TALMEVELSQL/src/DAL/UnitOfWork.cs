@@ -158,6 +158,8 @@ namespace TALMEVEL.SQL.DAL
                             usr.Password = "";
                             this.Users.AddOrUpdate(usr);
                         }
+                        // Saved at once: left pending, it overwrote the password of the log-in that follows.
+                        this.Commit();
 
                         
                     }
