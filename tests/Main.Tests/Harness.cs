@@ -40,8 +40,7 @@ namespace Main.Tests
             string baseUrl = "http://localhost:" + port, root = Path.GetDirectoryName(typeof(Host).Assembly.Location);
             while (!File.Exists(Path.Combine(root, "TALMEVEL.slnx"))) root = Path.GetDirectoryName(root);
             string exe = Path.Combine(root, "bin", "TALMEVEL.ServerStub.exe"), args = $"--port {port} --host localhost --data \"{Path.Combine(Temp, "server")}\" --user anna:secret";
-            bool mono = Type.GetType("Mono.Runtime") != null;
-            _server = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + args) { UseShellExecute = false });
+            _server = Start(exe, args);
             for (int i = 0; i < 100 && !Answers(baseUrl); i++) System.Threading.Thread.Sleep(100);
 
             // As on Windows: %APPDATA% (Mono: XDG_CONFIG_HOME) of the new user.
@@ -62,6 +61,13 @@ namespace Main.Tests
             Settings.Add("ApiBaseUrl", BaseUrl = baseUrl);
             Settings.Add("RpcUrl", baseUrl + "/rpc");
             DALSAVELLanguage.UpdateLanguage("en");
+        }
+
+        /// <summary>Starts a .NET program, under Mono through mono.</summary>
+        public static Process Start(string exe, string args)
+        {
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            return Process.Start(new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + args) { UseShellExecute = false });
         }
 
         private static bool Answers(string baseUrl)

@@ -74,9 +74,7 @@ namespace Main.Tests
         [Fact]
         public void Quit_WithAWindowOpen_EndsTheProgram()
         {
-            string exe = typeof(Host).Assembly.Location;
-            bool mono = Type.GetType("Mono.Runtime") != null;
-            using (Process child = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + BaseUrl) { UseShellExecute = false }))
+            using (Process child = Start(typeof(Host).Assembly.Location, BaseUrl))
             {
                 bool ended = child.WaitForExit(60000);
                 if (!ended) child.Kill();
