@@ -9,7 +9,6 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using TALMEVEL.Localization;
-using TALMEVEL.XMLConfig;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -135,11 +134,8 @@ namespace Main.Tests
         public static void Main(string[] args)
         {
             Host.UseServer(args[0]);
-            Host.NewDataDirectory();
             TALMEVEL.Logger.Logger.Setup();
-            MainTests.RunWizard();
-            TCPServer.Instance.Load();
-            TCPServer.Instance.ConfSectionDic["TCPServer"].SetSettingValue("Enabled", "False");
+            MenuTests.NewTrayUser();
             var main = new TALMEVEL.Main.clsMain();
             ContextMenuStrip menu = main.TrayIcon.ContextMenuStrip;
             Form Open(string name) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == name);

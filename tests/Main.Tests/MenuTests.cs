@@ -20,15 +20,21 @@ namespace Main.Tests
             return menu;
         }
 
-        private static ToolStripItem Sync(ContextMenuStrip menu, string name) => ((ToolStripMenuItem)menu.Items["tSMISync"]).DropDownItems[name];
-
-        [Fact]
-        public void TrayMenu_EntriesFollowLoginAndSyncState()
+        /// <summary>A new user's first start, with the TCP command server off.</summary>
+        internal static void NewTrayUser()
         {
             NewDataDirectory();
             MainTests.RunWizard();
             TCPServer.Instance.Load();
             TCPServer.Instance.ConfSectionDic["TCPServer"].SetSettingValue("Enabled", "False");
+        }
+
+        private static ToolStripItem Sync(ContextMenuStrip menu, string name) => ((ToolStripMenuItem)menu.Items["tSMISync"]).DropDownItems[name];
+
+        [Fact]
+        public void TrayMenu_EntriesFollowLoginAndSyncState()
+        {
+            NewTrayUser();
 
             // Started while the service cannot be reached: no login, no token.
             Settings["ApiBaseUrl"].Value = "http://localhost:1";
