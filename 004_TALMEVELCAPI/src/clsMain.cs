@@ -207,9 +207,20 @@ namespace TALMEVEL.CAPI
             return res;
         }
 
+        /// <summary>
+        /// A change the service accepts is taken into the in-memory credentials and stored like a
+        /// login's, so later logins use the new password.
+        /// </summary>
         public bool SetUserPassword(string oldPassword, string newPassword)
         {
-            return Call(this, "SetUserPassword", t => Api.User.ChangePassword(oldPassword, newPassword, t), "DALSAVELCapiMsgDlg004Text")?.Status == 200;
+            if (Call(this, "SetUserPassword", t => Api.User.ChangePassword(oldPassword, newPassword, t), "DALSAVELCapiMsgDlg004Text")?.Status != 200)
+            {
+                return false;
+            }
+            dalsavelCredentials.Password = new System.Security.SecureString();
+            Array.ForEach(newPassword.ToCharArray(), dalsavelCredentials.Password.AppendChar);
+            ((TALMEVEL.CAPI.Auth.clsMain)Auth).writeCredentialsToDB();
+            return true;
         }
 
         public FxFileFormatsResult GetFileFormats()

@@ -289,10 +289,11 @@ namespace Api.Tests
             {
                 Assert.False(api.SetUserPassword("wrong", "changed"));
                 Assert.StartsWith(TextOf("DALSAVELCapiMsgDlg004Text"), dialogs.Texts.Single());
+                Assert.Equal("secret", Helpers.ConvertToUnSecureString(dalsavelCredentials.Password));
                 Assert.True(api.SetUserPassword("secret", "changed"));
             }
             Assert.Equal(401, WebApi.Auth.RequestToken("fritz", "secret").Status);
-            Program.SetCredentials("fritz", "changed");
+            Assert.Equal("changed", Helpers.ConvertToUnSecureString(dalsavelCredentials.Password));
             Assert.True(new clsMain(false).Auth.RequestToken());
         }
 

@@ -295,7 +295,7 @@ namespace TALMEVEL.CAPI.Auth
         /// Writes only to an existing database file; the first User row is overwritten, so at most
         /// one credential record is kept.
         /// </summary>
-        private void writeCredentialsToDB()
+        internal void writeCredentialsToDB()
         {
             try
             {
