@@ -718,7 +718,9 @@ namespace TALMEVEL.CAPI.Contact
                 string sidList = String.Empty;
                 foreach (var sid in SIDList)
                 {
-                    sidList += sid;
+                    if (sidList.Length > 0)
+                        sidList += ",";
+                    sidList += JsonConvert.SerializeObject(sid);
                 }
                 // The doubled braces in the format string are escapes for literal { and }. With
                 // sidList "X" the body becomes "{ contacts: [X] }".
