@@ -56,8 +56,10 @@ namespace TALMEVEL.CAPI.User
             }
             else
             {
-                _fxFeatureInfo = getFeatureInfo();
-                return _fxFeatureInfo;
+                FxFeatureInfoResult fxFeatureInfo = getFeatureInfo();
+                if (fxFeatureInfo.Status == 200)
+                    _fxFeatureInfo = fxFeatureInfo;
+                return fxFeatureInfo;
             }
         }
 
