@@ -289,11 +289,11 @@ namespace TALMEVEL.GUI.ACL
                     {
                         tmpAcl.imgIdentifier = Resources.uEA6A_usergroup_16x16;
                     }
-                    // Allowed is read as a level: 0 gives no rights, 1 gives read only, and 2 or
-                    // more gives read and write. For example, an entry with Allowed 2 loads with
-                    // both boxes checked.
-                    tmpAcl.read = item.Allowed > 0;
-                    tmpAcl.write = item.Allowed > 1;
+                    // Allowed is read as flags: 1 gives read and 2 gives write, so 3 gives both.
+                    // For example, an entry with Allowed 2 loads with only the write box
+                    // checked.
+                    tmpAcl.read = (item.Allowed & 1) != 0;
+                    tmpAcl.write = (item.Allowed & 2) != 0;
                     tmpAcl.rights = item.Allowed;
                     docAclList.Add(tmpAcl);
                 }
@@ -331,8 +331,8 @@ namespace TALMEVEL.GUI.ACL
                     {
                         tmpAcl.imgIdentifier = Resources.uEA6A_usergroup_16x16;
                     }
-                    tmpAcl.read = item.Allowed > 0;
-                    tmpAcl.write = item.Allowed > 1;
+                    tmpAcl.read = (item.Allowed & 1) != 0;
+                    tmpAcl.write = (item.Allowed & 2) != 0;
                     tmpAcl.rights = item.Allowed;
                     docAclList.Add(tmpAcl);
                 }
