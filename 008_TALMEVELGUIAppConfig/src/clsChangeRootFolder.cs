@@ -24,9 +24,9 @@ namespace TALMEVEL.GUI.AppConfig
             try
             {
 
-                // A missing folder also counts as not empty here, so destDir must already exist
-                // and hold no files or subfolders.
-                if (!getDirectroyIsEmpty(destDir))
+                // An existing destDir must hold no files or subfolders; a missing one is offered
+                // for creation below.
+                if (Directory.Exists(destDir) && !getDirectroyIsEmpty(destDir))
                 {
 
                     DALSAVELMsgDlg.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELGuiAppConfigMsgDlg001Text"), destDir),
@@ -50,9 +50,9 @@ namespace TALMEVEL.GUI.AppConfig
                     return false;
                 }
 
-                // Only the direct subfolders of the source are compared, and the comparison is an
-                // exact string match against destDir.
-                if (Directory.Exists(sourceDir) && Directory.GetDirectories(sourceDir).Contains(destDir))
+                // Any folder at any depth below the source is rejected, ignoring case and
+                // trailing separators.
+                if (Directory.Exists(sourceDir) && isSubFolder(sourceDir, destDir))
                 {
 
                     DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiAppConfigMsgDlg003Text"),
@@ -135,6 +135,13 @@ namespace TALMEVEL.GUI.AppConfig
             return true;
         }
 
+
+        private bool isSubFolder(string parent, string child)
+        {
+            string p = Path.GetFullPath(parent).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            string c = Path.GetFullPath(child).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            return c.StartsWith(p, StringComparison.OrdinalIgnoreCase);
+        }
 
         /// <summary>
         /// Returns true only for an existing folder with no subfolders and no files; any error
