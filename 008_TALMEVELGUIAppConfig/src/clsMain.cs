@@ -30,7 +30,7 @@ namespace TALMEVEL.GUI.AppConfig
         public void ShowDialogFrmAppConfig(int tabIndex = 1)
         {
 
-            // Only the first call builds and shows the form, and ShowDialog blocks until it
+            // Only the first call builds the form, and ShowDialog blocks until it
             // closes. Later calls reuse the same instance.
             if (frmConfig == null)
             {
@@ -39,9 +39,12 @@ namespace TALMEVEL.GUI.AppConfig
             }
             else
             {
-                // An existing form is not shown again; only the tab control's TabIndex property is
-                // set.
-                frmConfig.tabControlAppConfig.TabIndex = tabIndex;
+                // An existing form is switched to the requested tab and shown again.
+                frmConfig.tabControlAppConfig.SelectedIndex = tabIndex;
+                if (!frmConfig.Visible)
+                {
+                    frmConfig.ShowDialog();
+                }
             }
 
             frmConfig.BringToFront();
