@@ -114,12 +114,12 @@ namespace TALMEVEL.GUI.ContactManager
             if (iCount <= 0)
             {
                 btnShowContactRequests.Enabled = false;
-                btnShowContactRequests.Text = DALSAVELLanguage.getString("DALSAVELGuiContactManagerFrmContactManagerBtnShowContactRequestPending");
+                btnShowContactRequests.Text = DALSAVELLanguage.getString("DALSAVELGuiContactManagerFrmContactManagerBtnShowContactRequests");
             }
             else
             {
                 btnShowContactRequests.Enabled = true;
-                btnShowContactRequests.Text = String.Format(DALSAVELLanguage.getString("DALSAVELGuiContactManagerFrmContactManagerBtnShowContactRequestPending") + " ({0}) ", iCount.ToString());
+                btnShowContactRequests.Text = String.Format(DALSAVELLanguage.getString("DALSAVELGuiContactManagerFrmContactManagerBtnShowContactRequests") + " ({0}) ", iCount.ToString());
             }
         }
 
@@ -132,12 +132,12 @@ namespace TALMEVEL.GUI.ContactManager
             if (iCount <= 0)
             {
                 btnShowContactRequestPending.Enabled = false;
-                btnShowContactRequestPending.Text = DALSAVELLanguage.getString("DALSAVELGuiContactManagerFrmContactManagerBtnShowContactRequests");
+                btnShowContactRequestPending.Text = DALSAVELLanguage.getString("DALSAVELGuiContactManagerFrmContactManagerBtnShowContactRequestPending");
             }
             else
             {
                 btnShowContactRequestPending.Enabled = true;
-                btnShowContactRequestPending.Text = string.Format(DALSAVELLanguage.getString("DALSAVELGuiContactManagerFrmContactManagerBtnShowContactRequests") + " ({0}) ", iCount.ToString());
+                btnShowContactRequestPending.Text = string.Format(DALSAVELLanguage.getString("DALSAVELGuiContactManagerFrmContactManagerBtnShowContactRequestPending") + " ({0}) ", iCount.ToString());
             }
         }
 
