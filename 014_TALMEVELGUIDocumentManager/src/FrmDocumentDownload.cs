@@ -214,6 +214,8 @@ namespace TALMEVEL.GUI.DocumentManager
             catch (Exception ex)
             {
                 log.Error(ex.Message);
+                result = false;
+                Cursor = Cursors.Default;
             }
 
             // The offer to open the folder only appears if the folder was actually created.
