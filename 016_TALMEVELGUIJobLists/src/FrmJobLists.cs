@@ -322,7 +322,7 @@ namespace TALMEVEL.GUI.JobLists
                     if (tabCJobLists.SelectedTab == tabPDocumentLists)
                     {
                         IEnumerable<object> selData = dGVDocuments.Rows.Cast<DataGridViewRow>()
-                          .Where(xx => xx.Cells["colDocSelect"].Value.ToString().ToLower() == "true")
+                          .Where(xx => xx.Cells["colDocSelect"].Value?.ToString().ToLower() == "true")
                           .Select(xx => xx.Cells["colDocId"].Value);
 
                         // Daten holen
@@ -359,7 +359,7 @@ namespace TALMEVEL.GUI.JobLists
                             bool result = false;
                             Cursor = Cursors.WaitCursor;
                             IEnumerable<object> selData = dGVFolder.Rows.Cast<DataGridViewRow>()
-                                  .Where(xx => xx.Cells["colFolSelect"].Value.ToString().ToLower() == "true")
+                                  .Where(xx => xx.Cells["colFolSelect"].Value?.ToString().ToLower() == "true")
                                   .Select(xx => xx.Cells["colFolId"].Value);
 
                             foreach (Guid id in selData)
@@ -464,7 +464,7 @@ namespace TALMEVEL.GUI.JobLists
                                 bool result = false;
                                 Cursor = Cursors.WaitCursor;
                                 IEnumerable<object> selData = dGVDocuments.Rows.Cast<DataGridViewRow>()
-                                      .Where(xx => xx.Cells["colDocSelect"].Value.ToString().ToLower() == "true")
+                                      .Where(xx => xx.Cells["colDocSelect"].Value?.ToString().ToLower() == "true")
                                       .Select(xx => xx.Cells["colDocId"].Value);
 
                                 foreach (Guid id in selData)
@@ -507,7 +507,7 @@ namespace TALMEVEL.GUI.JobLists
                                 bool result = false;
                                 Cursor = Cursors.WaitCursor;
                                 IEnumerable<object> selData = dGVFolder.Rows.Cast<DataGridViewRow>()
-                                      .Where(xx => xx.Cells["colFolSelect"].Value.ToString().ToLower() == "true")
+                                      .Where(xx => xx.Cells["colFolSelect"].Value?.ToString().ToLower() == "true")
                                       .Select(xx => xx.Cells["colFolId"].Value);
 
                                 foreach (Guid id in selData)
