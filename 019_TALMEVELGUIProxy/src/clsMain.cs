@@ -19,14 +19,15 @@ namespace TALMEVEL.GUI.Proxy
 
         public void ShowDialogFrmProxy()
         {
-            // frmProxy is never reset to null, so the dialog opens at most once per clsMain
-            // instance and later calls do nothing.
+            // frmProxy is reset to null after the dialog closes, so a later call opens
+            // the dialog again.
             if (frmProxy == null)
             {
                 frmProxy = new FrmProxy(_foxApi, _portable);
                 // ShowDialog blocks the caller until the dialog closes.
                 frmProxy.ShowDialog();
                 frmProxy.TopMost = true;
+                frmProxy = null;
             }
         }
     }
