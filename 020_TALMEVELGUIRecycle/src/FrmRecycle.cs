@@ -392,12 +392,28 @@ namespace TALMEVEL.GUI.Recycle
                     }
                     //verbliebene (leere) Verzeichnisse im Papierkorb löschen
                     DirectoryInfo dir = new DirectoryInfo(_foxWorkerGlobal.RecycleFolder);
-                    // Only top-level folders are removed, and non-recursively. A folder that still
-                    // holds anything throws, which ends the loop in the catch and skips the
-                    // reload.
+                    // Empty folders are removed deepest first. A folder that still holds anything,
+                    // such as helper files, is kept and the reload still runs.
                     foreach (DirectoryInfo d in dir.GetDirectories())
                     {
-                        Directory.Delete(d.FullName);
+                        try
+                        {
+                            foreach (DirectoryInfo sub in d.GetDirectories("*", SearchOption.AllDirectories).OrderByDescending(xx => xx.FullName.Length))
+                            {
+                                if (sub.GetFileSystemInfos().Length == 0)
+                                {
+                                    sub.Delete();
+                                }
+                            }
+                            if (d.GetFileSystemInfos().Length == 0)
+                            {
+                                d.Delete();
+                            }
+                        }
+                        catch (IOException dirErr)
+                        {
+                            log.Error(dirErr.Message);
+                        }
                     }
 
                     this.loadData();
