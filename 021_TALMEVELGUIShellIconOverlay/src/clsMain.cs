@@ -285,6 +285,7 @@ namespace TALMEVEL.GUI.ShellIconOverlay
             catch (Exception ex)
             {
                 log.Error(ex.Message);
+                result = false;
             }
             log.Info(String.Format("unRegisterShellIconOverlax({0}): Return --> ", result.ToString()));
             return result;
