@@ -49,18 +49,27 @@ namespace TALMEVEL.GUI.TaC
 
         private void DoShowDialog()
         {
-            _frmTaCAccept = new FrmTaCAccept(_foxApi);
-            result = _frmTaCAccept.ShowDialog();
+            FrmTaCAccept frm = new FrmTaCAccept(_foxApi);
+            _frmTaCAccept = frm;
+            result = frm.ShowDialog();
+            Interlocked.CompareExchange(ref _frmTaCAccept, null, frm);
+            frm.Dispose();
         }
 
         public void CloseTaCAccept()
         {
             log.Info("CloseDocSearch");
-            if (_frmTaCAccept != null)
+            FrmTaCAccept frm = _frmTaCAccept;
+            if (frm != null)
             {
-                _frmTaCAccept.Close();
-                _frmTaCAccept.Dispose();
-                _frmTaCAccept = null;
+                if (frm.InvokeRequired)
+                {
+                    frm.BeginInvoke(new Action(frm.Close));
+                }
+                else
+                {
+                    frm.Close();
+                }
             }
         }
     }
