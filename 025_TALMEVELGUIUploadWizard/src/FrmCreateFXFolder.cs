@@ -233,8 +233,6 @@ namespace TALMEVEL.GUI.Upload.Wizard
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                this.DialogResult = DialogResult.OK;
-
                 // The name is checked again here because the button state only tracks text
                 // changes.
                 if (string.IsNullOrEmpty(txtFolderName.Text.Trim()))
@@ -244,6 +242,8 @@ namespace TALMEVEL.GUI.Upload.Wizard
                     txtFolderName.Focus();
                     return;
                 }
+
+                this.DialogResult = DialogResult.OK;
 
                 // Parent details without an id stop the process before anything is created.
                 if (_fxFolder.Id == Guid.Empty)
@@ -292,6 +292,7 @@ namespace TALMEVEL.GUI.Upload.Wizard
                 {
                     this.Cursor = Cursors.Default;
                     DALSAVELMsgDlg.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardCreateFolderMsgDlg007Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "");
+                    this.DialogResult = DialogResult.None;
                     return;
                 }
 
