@@ -82,7 +82,16 @@ namespace TALMEVEL.Helper.Assembly
                     }
 
                     // Get File Assembly info
-                    var assemblyInfo = System.Reflection.Assembly.LoadFile(file).FullName;
+                    string assemblyInfo;
+                    try
+                    {
+                        assemblyInfo = System.Reflection.Assembly.LoadFile(file).FullName;
+                    }
+                    catch (Exception ex)
+                    {
+                        log.Error(ex.Message);
+                        continue;
+                    }
                     var assemblySplit = assemblyInfo.Split(',');
                     AssemblyInfo clsAssemblyInfo = new AssemblyInfo();
                     // Separe assembluy ifo
