@@ -99,7 +99,7 @@ namespace TALMEVEL.ShellContextMenu
             // The app is told to end the session before the socket closes; this send is skipped if
             // a receive is still running.
             send(System.Text.Encoding.ASCII.GetBytes("quit"));
-            this.socket.Close();
+            if (this.socket != null) this.socket.Close();
             this.socket = null;
         }
 
