@@ -39,7 +39,7 @@ namespace TALMEVEL.ShellManager
 			{
                 // Look for new parameters (-,/ or --) and a
                 // possible enclosed value (=,:)
-                Parts = Spliter.Split(Txt, 3);
+                Parts = (Parameter != null && !Regex.IsMatch(Txt, @"^(-{1,2}|/)")) ? new string[] { Txt } : Spliter.Split(Txt, 3);
 
 				// One part means a bare value, two means a switch alone, three means a switch with
 				// an inline value.
