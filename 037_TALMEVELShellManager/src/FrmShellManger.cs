@@ -182,10 +182,10 @@ namespace TALMEVEL.ShellManager
           }
         }
 
-        // Every DLL in the default folder is attempted even after a failure. One failure makes the
-        // whole result false. The folder is the default one, not the path in the text box. If the
+        // Every DLL in the chosen folder is attempted even after a failure. One failure makes the
+        // whole result false. The folder is the path in the text box. If the
         // folder holds no DLLs, result stays true.
-        List<string> filenameDll = _myMain.ShellIconOverlaysGetAll(_myMain.ShellIconOverlaysGetDefaultDirectory());
+        List<string> filenameDll = _myMain.ShellIconOverlaysGetAll(this.txtShellIconOverlay.Text);
         foreach (string filename in filenameDll)
         {
           if (!_myMain.DllRegister(filename))
@@ -268,7 +268,7 @@ namespace TALMEVEL.ShellManager
         _myMain.ServerApi.CollapseExplorerRestart = true;
         _myMain.ServerApi.Silent = false;
 
-        List<string> filenameDll = _myMain.ShellIconOverlaysGetAll(_myMain.ShellIconOverlaysGetDefaultDirectory());
+        List<string> filenameDll = _myMain.ShellIconOverlaysGetAll(this.txtShellIconOverlay.Text);
         foreach (string filename in filenameDll)
         {
           if (!_myMain.DllUnregister(filename))
