@@ -203,13 +203,20 @@ namespace TALMEVEL.ShellManager
 
         private void writeToEventLog(string eMessage, EventLogEntryType eType = EventLogEntryType.Information, int eId = 0)
         {
-            // Create Eventlog
-            EventLog evtLog = new EventLog();
-            // Without the source nothing is written, so logging never throws for a missing source.
-            if (!EventLog.SourceExists(sourceExists)) return;
-            evtLog.Source = sourceExists;
-            evtLog.EnableRaisingEvents = true;
-            evtLog.WriteEntry(eMessage, eType, eId);
+            try
+            {
+                // Create Eventlog
+                EventLog evtLog = new EventLog();
+                // Without the source nothing is written, so logging never throws for a missing source.
+                if (!EventLog.SourceExists(sourceExists)) return;
+                evtLog.Source = sourceExists;
+                evtLog.EnableRaisingEvents = true;
+                evtLog.WriteEntry(eMessage, eType, eId);
+            }
+            catch (System.Security.SecurityException ex)
+            {
+                log.Warn($"writeToEventLog() --> Event log not accessible: {ex.Message}");
+            }
         }
 
         private string queryAssemblyInfo(string assemblyName)
