@@ -183,8 +183,9 @@ namespace TALMEVEL.SQL.DAL
 
                     // This runs after the password steps, so the next start of the same build
                     // finds a matching app ID and leaves passwords alone. It runs even when
-                    // PrepareDB reported the database invalid.
-                    _dbUpdateOld.SetDbVersionAndAppID(_sqlCon, _dbVersionNr, appId2);
+                    // PrepareDB reported the database invalid, then keeping the version its last
+                    // successful step stored.
+                    _dbUpdateOld.SetDbVersionAndAppID(_sqlCon, _dbIsValid ? _dbVersionNr : _dbUpdateOld.GetDbVersion(_sqlCon), appId2);
 
 
                 }
