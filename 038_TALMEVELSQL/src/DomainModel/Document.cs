@@ -108,15 +108,19 @@ namespace TALMEVEL.SQL.DomainModel
         }
 
         /// <summary>
-        /// Always returns the path with the long-path prefix. For example, C:\a.txt is returned as
+        /// Always returns a set path with the long-path prefix. For example, C:\a.txt is returned as
         /// \\?\C:\a.txt.
         /// </summary>
         public string FullName 
         {
             get
             {
-                // Throws NullReferenceException when the value was never set, because the setter
+                // Returns null when the value was never set, because the setter
                 // ignores null and the field starts as null.
+                if (_fullName == null)
+                {
+                    return null;
+                }
                 if (_fullName.StartsWith(@"\\?\"))
                 {
                     return _fullName;
