@@ -26,9 +26,9 @@ namespace TALMEVEL.TcpServer
         public const int sleepTime = 200;
         public const int TimeOut = 2000;
         /// <summary>
-        /// IPAddress.Any binds all local interfaces, not only loopback.
+        /// IPAddress.Loopback binds only the local loopback interface.
         /// </summary>
-        public System.Net.IPAddress ipAddress = System.Net.IPAddress.Any;
+        public System.Net.IPAddress ipAddress = System.Net.IPAddress.Loopback;
 
         private Thread mainThread;
         private Type serverClass;
