@@ -57,13 +57,20 @@ namespace TALMEVEL.TcpServer
                 buffer.Seek(0, SeekOrigin.Begin);
                 buffer.SetLength(0);
 
-                while (socket.Available > 0)
+                try
                 {
-                    var readBytes = socket.Receive(bytes, bytes.Length, 0);
-                    if (readBytes > 0)
+                    while (socket.Available > 0)
                     {
-                        buffer.Write(bytes, 0, readBytes);
+                        var readBytes = socket.Receive(bytes, bytes.Length, 0);
+                        if (readBytes > 0)
+                        {
+                            buffer.Write(bytes, 0, readBytes);
+                        }
                     }
+                }
+                catch (SocketException)
+                {
+                    break;
                 }
 
                 // Wenn etwas empfangen wurde
