@@ -61,7 +61,7 @@ namespace TALMEVEL.Updater
 
         private void Completed(object sender, AsyncCompletedEventArgs e)
         {
-            if(File.Exists(_destFile))
+            if(e.Error == null && !e.Cancelled && File.Exists(_destFile))
             {
                 DialogResult = DialogResult.OK;
             }
