@@ -36,8 +36,8 @@ namespace dalbeto.talmevel.WebApi.Client
             var request = new RestRequest(url, Method.POST);
             request = SetApiHeaders(request);
             // RestSharp reports transport and deserialization failures on the response object and
-            // does not throw them, so the caller may get a null Data here instead of an exception.
-            return client.Execute<T>(request).Data;
+            // does not throw them, so ExecuteChecked turns them into an exception.
+            return ExecuteChecked<T>(client, request);
         }
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace dalbeto.talmevel.WebApi.Client
             // The token is added after the shared application headers, so every authenticated call
             // sends both sets.
             request.AddHeader("X-TOKEN", token);
-            return client.Execute<T>(request).Data;
+            return ExecuteChecked<T>(client, request);
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace dalbeto.talmevel.WebApi.Client
             {
                 request.AddParameter(values.GetKey(i), values[i]);
             }          
-            return client.Execute<T>(request).Data;
+            return ExecuteChecked<T>(client, request);
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace dalbeto.talmevel.WebApi.Client
             {
                 request.AddParameter(values.GetKey(i), values[i]);
             }
-            return client.Execute<T>(request).Data;
+            return ExecuteChecked<T>(client, request);
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace dalbeto.talmevel.WebApi.Client
             // The multipart field name "file" is what the service reads the upload from. The form
             // values above are sent in the same request.
             request.AddFile("file", file.FullName);
-            return client.Execute<T>(request).Data;
+            return ExecuteChecked<T>(client, request);
         }
 
         /// <summary>
@@ -209,7 +209,7 @@ namespace dalbeto.talmevel.WebApi.Client
             // The content comes from memory, and fileName only sets the name reported in the
             // multipart part.
             request.AddFile("file", fileData, fileName);
-            return client.Execute<T>(request).Data;
+            return ExecuteChecked<T>(client, request);
         }
 
         /// <summary>
@@ -578,6 +578,17 @@ namespace dalbeto.talmevel.WebApi.Client
         #endregion
 
         #endregion
+
+        /// <summary>
+        /// Executes the request and throws if the response carries an error.
+        /// </summary>
+        static T ExecuteChecked<T>(RestClient client, RestRequest request) where T : BaseResult, new()
+        {
+            var response = client.Execute<T>(request);
+            if (response.ErrorException != null)
+                throw new WebApiException(response.ErrorMessage);
+            return response.Data;
+        }
 
         /// <summary>
         /// Adds the application headers to the request.
