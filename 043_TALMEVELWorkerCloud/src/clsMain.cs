@@ -355,7 +355,10 @@ namespace TALMEVEL.Worker.Cloud
                     if (fol == null)
                     {
                         fol = _foxWorkerGlobal.DB.Fol.GetFolderByFxFolderId(item.FolderId);
-                        folderList.Add(fol);
+                        if (fol != null)
+                        {
+                            folderList.Add(fol);
+                        }
                     }
 
                     // Only documents in folders that are known locally and marked for sync are
