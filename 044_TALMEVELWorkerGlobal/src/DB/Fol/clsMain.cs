@@ -466,7 +466,7 @@ namespace TALMEVEL.Worker.Global.DB.Fol
                             }
 
                             //Norwendig da ohne Berechtigung dieser Ordner in der grid nicht sichtbar ist.
-                            if (folder.Path.ToLower().StartsWith("meine provider"))
+                            if (folder.Path != null && folder.Path.ToLower().StartsWith("meine provider"))
                             {
                                 folder.IsLocalChecked = true;
                             }
