@@ -81,10 +81,11 @@ namespace TALMEVEL.Worker.Global.FX.Fol
             }
             catch (Exception ex)
             {
-                // Errors are only logged. The folder is still returned, with the fields from the
-                // failing step onward left at their defaults, so a path outside the root leaves
-                // FullName unset.
+                // Errors are logged and the folder is still returned, with sync turned off and
+                // the fields from the failing step onward left at their defaults, so a path
+                // outside the root leaves FullName unset.
                 log.Error(ex.Message);
+                folder.DoSync = false;
             }
 
             log.Info(string.Format("getFolderFromFxFolder(fxFolderId = {0}, doSync = {1}) --> Return: Folder(Id = {2}, FullName = {3}",
