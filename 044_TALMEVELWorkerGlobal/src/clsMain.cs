@@ -848,7 +848,7 @@ namespace TALMEVEL.Worker.Global
 
             try
             {
-                if (System.IO.File.Exists(fileName))
+                if (!System.IO.File.Exists(fileName))
                 {
                     return hashSHA1;
                 }
@@ -1320,6 +1320,7 @@ namespace TALMEVEL.Worker.Global
             catch (Exception ex)
             {
                 log.Error(ex.Message);
+                return false;
             }
 
             log.Info(String.Format("moveFileToRecycleFolder(doc.Id = {0}) --> Return: True",
