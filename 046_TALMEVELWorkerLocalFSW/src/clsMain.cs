@@ -73,8 +73,8 @@ namespace TALMEVEL.Worker.Local.FSW
                 _fSWDoc.Path = _foxWorkerGlobal.RootFolder;
                 _fSWDoc.IncludeSubdirectories = true;
                 // Directory-name changes are left to the second watcher; this one only sees file
-                // names and sizes.
-                _fSWDoc.NotifyFilter =  NotifyFilters.FileName |  NotifyFilters.Size;
+                // names, sizes and last-write times.
+                _fSWDoc.NotifyFilter =  NotifyFilters.FileName |  NotifyFilters.Size | NotifyFilters.LastWrite;
 
                 _fSWDoc.Filter = "*.*";
                 // 32 KB internal buffer; a burst larger than this can overflow and drop events.
