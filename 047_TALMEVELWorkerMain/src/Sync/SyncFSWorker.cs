@@ -153,8 +153,8 @@ namespace TALMEVEL.Worker.Main.Sync
                     }
 
                     // A folder action is taken whenever one exists, so files wait until the folder
-                    // list is empty. Items stay in the queue until they succeed, and a failed item
-                    // is picked again on the next loop.
+                    // list is empty. Items stay in the queue until they succeed, and an item whose
+                    // processing throws is logged and dropped from the queue.
                     while ((actionFolder = _syncQueue.GetFolderAction()) != null || (actionFile = _syncQueue.GetFileAction()) != null)
                     {
                         if (_breakSync || _foxWorkerMain.FoxWorkerGlobal.CancelSync)
@@ -189,6 +189,7 @@ namespace TALMEVEL.Worker.Main.Sync
                         catch (Exception e)
                         {
                             LogManager.GetLogger(GetType()).Error("Exception in SyncFSWorker ", e);
+                            _syncQueue.RemoveFromQueue(actionFolder ?? actionFile);
                         }
                     }
 
@@ -376,11 +377,11 @@ namespace TALMEVEL.Worker.Main.Sync
 				List<FSWFolder> removeItems = new List<FSWFolder>();
 				foreach (FSWFolder action in folderAction)
 				{
-					// A folder under an already queued folder stops the loop, and the folders
-					// after it in this batch are not queued either. SingleOrDefault throws if more
-					// than one queued folder matches.
+					// A folder under an already queued folder is skipped, and the folders after it
+					// in this batch are still queued. SingleOrDefault throws if more than one
+					// queued folder matches.
 					if (FolderActionEvents.SingleOrDefault(xx => { return action.FullName.StartsWith(xx.FullName + "\\"); }) != null)
-						break;
+						continue;
 
 					// Matches only a queued name that ends in a backslash; any other duplicate
 					// path is added again.
@@ -393,14 +394,14 @@ namespace TALMEVEL.Worker.Main.Sync
 					else
 						FolderActionEvents.Add(action);
 
-					// Collected entries are removed from the incoming batch list, not from
+					// Queued subfolders of this folder are collected and removed from
 					// FolderActionEvents.
 					List<FSWFolder> delItems = FolderActionEvents.Where(xx => { return xx.FullName.StartsWith(action.FullName + "\\"); }).ToList();
 					removeItems.AddRange(delItems);
 				}
 				foreach (FSWFolder fs in removeItems)
 				{
-					folderAction.Remove(fs);
+					FolderActionEvents.Remove(fs);
 				}
 				foreach (FSWFolder action in fileAction)
 				{
