@@ -155,9 +155,11 @@ namespace TALMEVEL.Worker.Main
 			{
                 if (disposing)
                 {
-                    _foxWorkerLocalFSW.StopFSW();
+                    if (_foxWorkerLocalFSW != null)
+                        _foxWorkerLocalFSW.StopFSW();
                     _foxWorkerGlobal.Dispose();
-                    _foxWorkerSync.Dispose();
+                    if (_foxWorkerSync != null)
+                        _foxWorkerSync.Dispose();
                 }
 			}
 
