@@ -97,6 +97,16 @@ namespace Docs.Tests
             Assert.Equal(1, _s.Alice.Document.GetDocumentACL(doc.Id).Items.Single(i => i.SID == bob).Allowed);
             Assert.Equal(1, _s.Alice.GetFolderAcl(folder.Id).Items.Single(i => i.SID == bob).Allowed);
 
+            // A write-only share is saved again unchanged, without read access.
+            _s.Alice.AllowBulkFolder(folder.Id, new FxFolderAclResult { Items = new List<FxFolderAclResult.Item> { new FxFolderAclResult.Item { SID = bob, Allowed = 2 } } }, 0);
+            using (var driver = new Driver())
+            {
+                driver.On("FrmAcl", f => Click(f, "btnSave"));
+                acl.ShowACL(TALMEVEL.GUI.ACL.clsMain.TargetType.folder, null, folder);
+                Assert.True(driver.Done);
+            }
+            Assert.Equal(2, _s.Alice.GetFolderAcl(folder.Id).Items.Single(i => i.SID == bob).Allowed);
+
             // Bob may read the document but not share it on.
             using (var driver = new Driver())
             {
