@@ -103,7 +103,18 @@ namespace TALMEVEL.TcpServer
                     if (ConnectionRequest != null)
                     {
                         status.CurrentConnections++;
-                        status.newMessage( $"Neue Client-Verbindung: {ConnectionRequest.RemoteEndPoint}:{((IPEndPoint) ConnectionRequest.LocalEndPoint).Port} (IP:Port)");
+                        try
+                        {
+                            status.newMessage( $"Neue Client-Verbindung: {ConnectionRequest.RemoteEndPoint}:{((IPEndPoint) ConnectionRequest.LocalEndPoint).Port} (IP:Port)");
+                        }
+                        catch (SocketException ex)
+                        {
+                            // A client that reset the connection before it was served is let go,
+                            // and listening goes on.
+                            status.newMessage(ex.Message);
+                            ConnectionRequest.Close();
+                            continue;
+                        }
                  
                         var serverPackage = (ServerInterface)Activator.CreateInstance(serverClass);
                         serverPackage.setConnectionData(ConnectionRequest);

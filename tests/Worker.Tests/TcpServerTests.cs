@@ -60,6 +60,19 @@ namespace Worker.Tests
         }
 
         [Fact]
+        public void ClientThatResetsAtOnce_LeavesTheServerListening()
+        {
+            Ask("getisalive@|@");
+            using (var client = new TcpClient())
+            {
+                client.Connect(IPAddress.Loopback, _port);
+                client.LingerState = new LingerOption(true, 0);
+            }
+            System.Threading.Thread.Sleep(500);
+            Assert.Equal("is alive", Ask("getisalive@|@"));
+        }
+
+        [Fact]
         public void UnknownCommand_GetsAnEmptyAnswer_AndAnErrorDialog()
         {
             Assert.Equal("", Ask("rename@|@x"));
