@@ -469,6 +469,10 @@ namespace TALMEVEL.GUI.Wizard
         private void rBtnRootFolderStd_CheckedChanged(object sender, EventArgs e)
         {
             txtRootFolderInd.Text = string.Empty;
+            // Going back to the standard option drops a folder picked under the individual one.
+            if (rBtnRootFolderStd.Checked && !_portable)
+                _foxWizard.FoxSelSyncFol.rootFolder = System.IO.Path.Combine(Environment.GetEnvironmentVariable("userprofile", EnvironmentVariableTarget.Process),
+                   TalmevelTemplates.CurrentTemplate.AppTitle);
         }
 
         private void cmbLanguage_SelectedIndexChanged(object sender, EventArgs e)

@@ -46,13 +46,15 @@ namespace Worker.Tests
             Assert.Contains("returned True", accepted);
         }
 
-        /// <summary>The setup wizard (026): after declined terms the later steps and OK stay locked, the login open.</summary>
+        /// <summary>The setup wizard (026): after declined terms the later steps and OK stay locked, the login open;
+        /// the standard root folder option.</summary>
         [Fact]
         public void Wizard_DeclinedTerms_LeaveSetupLocked()
         {
             Environment.SetEnvironmentVariable("userprofile", Path.Combine(StubServer.Temp, "home"));
+            var wizard = new TALMEVEL.GUI.Wizard.clsMain(new TALMEVEL.CAPI.clsMain(false), false);
             using (var dialogs = new Dialogs { AcceptTerms = false })
-            using (var frm = new TALMEVEL.GUI.Wizard.FrmMain(new TALMEVEL.GUI.Wizard.clsMain(new TALMEVEL.CAPI.clsMain(false), false), false))
+            using (var frm = new TALMEVEL.GUI.Wizard.FrmMain(wizard, false))
             {
                 frm.Show();
                 Control C(string name) => frm.Controls.Find(name, true).Single();
@@ -62,6 +64,13 @@ namespace Worker.Tests
                 Assert.Contains(DALSAVELLanguage.getString("DALSAVELGuiWizardFrmProxyMsgDlg010"), dialogs.Shown());
                 Assert.False(C("btnOK").Enabled || C("grpBoxSelektivSync").Enabled || C("grpBoxRootFolder").Enabled);
                 Assert.True(C("grpBoxLogin").Enabled);
+
+                // a folder picked under the individual option gives way to the standard one again
+                string standard = wizard.FoxSelSyncFol.rootFolder;
+                ((RadioButton)C("rBtnRootFolderInd")).Checked = true;
+                wizard.FoxSelSyncFol.rootFolder = Path.Combine(StubServer.Temp, "picked"); // as the folder browser's OK sets it
+                ((RadioButton)C("rBtnRootFolderStd")).Checked = true;
+                Assert.Equal(standard, wizard.FoxSelSyncFol.rootFolder);
             }
         }
     }
