@@ -249,13 +249,16 @@ namespace TALMEVEL.GUI.Proxy
             else //nein, dann alles...
             {
                 // Answering No closes without saving. ChangeProxy has already received the tested
-                // section by this point.
+                // section by this point, so the stored section is applied again.
+                _foxApi.ChangeProxy(XMLConfig.Proxy.Instance.ConfSectionDic["Proxy"]);
                 Close();
             }
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
+            // A test may have handed an unsaved section to ChangeProxy; the stored one applies again.
+            _foxApi.ChangeProxy(XMLConfig.Proxy.Instance.ConfSectionDic["Proxy"]);
             Close();
         }
 
@@ -372,9 +375,11 @@ namespace TALMEVEL.GUI.Proxy
                     return null;
                 }
                 // The candidate goes to ChangeProxy before the two checks so they run through the
-                // new choice. A false return ends the test with no message from this dialog.
+                // new choice. A false return ends the test with no message from this dialog. On any
+                // failure the stored section is applied again.
                 if (!_foxApi.ChangeProxy(retVal))
                 {
+                    _foxApi.ChangeProxy(XMLConfig.Proxy.Instance.ConfSectionDic["Proxy"]);
                     Cursor = Cursors.Default;
                     return null;
                 }
@@ -384,6 +389,7 @@ namespace TALMEVEL.GUI.Proxy
                 {
                     // The internet check runs before the service check, so each failure gets its
                     // own message.
+                    _foxApi.ChangeProxy(XMLConfig.Proxy.Instance.ConfSectionDic["Proxy"]);
                     Cursor = Cursors.Default;
                     DALSAVELMsgDlg.ShowDALSAVELDlg(
                         DALSAVELLanguage.getString("DALSAVELGuiWizardFrmProxyMsgDlg004"),
@@ -394,6 +400,7 @@ namespace TALMEVEL.GUI.Proxy
                 //Verbindung überprüfen 2. Talmevel Server online
                 if (!_foxApi.CheckIsTalmevelOn())
                 {
+                    _foxApi.ChangeProxy(XMLConfig.Proxy.Instance.ConfSectionDic["Proxy"]);
                     Cursor = Cursors.Default;
                     DALSAVELMsgDlg.ShowDALSAVELDlg(
                         DALSAVELLanguage.getString("DALSAVELGuiWizardFrmProxyMsgDlg005"),

@@ -31,6 +31,19 @@ namespace Worker.Tests
             TALMEVEL.XMLConfig.Proxy.Instance.AlreadyLoaded = false;
             TALMEVEL.XMLConfig.Proxy.Instance.Load();
             Assert.Equal("0", TALMEVEL.XMLConfig.Proxy.Instance.ConfSectionDic["Proxy"].GetSettingValue("Proxy", ""));
+
+            // a tested choice that is not saved (No) leaves the stored one in force
+            using (var dialogs = new Dialogs { Answer = text => DialogResult.No })
+            {
+                dialogs.Other = f =>
+                {
+                    if (f.Name != "FrmProxy") return;
+                    Dialogs.All(f).OfType<RadioButton>().Single(r => r.Name == "rBtnProxyAuto").Checked = true;
+                    Dialogs.All(f).OfType<Button>().Single(b => b.Name == "btnOK").PerformClick();
+                };
+                new TALMEVEL.GUI.Proxy.clsMain(a.Api, false).ShowDialogFrmProxy();
+            }
+            Assert.Equal(dalbeto.talmevel.WebApi.Client.ApplicationSettings.ProxySettings.None, dalbeto.talmevel.WebApi.Client.ApplicationSettings.Proxy);
         }
     }
 }
