@@ -59,13 +59,13 @@ namespace TALMEVEL.Updater
                 else
                 {
                     //Standard bei Portable
-                    _updateXMLFile = TalmevelTemplates.CurrentTemplate.UpdateUrl;
+                    _updateXMLFile = TalmevelTemplates.CurrentTemplate.UpdateUrlPortable;
                 }
             }
             else
             {
                 //Standard bei Installation
-                _updateXMLFile = TalmevelTemplates.CurrentTemplate.UpdateUrlPortable;
+                _updateXMLFile = TalmevelTemplates.CurrentTemplate.UpdateUrl;
             }
             //Sicherungsverzeichnis festlegen
             _updateBackupDir = Path.Combine(Application.StartupPath, "__Update");

@@ -143,7 +143,7 @@ namespace Api.Tests
             var map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
             Configuration cfg = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
             foreach (var setting in new[] { Tuple.Create("ApiBaseUrl", baseUrl), Tuple.Create("RpcUrl", baseUrl + "/rpc"), Tuple.Create("DomainUrl", baseUrl),
-                Tuple.Create("UpdateUrl", baseUrl + "/sync/xml"), Tuple.Create("UpdateUrlPortable", baseUrl + "/sync/xml") })
+                Tuple.Create("UpdateUrl", baseUrl + "/sync/xml"), Tuple.Create("UpdateUrlPortable", baseUrl + "/portable/xml") })
             {
                 cfg.AppSettings.Settings.Remove(setting.Item1);
                 cfg.AppSettings.Settings.Add(setting.Item1, setting.Item2);
