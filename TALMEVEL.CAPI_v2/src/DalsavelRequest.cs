@@ -626,6 +626,7 @@ namespace TALMEVEL.CAPI_v2
                     // The length is counted in UTF-8 bytes, not characters: "ä" is 1 character but
                     // 2 bytes.
                     httpWebRequest.ContentLength = bytes.Length;
+                    httpWebRequest.ContentType = contentType;
                 }
 
                 //Data present -> transfer to Stream

@@ -55,6 +55,28 @@ namespace Api.Tests
 
             WebApi.Auth.DeleteToken(api.Auth.Token);
             Assert.True(api.Auth.KeepAlive());
+
+            // a token request that throws (no password) obtains no token
+            dalsavelCredentials.Password = null;
+            Assert.False(api.v2.Auth.RequestToken());
+        }
+
+        [Fact]
+        public void V2Request_SendsItsBodyAsJson()
+        {
+            var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start();
+            string url = $"http://localhost:{((System.Net.IPEndPoint)free.LocalEndpoint).Port}/";
+            free.Stop();
+            var listener = new System.Net.HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            string type = null;
+            var served = System.Threading.Tasks.Task.Run(() => { var c = listener.GetContext(); type = c.Request.ContentType; c.Response.Close(); });
+            TALMEVEL.CAPI_v2.DalsavelRequest.Send(url + "rpc", data: "{}");
+            Assert.True(served.Wait(10000));
+            listener.Stop();
+            Assert.Equal("application/json", type);
         }
 
         [Fact]

@@ -69,6 +69,7 @@ namespace TALMEVEL.CAPI_v2.Auth_v2
             catch (Exception ex)
             {
                 log.Error(String.Format("setTokenForUser(): Exception --> {0}", ex.Message.ToString()));
+                return false;
             }
             return true;
         }
