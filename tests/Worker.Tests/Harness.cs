@@ -38,7 +38,7 @@ namespace Worker.Tests
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             BaseUrl = "http://localhost:" + port;
-            string users = string.Join(" ", new[] { "sync", "conflict", "many", "fsw", "tcp", "dora:noterms", "erin:noterms", "carl:inactive" }
+            string users = string.Join(" ", new[] { "sync", "conflict", "many", "fsw", "queue", "tcp", "dora:noterms", "erin:noterms", "carl:inactive" }
                 .Select(u => "--user " + u.Split(':')[0] + ":secret" + (u.Contains(':') ? ":" + u.Split(':')[1] : "")));
             _process = Program.Start(Path.Combine(Root(), "bin", "TALMEVEL.ServerStub.exe"),
                 $"--port {port} --host localhost --data \"{Path.Combine(Temp, "server")}\" {users}", false);

@@ -154,6 +154,16 @@ namespace Worker.Tests
             Assert.Equal(sub, Cloud("watched.txt")?.FolderId);
         }
 
+        [Fact]
+        public void QueuedFolderAndItsSubfolder_TakeADeeperFolderChange()
+        {
+            Start("queue");
+            _worker.FoxWorkerSync.SyncState = TALMEVEL.Worker.Main.Sync.SyncStates.error; // the batch stays queued
+            var queue = new TALMEVEL.Worker.Main.Sync.SyncFSWWorker(_worker);
+            TALMEVEL.Worker.Local.FSW.FSWFolder F(string path) => new TALMEVEL.Worker.Local.FSW.FSWFolder(path, WatcherChangeTypes.Changed);
+            Assert.True(queue.AddToSyncQueue(new[] { F(@"C:\A\B"), F(@"C:\A"), F(@"C:\A\B\C") }.ToList(), new[] { F(@"C:\A\x.txt") }.ToList()));
+        }
+
         public void Dispose()
         {
             _worker?.FoxWorkerSync.StopSync(true, true);

@@ -378,9 +378,8 @@ namespace TALMEVEL.Worker.Main.Sync
 				foreach (FSWFolder action in folderAction)
 				{
 					// A folder under an already queued folder is skipped, and the folders after it
-					// in this batch are still queued. SingleOrDefault throws if more than one
-					// queued folder matches.
-					if (FolderActionEvents.SingleOrDefault(xx => { return action.FullName.StartsWith(xx.FullName + "\\"); }) != null)
+					// in this batch are still queued.
+					if (FolderActionEvents.FirstOrDefault(xx => { return action.FullName.StartsWith(xx.FullName + "\\"); }) != null)
 						continue;
 
 					// Matches only a queued name that ends in a backslash; any other duplicate
