@@ -40,13 +40,14 @@ namespace TALMEVEL.Worker.Local.FSW
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread, not on the watcher's thread, so handlers must not assume
-        /// they share a thread with the list writers.
+        /// Runs on a thread-pool thread, not on the watcher's thread, so both lists are locked
+        /// against the list writers while the handler reads and clears them.
         /// </summary>
         private void commitFSEventsOnSyncWorker(object state)
         {
-
-            AddToFSSyncQueue?.Invoke(this, new EventArgs());
+            lock (_fSWFolList)
+            lock (_fSWDocList)
+                AddToFSSyncQueue?.Invoke(this, new EventArgs());
         }
 
         private void fSWDocChanged(object sender, FileSystemEventArgs e)
@@ -140,6 +141,7 @@ namespace TALMEVEL.Worker.Local.FSW
 
                 // Duplicates are matched on the exact full path string, so the first recorded
                 // action for a folder is kept and later ones are dropped.
+                lock (_fSWDocList)
                 if (_fSWDocList.All(xx => xx.FullName != dir))
                 {
                     _fSWDocList.Add(new FSWFolder(dir, action));
@@ -178,6 +180,7 @@ namespace TALMEVEL.Worker.Local.FSW
                     return;
                 }
 
+                lock (_fSWFolList)
                 if (_fSWFolList.All(xx => xx.FullName != dir))
                 {
                     // The old path is kept only for renames; other callers pass an empty string.

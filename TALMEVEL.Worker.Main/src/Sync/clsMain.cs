@@ -657,8 +657,10 @@ namespace TALMEVEL.Worker.Main.Sync
               {
                 // Queued watcher events are dropped before the watcher restarts, so only changes
                 // after this run are processed.
-                _foxWorkerMain.FoxWorkerLocalFSW.FSWDocList.Clear();
-                _foxWorkerMain.FoxWorkerLocalFSW.FSWFolList.Clear();
+                lock (_foxWorkerMain.FoxWorkerLocalFSW.FSWDocList)
+                  _foxWorkerMain.FoxWorkerLocalFSW.FSWDocList.Clear();
+                lock (_foxWorkerMain.FoxWorkerLocalFSW.FSWFolList)
+                  _foxWorkerMain.FoxWorkerLocalFSW.FSWFolList.Clear();
                 ActivateFSW();
               }
             }
