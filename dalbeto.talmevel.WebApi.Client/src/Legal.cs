@@ -50,10 +50,9 @@ namespace dalbeto.talmevel.WebApi.Client
         /// <summary>
         /// Gibt die vermerkten TACAkzeptanzen des Nutzers mit Zeitpunkt und Versionsnummer zurück
         /// </summary>
-        public static ListTacHistoryResult HistoryTac()
+        public static ListTacHistoryResult HistoryTac(string token)
         {
-            // Sends no token, even though the summary says it returns the user's acceptances.
-            return ApiClient.DoRequest<ListTacHistoryResult>(ApiFunctionUrls.LegalTacHistory);
+            return ApiClient.DoRequest<ListTacHistoryResult>(ApiFunctionUrls.LegalTacHistory, token);
         }
 
         /// <summary>
@@ -89,10 +88,9 @@ namespace dalbeto.talmevel.WebApi.Client
         /// <summary>
         /// Gibt die vermerkten PP Akzeptanzen des Nutzers mit Zeitpunkt und Versionsnummer zurück
         /// </summary>
-        public static ListPPHistoryResult HistoryPP()
+        public static ListPPHistoryResult HistoryPP(string token)
         {
-            // Sends no token, just like HistoryTac.
-            return ApiClient.DoRequest<ListPPHistoryResult>(ApiFunctionUrls.LegalPPHistory);
+            return ApiClient.DoRequest<ListPPHistoryResult>(ApiFunctionUrls.LegalPPHistory, token);
         }
 
         /// <summary>
@@ -116,10 +114,9 @@ namespace dalbeto.talmevel.WebApi.Client
         /// <summary>
         /// Gibt die Statistiken zum aktuellen Kundenkonto und den zugeordnteten Nutzern zurück.
         /// </summary>
-        public static CustomerInformationResult CustomerInformation()
+        public static CustomerInformationResult CustomerInformation(string token)
         {
-            // Sends no token, even though the summary says it covers the current customer account.
-            return ApiClient.DoRequest<CustomerInformationResult>(ApiFunctionUrls.CustomerInformation);
+            return ApiClient.DoRequest<CustomerInformationResult>(ApiFunctionUrls.CustomerInformation, token);
         }
     }
 }

@@ -62,12 +62,9 @@ namespace TALMEVEL.CAPI.Contact
             return listGroups(SID);
         }
 
-        /// <summary>
-        /// rootFolderName is not passed on. The worker resolves the root folder name on its own.
-        /// </summary>
         public FxListFoldersSidResult ListFoldersSID(string SID, bool flat, string rootFolderName)
         {
-            return listFoldersSID(SID, flat);
+            return listFoldersSID(SID, flat, rootFolderName);
         }
 
         public FxListContactGroupsResult ListContactGroups(string SID)
