@@ -230,10 +230,10 @@ namespace TALMEVEL.GUI.Upload.Wizard
                     if (!string.IsNullOrEmpty(publicTalmevelUrl))
                     {
                         // The cursor is reset while the dialog is open and restored as a wait
-                        // cursor afterwards.
-                        Cursor = Cursors.Default;
+                        // cursor afterwards, on the thread that owns the form.
+                        Invoke(new Action(() => Cursor = Cursors.Default));
                         MESSAGES.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardMsgDlg004Text"), publicTalmevelUrl), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.None, MESSAGES.DALSAVELIcon.Information, true, true, false);
-                        Cursor = Cursors.WaitCursor;
+                        Invoke(new Action(() => Cursor = Cursors.WaitCursor));
                     }
                     else
                         return false;
@@ -368,7 +368,7 @@ namespace TALMEVEL.GUI.Upload.Wizard
                 // match the list entries.
                 if (_foxApi.GetFileFormats().Forbidden.Any(xx => xx.Extension == fileInfo.Extension))
                 {
-                    this.Cursor = Cursors.Default;
+                    Invoke(new Action(() => Cursor = Cursors.Default));
                     MESSAGES.ShowDALSAVELDlg(string.Format(MESSAGES.DALSAVELMessageText(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardMsgDlg009Text")), fileInfo.FullName), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.None, MESSAGES.DALSAVELIcon.Warning, false, true, false);
                     return false;
                 }
@@ -384,7 +384,7 @@ namespace TALMEVEL.GUI.Upload.Wizard
 
                 if (fileInfo.Length == 0)
                 {
-                    this.Cursor = Cursors.Default;
+                    Invoke(new Action(() => Cursor = Cursors.Default));
                     MESSAGES.ShowDALSAVELDlg(string.Format(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardMsgDlg010Text"), fileInfo.FullName), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.None, MESSAGES.DALSAVELIcon.Warning, true, true, false);
                     return false;
                 }
@@ -459,9 +459,9 @@ namespace TALMEVEL.GUI.Upload.Wizard
                 if (!_foxApi.UpdateBulk(uploadItem.fxDocId, uploadItem.displayName, uploadItem.description, uploadItem.attributes))
                 {
                     returnValue = false;
-                    this.Cursor = Cursors.Default;
+                    Invoke(new Action(() => Cursor = Cursors.Default));
                     MESSAGES.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardMsgDlg001Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.None, MESSAGES.DALSAVELIcon.Warning, true, true, false);
-                    Cursor = Cursors.WaitCursor;
+                    Invoke(new Action(() => Cursor = Cursors.WaitCursor));
                 }
             }
             catch (Exception ex)
@@ -514,9 +514,9 @@ namespace TALMEVEL.GUI.Upload.Wizard
                     if (!_foxApi.AllowBulk(uploadItem.fxDocId, documentacl, uploadItem.message))
                     {
                         returnValue = false;
-                        Cursor = Cursors.Default;
+                        Invoke(new Action(() => Cursor = Cursors.Default));
                         MESSAGES.ShowDALSAVELDlg(DALSAVELLanguage.getString("DALSAVELGuiUploadWizardMsgDlg003Text"), TalmevelTemplates.CurrentTemplate.FullAppTitle ?? "", MESSAGES.DALSAVELButtons.None, MESSAGES.DALSAVELIcon.Warning, true, true, false);
-                        Cursor = Cursors.WaitCursor;
+                        Invoke(new Action(() => Cursor = Cursors.WaitCursor));
                     }
                 }
             }
