@@ -126,6 +126,7 @@ namespace Docs.Tests
         private readonly HashSet<Form> _seen = new HashSet<Form>();
         private readonly Timer _timer = new Timer { Interval = 100 };
         private int _ticks;
+        private Form _top;
         private Exception _error;
 
         public Driver()
@@ -134,6 +135,8 @@ namespace Docs.Tests
             {
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
                 if (++_ticks > 600) Fail(new TimeoutException("no window for step " + _steps.Count));
+                // a window newly on top waits a tick, so a dialog's modal loop has ended before the next step
+                if (top != _top) { _top = top; return; }
                 if (top == null || _seen.Add(top)) return;
                 if (top.GetType().Name == "FrmDALSAVELMsgDlg")
                 {
