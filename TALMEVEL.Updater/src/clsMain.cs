@@ -591,6 +591,9 @@ namespace TALMEVEL.Updater
                     }
                 }
                 Thread.Sleep(500);
+                // On a slow start the dialog may not exist yet; it is closed once its window does.
+                while(thr.IsAlive && (_frmUpdateDownload == null || !_frmUpdateDownload.IsHandleCreated))
+                    Thread.Sleep(50);
                 _frmUpdateDownload.Invoke(new MethodInvoker(delegate
                 {
                     _frmUpdateDownload.Close();
